@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace App.Views {
+	/// <summary>
+	/// ActionView.xaml 的交互逻辑
+	/// </summary>
+	public sealed partial class ActionView : UserControl {
+		/// <summary>
+		/// Only loads the XAML content; this view has no code-behind logic.
+		/// </summary>
+		public ActionView() {
+			InitializeComponent();
+		}
+	}
+}

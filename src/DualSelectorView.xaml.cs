@@ -1,0 +1,126 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Threading;
+namespace App.Views
+{
+	/// <summary>
+	/// Interaction logic for DualSelectorView.xaml
+	/// </summary>
+	public sealed partial class DualSelectorView : UserControl
+	{
+		private ChannelViewModel viewModel;
+
+		public DualSelectorView()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Takes the shared view model only when AppHost.ysj() returns a ChannelViewModel, and
+		/// otherwise keeps the field as it was. Attaching is queued on the dispatcher rather than
+		/// done here.
+		/// </summary>
+		private void OnLoaded(object sender, RoutedEventArgs e)
+		{
+			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			if (model != null)
+			{
+				viewModel = model;
+			}
+			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
+		}
+
+		/// <summary>
+		/// Subscribes first and then invokes, so the current xwz and xxa values reach this view's
+		/// handlers and the selectors start in step. Invoking runs every subscribed handler, not
+		/// only this view's.
+		/// </summary>
+		private void AttachViewModel()
+		{
+			viewModel.izs += OnSourceChanged;
+			viewModel.izt += OnTargetChanged;
+			viewModel.izs?.Invoke(this, new SelectionEventArgs(viewModel.xwz));
+			viewModel.izt?.Invoke(this, new SelectionEventArgs(viewModel.xxa));
+		}
+
+		/// <summary>
+		/// Hands the args to a state object whose Apply is queued on this control's dispatcher, so
+		/// the update runs on the UI thread.
+		/// </summary>
+		private void OnSourceChanged(object sender, SelectionEventArgs e)
+		{
+			SourceChangeState state = new SourceChangeState();
+			state.Owner = this;
+			state.Args = e;
+			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+		}
+
+		private void OnTargetChanged(object sender, SelectionEventArgs e)
+		{
+			TargetChangeState state = new TargetChangeState();
+			state.Owner = this;
+			state.Args = e;
+			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+		}
+
+		private void OnSourceSelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplySource);
+		}
+
+		/// <summary>
+		/// Each of indexes 0, 1 and 2 calls one view model method. Any other index, including -1
+		/// for no selection, sends nothing.
+		/// </summary>
+		private void ApplySource()
+		{
+			switch (((Selector)SourceSelector).SelectedIndex)
+			{
+			case 0:
+				viewModel.yve();
+				break;
+			case 1:
+				viewModel.yvf();
+				break;
+			case 2:
+				viewModel.yvg();
+				break;
+			}
+		}
+
+		private void OnTargetSelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyTarget);
+		}
+
+		private void ApplyTarget()
+		{
+			switch (((Selector)TargetSelector).SelectedIndex)
+			{
+			case 0:
+				viewModel.yvh();
+				break;
+			case 1:
+				viewModel.yvi();
+				break;
+			case 2:
+				viewModel.yvj();
+				break;
+			}
+		}
+
+		private sealed partial class SourceChangeState
+		{
+			public DualSelectorView Owner;
+			public SelectionEventArgs Args;
+		}
+
+		private sealed partial class TargetChangeState
+		{
+			public DualSelectorView Owner;
+			public SelectionEventArgs Args;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace App.Views;
+
+public sealed partial class EmptyViewTwo : UserControl
+{
+    /// <summary>
+    /// The constructor only loads the markup, which declares no content at all.
+    /// </summary>
+    public EmptyViewTwo()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,658 @@
+using System;
+using System.Linq;
+
+namespace App.Views
+{
+	/// <summary>
+	/// Search window whose status label is refreshed from the settings service every 300 ms once
+	/// loaded.
+	/// </summary>
+	public sealed class SearchWindow : global::System.Windows.Window, global::System.Windows.Markup.IComponentConnector
+	{
+		internal global::System.Windows.Controls.Label StatusLabel;
+
+		internal global::System.Windows.Controls.TextBox SearchBox;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton VisibilityToggle;
+
+		private bool contentLoaded;
+
+		public SearchWindow()
+		{
+			InitializeComponent();
+			// IsChecked is a nullable bool, so this requires a two-state toggle. An indeterminate
+			// (null) state throws here before the window is shown.
+			if (VisibilityToggle.IsChecked.Value)
+			{
+				SearchBox.Visibility = global::System.Windows.Visibility.Visible;
+			}
+			else
+			{
+				SearchBox.Visibility = global::System.Windows.Visibility.Hidden;
+			}
+			// Focus follows the visibility chosen above. A Hidden TextBox cannot take keyboard
+			// focus, so the toggle receives it instead.
+			if (SearchBox.Visibility == global::System.Windows.Visibility.Visible)
+			{
+				SearchBox.Focus();
+			}
+			else
+			{
+				VisibilityToggle.Focus();
+			}
+		}
+
+		private async void Window_Loaded(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			// The filter keeps records whose dqd differs from the looked-up key. First throws if
+			// every record matches that key. A first match that is not an ActiveProfile yields
+			// null.
+			ActiveProfile profile = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.dqd != StringLookup.elq(1163925565))) as ActiveProfile;
+			LauncherApp.zka().dbm(VisibilityToggle, profile, StringLookup.elq(1164369786), true);
+			// The DispatcherTimer ticks on the UI thread. Ticks do not wait for the previous async
+			// load to finish, so a load taking over 300 ms overlaps the next one.
+			global::System.Windows.Threading.DispatcherTimer timer = new global::System.Windows.Threading.DispatcherTimer();
+			timer.Interval = global::System.TimeSpan.FromMilliseconds(300.0);
+			timer.Tick += new global::System.EventHandler(Timer_Tick);
+			timer.Start();
+		}
+
+		private async global::System.Threading.Tasks.Task LoadDataAsync()
+		{
+			// Task.Run keeps the settings query off the UI thread. Only the label update returns
+			// to the dispatcher.
+			await global::System.Threading.Tasks.Task.Run(new global::System.Action(LoadItem));
+		}
+
+		private void SearchBox_KeyDown(object sender, global::System.Windows.Input.KeyEventArgs e)
+		{
+			if (e.Key == global::System.Windows.Input.Key.Return)
+			{
+				// Only Return submits the text. Every other key reaches the TextBox unchanged.
+				SettingsService.fqw(SearchBox.Text);
+			}
+		}
+
+		private void VisibilityToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			// The toggle click and ToggleCommand both call yrj, so mouse and keyboard produce the
+			// same effect.
+			SettingsService.yrj();
+		}
+
+		private void Window_Closing(object sender, global::System.ComponentModel.CancelEventArgs e)
+		{
+			Hide();
+		}
+
+		private void Window_KeyDown(object sender, global::System.Windows.Input.KeyEventArgs e)
+		{
+			if ((e.Key == global::System.Windows.Input.Key.LeftAlt || e.Key == global::System.Windows.Input.Key.RightAlt) && e.Key == global::System.Windows.Input.Key.F4 || e.Key == global::System.Windows.Input.Key.Escape)
+			{
+				Hide();
+			}
+		}
+
+		private void SearchBox_GotKeyboardFocus(object sender, global::System.Windows.Input.KeyboardFocusChangedEventArgs e)
+		{
+			// Selecting everything on focus lets the next typed query replace the previous one
+			// instead of appending to it.
+			SearchBox.SelectAll();
+		}
+
+		private void FocusSearchCommand_Executed(object sender, global::System.Windows.Input.ExecutedRoutedEventArgs e)
+		{
+			global::System.Windows.Input.Keyboard.Focus(SearchBox);
+		}
+
+		private void ToggleCommand_Executed(object sender, global::System.Windows.Input.ExecutedRoutedEventArgs e)
+		{
+			SettingsService.yrj();
+		}
+
+		private void ShowShortcutsCommand_Executed(object sender, global::System.Windows.Input.ExecutedRoutedEventArgs e)
+		{
+			// A new non-modal ShortcutsWindow opens on every execution and receives this window's
+			// command bindings.
+			ShortcutsWindow shortcutsWindow = new ShortcutsWindow(CommandBindings);
+			shortcutsWindow.Show();
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		public void InitializeComponent()
+		{
+			if (!contentLoaded)
+			{
+				contentLoaded = true;
+				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164423874), global::System.UriKind.Relative);
+				global::System.Windows.Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+		{
+			// Connection ids come from element order in the compiled markup. Cases 1 to 4 wire the
+			// window and its three command bindings; cases 5 to 7 capture named controls.
+			switch (connectionId)
+			{
+			case 1:
+				((SearchWindow)target).Loaded += new global::System.Windows.RoutedEventHandler(Window_Loaded);
+				((SearchWindow)target).Closing += new global::System.ComponentModel.CancelEventHandler(Window_Closing);
+				((SearchWindow)target).KeyDown += new global::System.Windows.Input.KeyEventHandler(Window_KeyDown);
+				break;
+			case 2:
+				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(FocusSearchCommand_Executed);
+				break;
+			case 3:
+				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(ToggleCommand_Executed);
+				break;
+			case 4:
+				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(ShowShortcutsCommand_Executed);
+				break;
+			case 5:
+				StatusLabel = (global::System.Windows.Controls.Label)target;
+				break;
+			case 6:
+				SearchBox = (global::System.Windows.Controls.TextBox)target;
+				SearchBox.KeyDown += new global::System.Windows.Input.KeyEventHandler(SearchBox_KeyDown);
+				SearchBox.GotKeyboardFocus += new global::System.Windows.Input.KeyboardFocusChangedEventHandler(SearchBox_GotKeyboardFocus);
+				break;
+			case 7:
+				VisibilityToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				VisibilityToggle.Click += new global::System.Windows.RoutedEventHandler(VisibilityToggle_Click);
+				break;
+			default:
+				contentLoaded = true;
+				break;
+			}
+		}
+
+		/// <summary>
+		/// async void means the await only sequences this tick. Any exception from the load is
+		/// raised on the dispatcher.
+		/// </summary>
+		private async void Timer_Tick(object sender, global::System.EventArgs e)
+		{
+			await LoadDataAsync();
+		}
+
+		private void LoadItem()
+		{
+			// First throws when no record matches. Because this runs on a pool thread, the
+			// exception resurfaces at the await in Timer_Tick. A match that is not an
+			// ActiveProfile leaves item null.
+			ActiveProfile item = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.dqd == StringLookup.elq(1163925504))) as ActiveProfile;
+			// StatusLabel belongs to the UI thread, so the update is marshalled there. Invoke
+			// blocks this worker until the label is set.
+			Dispatcher.Invoke(() =>
+			{
+				StatusLabel.Content = item.dbh();
+			});
+		}
+	}
+	/// <summary>
+	/// Two-way binding whose source is the Weather settings object, so edits in the bound control
+	/// are written back to those settings.
+	/// </summary>
+	public sealed class WeatherBinding : global::System.Windows.Data.Binding
+	{
+		public WeatherBinding()
+		{
+			Initialize();
+		}
+
+		/// <summary>
+		/// The path constructor must also run Initialize, otherwise the binding would have no
+		/// source.
+		/// </summary>
+		public WeatherBinding(string path)
+			: base(path)
+		{
+			Initialize();
+		}
+
+		/// <summary>
+		/// Source and Mode are set here rather than in markup, so every use of this binding shares
+		/// the same settings object and direction.
+		/// </summary>
+		private void Initialize()
+		{
+			Source = global::obvanex.Properties.Weather.xly();
+			Mode = global::System.Windows.Data.BindingMode.TwoWay;
+		}
+	}
+	public sealed partial class SelectionPanel : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
+	{
+		private ChannelViewModel viewModel;
+
+		internal global::System.Windows.Controls.ComboBox FirstCombo;
+
+		internal global::System.Windows.Controls.ComboBox SecondCombo;
+
+		private bool contentLoaded;
+
+		public SelectionPanel()
+		{
+			InitializeComponent();
+		}
+
+		private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			// If AppHost.ysj() returns something other than a ChannelViewModel, viewModel keeps
+			// its previous value. On the first load that value is null, and SubscribeToViewModel
+			// then dereferences it.
+			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			if (model != null)
+			{
+				viewModel = model;
+			}
+			// Subscription is queued on the dispatcher, so it runs after this Loaded handler
+			// returns rather than inside it.
+			Dispatcher.InvokeAsync(SubscribeToViewModel);
+		}
+
+		private void OnFirstValueChanged(object sender, SelectionEventArgs e)
+		{
+			// View-model events may be raised off the UI thread. InvokeAsync moves the display
+			// work to the dispatcher without blocking the raiser.
+			Dispatcher.InvokeAsync(() => ShowFirstValue(e));
+		}
+
+		private void OnSecondValueChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowSecondValue(e));
+		}
+
+		private void FirstCombo_SelectionChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e)
+		{
+			// The view-model call is queued, so it runs after SelectionChanged finishes and reads
+			// the settled SelectedIndex.
+			Dispatcher.InvokeAsync(ApplyFirstSelection);
+		}
+
+		private void SecondCombo_SelectionChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ApplySecondSelection);
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		public void InitializeComponent()
+		{
+			if (!contentLoaded)
+			{
+				contentLoaded = true;
+				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164202437), global::System.UriKind.Relative);
+				global::System.Windows.Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+		{
+			switch (connectionId)
+			{
+			case 1:
+				((SelectionPanel)target).Loaded += new global::System.Windows.RoutedEventHandler(OnLoaded);
+				break;
+			case 2:
+				FirstCombo = (global::System.Windows.Controls.ComboBox)target;
+				FirstCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(FirstCombo_SelectionChanged);
+				break;
+			case 3:
+				SecondCombo = (global::System.Windows.Controls.ComboBox)target;
+				SecondCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(SecondCombo_SelectionChanged);
+				break;
+			default:
+				contentLoaded = true;
+				break;
+			}
+		}
+
+		private void SubscribeToViewModel()
+		{
+			viewModel.jlu += new global::System.EventHandler<SelectionEventArgs>(OnFirstValueChanged);
+			viewModel.jlv += new global::System.EventHandler<SelectionEventArgs>(OnSecondValueChanged);
+			// Raising both events right after subscribing pushes the current values through the
+			// same handlers. This lets the combos show the present state without waiting for the
+			// first change.
+			viewModel.jlu?.Invoke(this, new SelectionEventArgs(viewModel.yih));
+			viewModel.jlv?.Invoke(this, new SelectionEventArgs(viewModel.yii));
+		}
+
+		private void ApplyFirstSelection()
+		{
+			// Indices 0 to 3 map to jxs through jxv in combo item order. No selection (-1) or a
+			// higher index does nothing, so the markup item order must match these cases.
+			switch (FirstCombo.SelectedIndex)
+			{
+			case 0:
+				viewModel.jxs();
+				break;
+			case 1:
+				viewModel.jxt();
+				break;
+			case 2:
+				viewModel.jxu();
+				break;
+			case 3:
+				viewModel.jxv();
+				break;
+			}
+		}
+
+		private void ApplySecondSelection()
+		{
+			// Same contract as the first combo: indices 0 to 3 map to jxw through jxz, and any
+			// other index is ignored.
+			switch (SecondCombo.SelectedIndex)
+			{
+			case 0:
+				viewModel.jxw();
+				break;
+			case 1:
+				viewModel.jxx();
+				break;
+			case 2:
+				viewModel.jxy();
+				break;
+			case 3:
+				viewModel.jxz();
+				break;
+			}
+		}
+	}
+	/// <summary>
+	/// Same pattern as WeatherBinding, bound two-way to the pmdg737_offsets settings object.
+	/// </summary>
+	public sealed class OffsetsBinding : global::System.Windows.Data.Binding
+	{
+		public OffsetsBinding()
+		{
+			Initialize();
+		}
+
+		public OffsetsBinding(string path)
+			: base(path)
+		{
+			Initialize();
+		}
+
+		private void Initialize()
+		{
+			Source = global::obvanex.Properties.pmdg737_offsets.xma();
+			Mode = global::System.Windows.Data.BindingMode.TwoWay;
+		}
+	}
+	/// <summary>
+	/// The markup declares no named elements or events, so Connect only marks the content as
+	/// loaded.
+	/// </summary>
+	public sealed class PlaceholderControl : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
+	{
+		private bool contentLoaded;
+
+		public PlaceholderControl()
+		{
+			InitializeComponent();
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		public void InitializeComponent()
+		{
+			if (!contentLoaded)
+			{
+				contentLoaded = true;
+				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164210509), global::System.UriKind.Relative);
+				global::System.Windows.Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+		{
+			contentLoaded = true;
+		}
+	}
+	public sealed partial class ToggleButtonPanel2 : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
+	{
+		private ChannelViewModel viewModel;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton FirstToggle;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton SecondToggle;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton ThirdToggle;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton FourthToggle;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton FifthToggle;
+
+		internal global::System.Windows.Controls.Primitives.ToggleButton SixthToggle;
+
+		internal global::System.Windows.Controls.ComboBox ModeCombo;
+
+		private bool contentLoaded;
+
+		public ToggleButtonPanel2()
+		{
+			InitializeComponent();
+		}
+
+		private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			if (model != null)
+			{
+				viewModel = model;
+			}
+			Dispatcher.InvokeAsync(SubscribeToViewModel);
+		}
+
+		private void OnFirstStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowFirstState(e));
+		}
+
+		private void OnSecondStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowSecondState(e));
+		}
+
+		private void OnThirdStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowThirdState(e));
+		}
+
+		private void OnFourthStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowFourthState(e));
+		}
+
+		private void OnFifthStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowFifthState(e));
+		}
+
+		private void OnSixthStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowSixthState(e));
+		}
+
+		private void OnSeventhStateChanged(object sender, SelectionEventArgs e)
+		{
+			Dispatcher.InvokeAsync(() => ShowSeventhState(e));
+		}
+
+		private void FirstToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			// Each toggle click is queued on the dispatcher and forwarded to its own view-model
+			// method. The toggle's visual state is refreshed only through the matching state
+			// event.
+			Dispatcher.InvokeAsync(ToggleFirst);
+		}
+
+		private void SecondToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ToggleSecond);
+		}
+
+		private void ThirdToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ToggleThird);
+		}
+
+		private void FourthToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ToggleFourth);
+		}
+
+		private void FifthToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ToggleFifth);
+		}
+
+		private void SixthToggle_Click(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ToggleSixth);
+		}
+
+		private void ModeCombo_SelectionChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e)
+		{
+			Dispatcher.InvokeAsync(ApplyMode);
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		public void InitializeComponent()
+		{
+			if (!contentLoaded)
+			{
+				contentLoaded = true;
+				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164225048), global::System.UriKind.Relative);
+				global::System.Windows.Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+		{
+			switch (connectionId)
+			{
+			case 1:
+				((ToggleButtonPanel2)target).Loaded += new global::System.Windows.RoutedEventHandler(OnLoaded);
+				break;
+			case 2:
+				FirstToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				FirstToggle.Click += new global::System.Windows.RoutedEventHandler(FirstToggle_Click);
+				break;
+			case 3:
+				SecondToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				SecondToggle.Click += new global::System.Windows.RoutedEventHandler(SecondToggle_Click);
+				break;
+			case 4:
+				ThirdToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				ThirdToggle.Click += new global::System.Windows.RoutedEventHandler(ThirdToggle_Click);
+				break;
+			case 5:
+				FourthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				FourthToggle.Click += new global::System.Windows.RoutedEventHandler(FourthToggle_Click);
+				break;
+			case 6:
+				FifthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				FifthToggle.Click += new global::System.Windows.RoutedEventHandler(FifthToggle_Click);
+				break;
+			case 7:
+				SixthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
+				SixthToggle.Click += new global::System.Windows.RoutedEventHandler(SixthToggle_Click);
+				break;
+			case 8:
+				ModeCombo = (global::System.Windows.Controls.ComboBox)target;
+				ModeCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(ModeCombo_SelectionChanged);
+				break;
+			default:
+				contentLoaded = true;
+				break;
+			}
+		}
+
+		private void SubscribeToViewModel()
+		{
+			viewModel.jhd += new global::System.EventHandler<SelectionEventArgs>(OnFirstStateChanged);
+			viewModel.jhe += new global::System.EventHandler<SelectionEventArgs>(OnSecondStateChanged);
+			viewModel.jhf += new global::System.EventHandler<SelectionEventArgs>(OnThirdStateChanged);
+			viewModel.jhg += new global::System.EventHandler<SelectionEventArgs>(OnFourthStateChanged);
+			viewModel.jhh += new global::System.EventHandler<SelectionEventArgs>(OnFifthStateChanged);
+			viewModel.jhi += new global::System.EventHandler<SelectionEventArgs>(OnSixthStateChanged);
+			viewModel.jhj += new global::System.EventHandler<SelectionEventArgs>(OnSeventhStateChanged);
+			// Each event is raised once with its current value, so every control reflects the view
+			// model as soon as the panel loads.
+			viewModel.jhd?.Invoke(this, new SelectionEventArgs(viewModel.ydo));
+			viewModel.jhe?.Invoke(this, new SelectionEventArgs(viewModel.ydp));
+			viewModel.jhf?.Invoke(this, new SelectionEventArgs(viewModel.ydq));
+			viewModel.jhg?.Invoke(this, new SelectionEventArgs(viewModel.yds));
+			viewModel.jhh?.Invoke(this, new SelectionEventArgs(viewModel.ydt));
+			viewModel.jhi?.Invoke(this, new SelectionEventArgs(viewModel.ydu));
+			viewModel.jhj?.Invoke(this, new SelectionEventArgs(viewModel.ydv));
+		}
+
+		private void ToggleFirst()
+		{
+			viewModel.zau();
+		}
+
+		private void ToggleSecond()
+		{
+			viewModel.zav();
+		}
+
+		private void ToggleThird()
+		{
+			viewModel.zaw();
+		}
+
+		private void ToggleFourth()
+		{
+			viewModel.zax();
+		}
+
+		private void ToggleFifth()
+		{
+			viewModel.zay();
+		}
+
+		private void ToggleSixth()
+		{
+			viewModel.zaz();
+		}
+
+		private void ApplyMode()
+		{
+			// Only indices 0 to 2 act. Any other index, including -1, leaves the view model
+			// unchanged.
+			switch (ModeCombo.SelectedIndex)
+			{
+			case 0:
+				viewModel.zba();
+				break;
+			case 1:
+				viewModel.zbb();
+				break;
+			case 2:
+				viewModel.zbc();
+				break;
+			}
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using NLog;
+
+namespace App.Views
+{
+    public sealed partial class LoginView : UserControl
+    {
+        /// <summary>
+        /// Taken from SessionManager.yqe() once, when each LoginView is constructed.
+        /// </summary>
+        private readonly SessionManager session = SessionManager.yqe();
+        public LoginView()
+        {
+            InitializeComponent();
+        }
+        private static readonly Logger logger = NLog.LogManager.GetCurrentClassLogger();
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Threading;
+
+namespace App.Views;
+
+///<summary>
+///Interaction logic for Mixer.xaml
+///</summary>
+public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
+{
+	private readonly NLog.Logger logger;
+
+	private ActivationModel activationModel;
+
+	internal Label keyLabel;
+
+	internal TextBox keyTextBox;
+
+	internal ToggleButton activationToggle;
+
+	private bool contentLoaded;
+
+	public Pmdg737PanelFour()
+	{
+		logger = NLog.LogManager.GetCurrentClassLogger();
+		InitializeComponent();
+	}
+
+	private async void OnLoaded(object sender, RoutedEventArgs e)
+	{
+		if (ServiceLocator.Resolve() is ActivationModel model)
+		{
+			activationModel = model;
+		}
+		activationModel.KeyChanged += OnKeyChanged;
+		activationModel.StatusChanged += OnStatusChanged;
+		activationModel.KeyChanged?.Invoke(this, new FlagChangedEventArgs(activationModel.Key));
+		activationModel.StatusChanged?.Invoke(this, new FlagChangedEventArgs(activationModel.Status));
+		Dispatcher.InvokeAsync<bool>(FocusKeyTextBox);
+	}
+
+	private async void OnKeyChanged(object sender, FlagChangedEventArgs e)
+	{
+		await Task.Run(delegate
+		{
+			Dispatcher.Invoke(() =>
+			{
+				keyTextBox.Text = e.Value;
+			});
+		});
+	}
+
+	private async void OnStatusChanged(object sender, FlagChangedEventArgs e)
+	{
+		await Task.Run(delegate
+		{
+			Dispatcher.Invoke(delegate
+			{
+				if (e.Value == SettingsService.Activation().ActiveStatus().Value)
+				{
+					activationToggle.IsChecked = true;
+				}
+				else
+				{
+					activationToggle.IsChecked = false;
+				}
+			});
+		});
+	}
+
+	private async void OnKeyTextBoxPreviewKeyDown(object sender, KeyEventArgs e)
+	{
+		if (activationModel.Status.Value == StringTable.Get(1164365835))
+		{
+			return;
+		}
+		if (e.Key == Key.Return)
+		{
+			try
+			{
+				activationModel.Activate(keyTextBox.Text);
+			}
+			catch (ActivationException ex)
+			{
+				logger.Warn(ex.GetCode() + ": " + ex.Message);
+				keyTextBox.Text = activationModel.Key.Value;
+				keyTextBox.SelectAll();
+				await Task.Delay(1800);
+				Dialogs.ShowNotice(ex.GetCode() + ": " + ex.Message, false, false);
+			}
+		}
+	}
+
+	private void OnActivationToggleClick(object sender, RoutedEventArgs e)
+	{
+		activationModel.ToggleActivation();
+		activationToggle.IsChecked = activationModel.Status.Value == StringTable.Get(1164365845);
+	}
+
+	private bool FocusKeyTextBox()
+	{
+		return keyTextBox.Focus();
+	}
+
+	private async void OnKeyTextBoxGotFocus(object sender, RoutedEventArgs e)
+	{
+		Task.Run(QueueSelectKeyText);
+	}
+
+	private void QueueSelectKeyText()
+	{
+		Dispatcher.InvokeAsync(new Action(SelectKeyText));
+	}
+
+	private void SelectKeyText()
+	{
+		if (activationModel.Status.Value == StringTable.Get(1164365835))
+		{
+			keyTextBox.SelectAll();
+		}
+	}
+
+	/// <summary>
+	/// InitializeComponent
+	/// </summary>
+	[DebuggerNonUserCode]
+	[CompilerGenerated]
+	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+	public void InitializeComponent()
+	{
+		if (contentLoaded)
+		{
+			return;
+		}
+		contentLoaded = true;
+		Uri resourceLocator = new Uri("/obvanex;component/audio/mixer.xaml", UriKind.Relative);
+		Application.LoadComponent(this, resourceLocator);
+	}
+
+	[DebuggerNonUserCode]
+	[CompilerGenerated]
+	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	void IComponentConnector.Connect(int connectionId, object target)
+	{
+		switch (connectionId)
+		{
+		case 1:
+			((Pmdg737PanelFour)target).Loaded += OnLoaded;
+			break;
+		case 2:
+			keyLabel = (Label)target;
+			break;
+		case 3:
+			keyTextBox = (TextBox)target;
+			keyTextBox.PreviewKeyDown += OnKeyTextBoxPreviewKeyDown;
+			keyTextBox.GotFocus += OnKeyTextBoxGotFocus;
+			break;
+		case 4:
+			activationToggle = (ToggleButton)target;
+			activationToggle.Click += OnActivationToggleClick;
+			break;
+		default:
+			contentLoaded = true;
+			break;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace App.Views;
+
+public sealed partial class OptionsView : UserControl
+{
+	public OptionsView()
+	{
+		InitializeComponent();
+		// Must run after InitializeComponent, which assigns PathBox, NameBox and ValueBox.
+		TextBoxHelper.mdp(PathBox);
+		TextBoxHelper.mdp(NameBox);
+		TextBoxHelper.mdp(ValueBox);
+	}
+}
