@@ -48,7 +48,7 @@ namespace App.Views
             await Task.Run(() =>
             {
                 // A key equal to this table entry leaves the box text as it is.
-                if (e.Value != StringTable.Get(1164365845))
+                if (e.Value != StringLookup.elq(1164365845))
                 {
                     base.Dispatcher.InvokeAsync(delegate
                     {
@@ -66,7 +66,7 @@ namespace App.Views
                 {
                     // The toggle is checked only when the value equals this table entry; any other
                     // value unchecks it.
-                    this.FirstToggle.IsChecked = e.Value.ToString() == StringTable.Get(1164365845);
+                    this.FirstToggle.IsChecked = e.Value.ToString() == StringLookup.elq(1164365845);
                 }));
             });
         }
@@ -77,7 +77,7 @@ namespace App.Views
             {
                 this.SecondToggle.Dispatcher.Invoke(new Action(delegate
                 {
-                    this.SecondToggle.IsChecked = e.Value.ToString() == StringTable.Get(1164365845);
+                    this.SecondToggle.IsChecked = e.Value.ToString() == StringLookup.elq(1164365845);
                 }));
             });
         }
@@ -88,7 +88,7 @@ namespace App.Views
             {
                 this.ThirdToggle.Dispatcher.Invoke(new Action(delegate
                 {
-                    this.ThirdToggle.IsChecked = e.Value.ToString() == StringTable.Get(1164365845);
+                    this.ThirdToggle.IsChecked = e.Value.ToString() == StringLookup.elq(1164365845);
                 }));
             });
         }
@@ -113,11 +113,11 @@ namespace App.Views
                 {
                     // The model's current key is put back and selected so the user can retype it,
                     // and the notice follows 1800 ms later.
-                    this.logger.Warn(ex.GetTitle() + StringTable.Get(1164368624) + ex.Message);
+                    this.logger.Warn(ex.GetTitle() + StringLookup.elq(1164368624) + ex.Message);
                     this.KeyTextBox.Text = this.model.Key.Value;
                     ((TextBoxBase)this.KeyTextBox).SelectAll();
                     await Task.Delay(1800);
-                    Dialogs.ShowNotice(ex.GetTitle() + StringTable.Get(1164368624) + ex.Message, false, false);
+                    Dialogs.ShowNotice(ex.GetTitle() + StringLookup.elq(1164368624) + ex.Message, false, false);
                 }
             }
         }
@@ -132,19 +132,19 @@ namespace App.Views
             // The button state is read back from the model after the change rather than taken from
             // the click, so the button follows the model.
             this.model.ToggleFirst();
-            this.FirstToggle.IsChecked = this.model.FirstFlag.Value == StringTable.Get(1164365845);
+            this.FirstToggle.IsChecked = this.model.FirstFlag.Value == StringLookup.elq(1164365845);
         }
 
         private void OnSecondToggleClick(object sender, RoutedEventArgs e)
         {
             this.model.ToggleSecond();
-            this.SecondToggle.IsChecked = this.model.SecondFlag.Value == StringTable.Get(1164365845);
+            this.SecondToggle.IsChecked = this.model.SecondFlag.Value == StringLookup.elq(1164365845);
         }
 
         private void OnThirdToggleClick(object sender, RoutedEventArgs e)
         {
             this.model.ToggleThird();
-            this.ThirdToggle.IsChecked = this.model.ThirdFlag.Value == StringTable.Get(1164365845);
+            this.ThirdToggle.IsChecked = this.model.ThirdFlag.Value == StringLookup.elq(1164365845);
         }
 
         private void FocusKeyBox()

@@ -16,8 +16,8 @@ public sealed partial class AirportDatabaseView : UserControl
         CheckStatusButton.Click += CheckStatusButton_Click;
         FirstValueBox.Text = AirportLabels.GetPrimaryTotal().ToString();
         SecondValueBox.Text = AirportLabels.GetSecondaryTotal().ToString();
-        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.Get(1164333324) : StringLookup.Get(1164333440));
-        LoadStatusBox.Text = (FSUIPCConnection.AirportsDatabase.IsLoaded ? StringLookup.Get(1164200980) : StringLookup.Get(1164201071));
+        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.elq(1164333324) : StringLookup.elq(1164333440));
+        LoadStatusBox.Text = (FSUIPCConnection.AirportsDatabase.IsLoaded ? StringLookup.elq(1164200980) : StringLookup.elq(1164201071));
         // ContextIdle delays this until the control sits in a window. Before then,
         // Window.GetWindow returns null and focus cannot be set.
         base.Dispatcher.BeginInvoke(new Action(OnViewReady), DispatcherPriority.ContextIdle);
@@ -32,7 +32,7 @@ public sealed partial class AirportDatabaseView : UserControl
         Window window = Window.GetWindow(this);
         if (window != null)
         {
-            mainMenu = window.FindName(StringLookup.Get(1164201054)) as Menu;
+            mainMenu = window.FindName(StringLookup.elq(1164201054)) as Menu;
         }
         mainMenu.IsEnabled = false;
         CheckStatusButton.IsEnabled = false;
@@ -48,7 +48,7 @@ public sealed partial class AirportDatabaseView : UserControl
         // last progress text.
         FirstValueBox.Text = AirportLabels.GetPrimaryTotal().ToString();
         SecondValueBox.Text = AirportLabels.GetSecondaryTotal().ToString();
-        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.Get(1164333324) : StringLookup.Get(1164333440));
+        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.elq(1164333324) : StringLookup.elq(1164333440));
         mainMenu.IsEnabled = true;
         CheckStatusButton.IsEnabled = true;
         ReloadButton.IsEnabled = true;
@@ -58,7 +58,7 @@ public sealed partial class AirportDatabaseView : UserControl
     {
         // CheckStatus runs before DatabaseUpToDate is read, so the flag is current.
         FSUIPCConnection.AirportsDatabase.CheckStatus();
-        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.Get(1164333324) : StringLookup.Get(1164333440));
+        DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.elq(1164333324) : StringLookup.elq(1164333440));
         DatabaseStatusBox.Focus();
     }
 
@@ -67,7 +67,7 @@ public sealed partial class AirportDatabaseView : UserControl
         Window window = Window.GetWindow(this);
         if (window != null)
         {
-            window.Title = StringLookup.Get(1164332100);
+            window.Title = StringLookup.elq(1164332100);
         }
         FirstValueBox.Focus();
     }
@@ -79,6 +79,6 @@ public sealed partial class AirportDatabaseView : UserControl
 
     private void ReportElapsed(TimeSpan elapsed)
     {
-        ElapsedBox.Text = elapsed.ToString(StringLookup.Get(1164201975));
+        ElapsedBox.Text = elapsed.ToString(StringLookup.elq(1164201975));
     }
 }

@@ -68,17 +68,17 @@ public partial class AirportsDatabasePage : UserControl
 				await FSUIPCConnection.AirportsDatabase.RebuildDatabaseAsync();
 				// The reload comes after the awaited rebuild, so it reads the newly written files.
 				LauncherApp.ReloadAirportsDatabase();
-				MessageBox.Show(StringTable.Get(1164217421) + FSUIPCConnection.AirportsDatabase.DatabaseFolder);
+				MessageBox.Show(StringLookup.elq(1164217421) + FSUIPCConnection.AirportsDatabase.DatabaseFolder);
 			}
 			else
 			{
-				MessageBox.Show(StringTable.Get(1164217456));
+				MessageBox.Show(StringLookup.elq(1164217456));
 			}
 		}
 		catch (Exception)
 		{
 			// A failure in any step above ends in this one message.
-			MessageBox.Show(StringTable.Get(1164218308));
+			MessageBox.Show(StringLookup.elq(1164218308));
 		}
 	}
 
@@ -91,26 +91,26 @@ public partial class AirportsDatabasePage : UserControl
 			if (FSUIPCConnection.FSUIPCVersion.Major <= 6)
 			{
 				isLegacyFsuipc = true;
-				RebuildButton.Content = StringTable.Get(1164218266);
+				RebuildButton.Content = StringLookup.elq(1164218266);
 				RebuildButton.IsEnabled = true;
 			}
 			else if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
 			{
 				isFsuipc7 = true;
-				RebuildButton.Content = StringTable.Get(1164218292);
+				RebuildButton.Content = StringLookup.elq(1164218292);
 				RebuildButton.IsEnabled = true;
 			}
 		}
 		else
 		{
 			// Without an open connection, the rebuild button stays disabled.
-			RebuildButton.Content = StringTable.Get(1164218193);
+			RebuildButton.Content = StringLookup.elq(1164218193);
 			RebuildButton.IsEnabled = false;
 		}
-		// A blank or whitespace-only setting shows a StringTable text instead of the stored path.
+		// A blank or whitespace-only setting shows a StringLookup text instead of the stored path.
 		if (obvanex.Properties.Settings.Default.P3DAirportsDatabasePath == string.Empty || string.IsNullOrWhiteSpace(obvanex.Properties.Settings.Default.P3DAirportsDatabasePath))
 		{
-			P3dPathTextBox.Text = StringTable.Get(1164218213);
+			P3dPathTextBox.Text = StringLookup.elq(1164218213);
 		}
 		else
 		{
@@ -118,7 +118,7 @@ public partial class AirportsDatabasePage : UserControl
 		}
 		if (obvanex.Properties.Settings.Default.MSFSAirportsDatabasePath == string.Empty || string.IsNullOrWhiteSpace(obvanex.Properties.Settings.Default.MSFSAirportsDatabasePath))
 		{
-			MsfsPathTextBox.Text = StringTable.Get(1164218213);
+			MsfsPathTextBox.Text = StringLookup.elq(1164218213);
 		}
 		else
 		{

@@ -44,7 +44,7 @@ namespace App.Views
                 viewModel = value;
             }
 
-            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973))
+            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
             {
                 UnbindFunctionKeyCommands();
                 BindDigitKeyCommands();
@@ -198,7 +198,7 @@ namespace App.Views
             ScratchpadBox.Clear();
             viewModel.yut().mym();
             RefreshDisplay();
-            Dialogs.ShowNotice(StringTable.elq(1164412452), false, false);
+            Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace App.Views
                 // The ready notice is spoken only when the AnnounceCDU2Ready setting is on.
                 if (Settings.l11l1il1llii.AnnounceCDU2Ready)
                 {
-                    Dialogs.ShowNotice(StringTable.elq(1164425723), false, false);
+                    Dialogs.ShowNotice(StringLookup.elq(1164425723), false, false);
                 }
             }
         }
@@ -377,24 +377,24 @@ namespace App.Views
             // The layout is saved before the bindings are swapped, so the next construction opens
             // with the same set. The old set is removed before the new one is added, so one key
             // press never runs two handlers.
-            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973))
+            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
             {
-                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringTable.elq(1164364981);
+                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
                 Settings.l11l1il1llii.Save();
                 UnbindDigitKeyCommands();
                 BindFunctionKeyCommands();
-                StatusBox.Text = StringTable.elq(1164362058);
+                StatusBox.Text = StringLookup.elq(1164362058);
                 // Tolk speaks the change at once. StatusBox keeps it for later reading.
-                Tolk.Output(StringTable.elq(1164412501));
+                Tolk.Output(StringLookup.elq(1164412501));
             }
             else
             {
-                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringTable.elq(1164364973);
+                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
                 Settings.l11l1il1llii.Save();
                 UnbindFunctionKeyCommands();
                 BindDigitKeyCommands();
-                StatusBox.Text = StringTable.elq(1164333645);
-                Tolk.Output(StringTable.elq(1164412543));
+                StatusBox.Text = StringLookup.elq(1164333645);
+                Tolk.Output(StringLookup.elq(1164412543));
             }
         }
 
@@ -589,7 +589,7 @@ namespace App.Views
                 // in a window.
                 if (hostWindow != null)
                 {
-                    hostWindow.Title = StringTable.elq(1164228028) + viewModel.yut().mya();
+                    hostWindow.Title = StringLookup.elq(1164228028) + viewModel.yut().mya();
                 }
 
                 InputBox.Text = text;
@@ -609,10 +609,10 @@ namespace App.Views
             {
                 if (hostWindow != null)
                 {
-                    hostWindow.Title = StringTable.elq(1164412577);
+                    hostWindow.Title = StringLookup.elq(1164412577);
                 }
 
-                InputBox.Text = StringTable.elq(1164412599);
+                InputBox.Text = StringLookup.elq(1164412599);
             }
         }
 
@@ -632,7 +632,7 @@ namespace App.Views
             hostWindow = Window.GetWindow(this);
             RefreshDisplay();
             // Shows the layout name taken from settings, not from the bindings.
-            StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973)) ? StringTable.elq(1164333645) : StringTable.elq(1164362058));
+            StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
             // Focus starts on the display text, so a screen reader begins reading there.
             InputBox.Focus();
         }
@@ -645,7 +645,7 @@ namespace App.Views
             // since the previous poll.
             if (lastStatusText != StatusBox.Text)
             {
-                StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973)) ? StringTable.elq(1164333645) : StringTable.elq(1164362058));
+                StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
             }
 
             lastStatusText = StatusBox.Text;

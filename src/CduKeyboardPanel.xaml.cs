@@ -39,7 +39,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		}
 		// Only an exact match with this table string selects the number-key layout. Any other
 		// value, including an unset one, falls to the function-key layout.
-		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973))
+		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
 			// Bindings are removed before the other layout's are added, so only one set of the
 			// twelve side-key shortcuts exists at a time.
@@ -181,7 +181,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		inputBox.Clear();
 		viewModel.yuu().gim();
 		RefreshDisplay();
-		Dialogs.ShowNotice(StringTable.elq(1164412452), false, false);
+		Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
 	}
 
 	/// <summary>
@@ -232,7 +232,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 			inputBox.Clear();
 			if (Settings.l11l1il1llii.AnnounceCDU3Ready)
 			{
-				Dialogs.ShowNotice(StringTable.elq(1164425723), false, false);
+				Dialogs.ShowNotice(StringLookup.elq(1164425723), false, false);
 			}
 		}
 	}
@@ -361,24 +361,24 @@ public sealed partial class CduKeyboardPanel : UserControl
 	/// </summary>
 	private void ToggleLayout_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973))
+		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
-			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringTable.elq(1164364981);
+			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
 			Settings.l11l1il1llii.Save();
 			RemoveNumberKeyBindings();
 			AddFunctionKeyBindings();
-			layoutText.Text = StringTable.elq(1164362058);
+			layoutText.Text = StringLookup.elq(1164362058);
 			// Spoken through the screen reader without interrupting current speech.
-			DavyKager.Tolk.Output(StringTable.elq(1164412501), false);
+			DavyKager.Tolk.Output(StringLookup.elq(1164412501), false);
 		}
 		else
 		{
-			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringTable.elq(1164364973);
+			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
 			Settings.l11l1il1llii.Save();
 			RemoveFunctionKeyBindings();
 			AddNumberKeyBindings();
-			layoutText.Text = StringTable.elq(1164333645);
-			DavyKager.Tolk.Output(StringTable.elq(1164412543), false);
+			layoutText.Text = StringLookup.elq(1164333645);
+			DavyKager.Tolk.Output(StringLookup.elq(1164412543), false);
 		}
 	}
 
@@ -564,7 +564,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		{
 			if (hostWindow != null)
 			{
-				hostWindow.Title = StringTable.elq(1164227858) + viewModel.yuu().gia();
+				hostWindow.Title = StringLookup.elq(1164227858) + viewModel.yuu().gia();
 			}
 			scratchpad.Text = text;
 			// A new page title puts the caret at the top. On the same page the old position is
@@ -582,9 +582,9 @@ public sealed partial class CduKeyboardPanel : UserControl
 		{
 			if (hostWindow != null)
 			{
-				hostWindow.Title = StringTable.elq(1164412577);
+				hostWindow.Title = StringLookup.elq(1164412577);
 			}
-			scratchpad.Text = StringTable.elq(1164412599);
+			scratchpad.Text = StringLookup.elq(1164412599);
 		}
 	}
 
@@ -604,7 +604,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		hostWindow = Window.GetWindow(this);
 		RefreshDisplay();
 		// Sets the layout label to match the layout chosen in the constructor.
-		layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973)) ? StringTable.elq(1164333645) : StringTable.elq(1164362058));
+		layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
 		scratchpad.Focus();
 	}
 
@@ -616,7 +616,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		// tick.
 		if (lastLayoutText != layoutText.Text)
 		{
-			layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringTable.elq(1164364973)) ? StringTable.elq(1164333645) : StringTable.elq(1164362058));
+			layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
 		}
 		lastLayoutText = layoutText.Text;
 		lastScratchpadText = scratchpad.Text;

@@ -51,7 +51,7 @@ namespace App.Views {
             // The modifier layout is used only when the saved value equals this string. Any other
             // value, including an unset one, gives the plain layout. The other set is removed
             // first so that only one set of bindings is active.
-            if (Settings.Default.PMDGCDUKeyLayout == StringTable.elq(1164364973)) {
+            if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) {
                 RemovePlainKeyBindings();
                 AddModifierKeyBindings();
             } else {
@@ -159,7 +159,7 @@ namespace App.Views {
             ScratchpadBox.Clear();
             viewModel.yus().dmf();
             RefreshScreen();
-            Dialogs.ShowNotice(StringTable.elq(1164412452), false, false);
+            Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
         }
         void LineSelect14Button_Click(object sender, RoutedEventArgs e) {
             // Only refreshes the screen text. No view-model action is sent.
@@ -194,7 +194,7 @@ namespace App.Views {
                 // The spoken ready notice depends on the user setting. The scratchpad is cleared
                 // either way.
                 if (Settings.Default.AnnounceCDU1Ready)
-                    Dialogs.ShowNotice(StringTable.elq(1164412556), false, false); break;
+                    Dialogs.ShowNotice(StringLookup.elq(1164412556), false, false); break;
             }
         }
         void ScratchpadBox_GotKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e) {
@@ -277,20 +277,20 @@ namespace App.Views {
         /// InitializeView and RefreshFromTimer.
         /// </summary>
         void ToggleKeyLayout_Executed(object sender, ExecutedRoutedEventArgs e) {
-            if (Settings.Default.PMDGCDUKeyLayout == StringTable.elq(1164364973)) {
-                Settings.Default.PMDGCDUKeyLayout = StringTable.elq(1164364981);
+            if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) {
+                Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
                 Settings.Default.Save();
                 RemoveModifierKeyBindings();
                 AddPlainKeyBindings();
-                LayoutNameBox.Text = StringTable.elq(1164362058);
-                DavyKager.Tolk.Output(StringTable.elq(1164412501), false);
+                LayoutNameBox.Text = StringLookup.elq(1164362058);
+                DavyKager.Tolk.Output(StringLookup.elq(1164412501), false);
             } else {
-                Settings.Default.PMDGCDUKeyLayout = StringTable.elq(1164364973);
+                Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
                 Settings.Default.Save();
                 RemovePlainKeyBindings();
                 AddModifierKeyBindings();
-                LayoutNameBox.Text = StringTable.elq(1164333645);
-                DavyKager.Tolk.Output(StringTable.elq(1164412543), false);
+                LayoutNameBox.Text = StringLookup.elq(1164333645);
+                DavyKager.Tolk.Output(StringLookup.elq(1164412543), false);
             }
         }
         void PanelKey1_Executed(object sender, ExecutedRoutedEventArgs e) {
@@ -428,7 +428,7 @@ namespace App.Views {
                 return;
             }
             contentLoaded = true;
-            System.Uri resourceLocator = new System.Uri(StringTable.elq(1164228091), System.UriKind.Relative);
+            System.Uri resourceLocator = new System.Uri(StringLookup.elq(1164228091), System.UriKind.Relative);
             Application.LoadComponent(this, resourceLocator);
         }
         [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -602,12 +602,12 @@ namespace App.Views {
             if (hostWindow != null) {
                 // RefreshScreen, called next, overwrites this title on both the powered and
                 // unpowered paths.
-                hostWindow.Title = StringTable.elq(1164226771) + viewModel.yus().dlt();
+                hostWindow.Title = StringLookup.elq(1164226771) + viewModel.yus().dlt();
             }
             RefreshScreen();
             // Uses the same layout-to-name mapping as ToggleKeyLayout and RefreshFromTimer. Change
             // all three together.
-            LayoutNameBox.Text = Settings.Default.PMDGCDUKeyLayout == StringTable.elq(1164364973) ? StringTable.elq(1164333645) : StringTable.elq(1164362058);
+            LayoutNameBox.Text = Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058);
             // Starts the user on the screen text once the panel is ready.
             ScreenBox.Focus();
         }
@@ -617,7 +617,7 @@ namespace App.Views {
             // last tick, for example after the box was edited. On the first tick lastLayoutName is
             // null, so this always runs once.
             if (lastLayoutName != LayoutNameBox.Text) {
-                LayoutNameBox.Text = Settings.Default.PMDGCDUKeyLayout == StringTable.elq(1164364973) ? StringTable.elq(1164333645) : StringTable.elq(1164362058);
+                LayoutNameBox.Text = Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058);
             }
             lastLayoutName = LayoutNameBox.Text;
             lastScreenText = ScreenBox.Text;
@@ -640,7 +640,7 @@ namespace App.Views {
             // caret is not restored.
             if (viewModel.yus().dlr.Powered) {
                 if (hostWindow != null) {
-                    hostWindow.Title = StringTable.elq(1164226921) + viewModel.yus().dlt();
+                    hostWindow.Title = StringLookup.elq(1164226921) + viewModel.yus().dlt();
                 }
                 ScreenBox.Text = screenText;
                 if (previousTitle != viewModel.yus().dlt()) {
@@ -653,9 +653,9 @@ namespace App.Views {
                 }
             } else {
                 if (hostWindow != null) {
-                    hostWindow.Title = StringTable.elq(1164226939);
+                    hostWindow.Title = StringLookup.elq(1164226939);
                 }
-                ScreenBox.Text = StringTable.elq(1164412599);
+                ScreenBox.Text = StringLookup.elq(1164412599);
             }
         }
         void AnnouncePageChange() {

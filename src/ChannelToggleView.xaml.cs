@@ -190,43 +190,43 @@ namespace App.Views
             _viewModel.ToggleChannel1();
             // IsChecked comes from the stored value after the toggle, not from the click; any
             // value not equal to the looked-up string shows as unchecked.
-            ChannelOneToggle.IsChecked = _viewModel.Channel1.Value == StringLookup.Get(1164365845);
+            ChannelOneToggle.IsChecked = _viewModel.Channel1.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelTwo()
         {
             _viewModel.ToggleChannel3();
-            ChannelTwoToggle.IsChecked = _viewModel.Channel3.Value == StringLookup.Get(1164365845);
+            ChannelTwoToggle.IsChecked = _viewModel.Channel3.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelThree()
         {
             _viewModel.ToggleChannel2();
-            ChannelThreeToggle.IsChecked = _viewModel.Channel2.Value == StringLookup.Get(1164365845);
+            ChannelThreeToggle.IsChecked = _viewModel.Channel2.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelFour()
         {
             _viewModel.ToggleChannel7();
-            ChannelFourToggle.IsChecked = _viewModel.Channel7.Value == StringLookup.Get(1164365845);
+            ChannelFourToggle.IsChecked = _viewModel.Channel7.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelFive()
         {
             _viewModel.ToggleChannel9();
-            ChannelFiveToggle.IsChecked = _viewModel.Channel9.Value == StringLookup.Get(1164365845);
+            ChannelFiveToggle.IsChecked = _viewModel.Channel9.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelSix()
         {
             _viewModel.ToggleChannel8();
-            ChannelSixToggle.IsChecked = _viewModel.Channel8.Value == StringLookup.Get(1164365845);
+            ChannelSixToggle.IsChecked = _viewModel.Channel8.Value == StringLookup.elq(1164365845);
         }
 
         private void ToggleChannelSeven()
         {
             _viewModel.ToggleChannel13();
-            ChannelSevenToggle.IsChecked = _viewModel.Channel13.Value == StringLookup.Get(1164364822);
+            ChannelSevenToggle.IsChecked = _viewModel.Channel13.Value == StringLookup.elq(1164364822);
         }
     }
 }

@@ -160,7 +160,7 @@ namespace App.Views
             var window = Window.GetWindow(this);
             if (window != null)
             {
-                window.Title = StringLookup.Get(1164203100);
+                window.Title = StringLookup.elq(1164203100);
             }
         }
 
@@ -177,7 +177,7 @@ namespace App.Views
         private void ToggleFirst()
         {
             viewModel.ToggleFirstValue();
-            FirstToggle.IsChecked = viewModel.FirstValue.Value == StringLookup.Get(1164365845);
+            FirstToggle.IsChecked = viewModel.FirstValue.Value == StringLookup.elq(1164365845);
         }
 
         private void QueueSecondToggle()
@@ -191,7 +191,7 @@ namespace App.Views
         private void ToggleSecond()
         {
             viewModel.ToggleFifthValue();
-            SecondToggle.IsChecked = viewModel.FifthValue.Value == StringLookup.Get(1164365845);
+            SecondToggle.IsChecked = viewModel.FifthValue.Value == StringLookup.elq(1164365845);
         }
 
         private void QueueThirdToggle()
@@ -205,7 +205,7 @@ namespace App.Views
         private void ToggleThird()
         {
             viewModel.ToggleSixthValue();
-            ThirdToggle.IsChecked = viewModel.SixthValue.Value == StringLookup.Get(1164365845);
+            ThirdToggle.IsChecked = viewModel.SixthValue.Value == StringLookup.elq(1164365845);
         }
 
         private void QueueFourthToggle()
@@ -219,7 +219,7 @@ namespace App.Views
         private void ToggleFourth()
         {
             viewModel.ToggleNinthValue();
-            FourthToggle.IsChecked = viewModel.NinthValue.Value == StringLookup.Get(1164365845);
+            FourthToggle.IsChecked = viewModel.NinthValue.Value == StringLookup.elq(1164365845);
         }
 
         private sealed partial class FirstValueWorker

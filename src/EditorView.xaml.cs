@@ -14,12 +14,12 @@ namespace App.Views {
 		/// </summary>
 		PanelViewModel viewModel;
 		readonly Logger log = LogManager.GetCurrentClassLogger();
-		public static readonly RoutedUICommand PrimaryCommand = new(StringTable.elq(1164426852), StringTable.elq(1164426852), typeof(EditorView), [new KeyGesture(Key.OemMinus, ModifierKeys.None)]);
-		public static readonly RoutedUICommand SecondaryCommand = new(StringTable.elq(1164426827), StringTable.elq(1164426827), typeof(EditorView), [new KeyGesture(Key.OemPlus, ModifierKeys.None)]);
-		public static readonly RoutedUICommand ThirdCommand = new(StringTable.elq(1164426753), StringTable.elq(1164426753), typeof(EditorView), [new KeyGesture(Key.A, ModifierKeys.Control | ModifierKeys.Shift)]);
-		public static readonly RoutedUICommand FourthCommand = new(StringTable.elq(1164225002), StringTable.elq(1164225002), typeof(EditorView), [new KeyGesture(Key.D, ModifierKeys.Control)]);
-		public static readonly RoutedUICommand FifthCommand = new(StringTable.elq(1164423624), StringTable.elq(1164423624), typeof(EditorView), [new KeyGesture(Key.U, ModifierKeys.Control)]);
-		public static readonly RoutedUICommand SixthCommand = new(StringTable.elq(1164423670), StringTable.elq(1164423670), typeof(EditorView), [new KeyGesture(Key.H, ModifierKeys.Control)]);
+		public static readonly RoutedUICommand PrimaryCommand = new(StringLookup.elq(1164426852), StringLookup.elq(1164426852), typeof(EditorView), [new KeyGesture(Key.OemMinus, ModifierKeys.None)]);
+		public static readonly RoutedUICommand SecondaryCommand = new(StringLookup.elq(1164426827), StringLookup.elq(1164426827), typeof(EditorView), [new KeyGesture(Key.OemPlus, ModifierKeys.None)]);
+		public static readonly RoutedUICommand ThirdCommand = new(StringLookup.elq(1164426753), StringLookup.elq(1164426753), typeof(EditorView), [new KeyGesture(Key.A, ModifierKeys.Control | ModifierKeys.Shift)]);
+		public static readonly RoutedUICommand FourthCommand = new(StringLookup.elq(1164225002), StringLookup.elq(1164225002), typeof(EditorView), [new KeyGesture(Key.D, ModifierKeys.Control)]);
+		public static readonly RoutedUICommand FifthCommand = new(StringLookup.elq(1164423624), StringLookup.elq(1164423624), typeof(EditorView), [new KeyGesture(Key.U, ModifierKeys.Control)]);
+		public static readonly RoutedUICommand SixthCommand = new(StringLookup.elq(1164423670), StringLookup.elq(1164423670), typeof(EditorView), [new KeyGesture(Key.H, ModifierKeys.Control)]);
 
 		public EditorView() {
 			InitializeComponent();
@@ -38,10 +38,10 @@ namespace App.Views {
 			try {
 				// Whether the text goes to jme or jmf depends on yet.Value at the moment Enter is
 				// pressed.
-				if (viewModel.yet.Value == StringTable.elq(1164364844)) viewModel.jme(InputTextBox.Text);
+				if (viewModel.yet.Value == StringLookup.elq(1164364844)) viewModel.jme(InputTextBox.Text);
 				else viewModel.jmf(InputTextBox.Text);
 			} catch (AppException ex) {
-				log.Warn(ex.mdf() + StringTable.elq(1164368624) + ex.Message);
+				log.Warn(ex.mdf() + StringLookup.elq(1164368624) + ex.Message);
 				// Puts back the key the view model still holds, so rejected input does not stay on
 				// screen.
 				InputTextBox.Text = viewModel.yet.Key.ToString();
@@ -49,7 +49,7 @@ namespace App.Views {
 				// The failed text is restored and selected first, then the notice appears 1.8
 				// seconds later, after the text box has already reset.
 				await Task.Delay(1800);
-				Dialogs.ShowNotice(ex.mdf() + StringTable.elq(1164368624) + ex.Message, true, false);
+				Dialogs.ShowNotice(ex.mdf() + StringLookup.elq(1164368624) + ex.Message, true, false);
 			}
 		}
 
@@ -92,12 +92,12 @@ namespace App.Views {
 			viewModel.zdo();
 			// The toggle is set again from the view model after the action, not left as the click
 			// set it.
-			FifthToggle.IsChecked = viewModel.yfk.Value == StringTable.elq(1164365845);
+			FifthToggle.IsChecked = viewModel.yfk.Value == StringLookup.elq(1164365845);
 		}
 
 		void primaryToggleClick(object sender, RoutedEventArgs e) {
 			viewModel.zdq();
-			PrimaryToggle.IsChecked = viewModel.yeu.Value == StringTable.elq(1164365845);
+			PrimaryToggle.IsChecked = viewModel.yeu.Value == StringLookup.elq(1164365845);
 		}
 
 		void actionButtonClick(object sender, RoutedEventArgs e) {
@@ -143,9 +143,9 @@ namespace App.Views {
 		void updateInput() {
 			// When yeu matches, the box is editable and shows yet's key; otherwise it is read-only
 			// with a visible caret and gets a separate automation name.
-			if (viewModel.yeu.Value == StringTable.elq(1164365845)) {
+			if (viewModel.yeu.Value == StringLookup.elq(1164365845)) {
 				ActionButton.IsEnabled = true;
-				ActionButton.Content = StringTable.elq(1164228107) + viewModel.yet.Value;
+				ActionButton.Content = StringLookup.elq(1164228107) + viewModel.yet.Value;
 				AutomationProperties.SetName(InputTextBox, viewModel.yet.Value);
 				InputTextBox.Text = viewModel.yet.Key.ToString();
 				InputTextBox.IsReadOnly = false;
@@ -154,8 +154,8 @@ namespace App.Views {
 			}
 			InputTextBox.IsReadOnly = true;
 			InputTextBox.IsReadOnlyCaretVisible = true;
-			InputTextBox.Text = StringTable.elq(1164224992);
-			AutomationProperties.SetName(InputTextBox, StringTable.elq(1164227439));
+			InputTextBox.Text = StringLookup.elq(1164224992);
+			AutomationProperties.SetName(InputTextBox, StringLookup.elq(1164227439));
 			ActionButton.IsEnabled = false;
 			PrimaryToggle.IsChecked = false;
 		}

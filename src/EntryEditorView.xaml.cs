@@ -64,7 +64,7 @@ namespace App.Views
         private async void OnInputPreviewKeyDown(object sender, KeyEventArgs e)
         {
             // While yez equals this entry, every key is ignored, including Enter.
-            if (viewModel.yez.Value == StringTable.elq(1164365835))
+            if (viewModel.yez.Value == StringLookup.elq(1164365835))
             {
                 return;
             }
@@ -75,7 +75,7 @@ namespace App.Views
 
             // yfh chooses which method receives the text, jmh or jmi. If yfh matches neither,
             // Enter does nothing.
-            if (viewModel.yfh.Value == StringTable.elq(1164373001))
+            if (viewModel.yfh.Value == StringLookup.elq(1164373001))
             {
                 try
                 {
@@ -86,14 +86,14 @@ namespace App.Views
                     // A rejected entry is logged, reset to yex and selected for retyping. The same
                     // message is then shown as a notice after a 1.8 s pause. The pause is awaited,
                     // so the UI thread stays free.
-                    logger.Warn(error.nhc() + StringTable.elq(1164368624) + error.Message);
+                    logger.Warn(error.nhc() + StringLookup.elq(1164368624) + error.Message);
                     inputBox.Text = viewModel.yex.Value;
                     inputBox.SelectAll();
                     await Task.Delay(1800);
-                    Dialogs.ShowNotice(error.nhc() + StringTable.elq(1164368624) + error.Message, false, false);
+                    Dialogs.ShowNotice(error.nhc() + StringLookup.elq(1164368624) + error.Message, false, false);
                 }
             }
-            else if (viewModel.yfh.Value == StringTable.elq(1164373119))
+            else if (viewModel.yfh.Value == StringLookup.elq(1164373119))
             {
                 try
                 {
@@ -101,11 +101,11 @@ namespace App.Views
                 }
                 catch (ActivationException error)
                 {
-                    logger.Warn(error.nhc() + StringTable.elq(1164368624) + error.Message);
+                    logger.Warn(error.nhc() + StringLookup.elq(1164368624) + error.Message);
                     inputBox.Text = viewModel.yex.Value;
                     inputBox.SelectAll();
                     await Task.Delay(1800);
-                    Dialogs.ShowNotice(error.nhc() + StringTable.elq(1164368624) + error.Message, false, false);
+                    Dialogs.ShowNotice(error.nhc() + StringLookup.elq(1164368624) + error.Message, false, false);
                 }
             }
         }
@@ -115,7 +115,7 @@ namespace App.Views
             viewModel.zcz();
             // The checked state is recomputed from yez after zcz runs, not taken from the button's
             // own toggle.
-            toggleButton.IsChecked = viewModel.yez.Value == StringTable.elq(1164365845);
+            toggleButton.IsChecked = viewModel.yez.Value == StringLookup.elq(1164365845);
         }
 
         private void OnApplyClick(object sender, RoutedEventArgs e)

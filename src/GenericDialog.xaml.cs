@@ -30,7 +30,7 @@ namespace App.Views
             // then left unchanged.
             if (window != null)
             {
-                window.Title = StringLookup.Get(1164417883);
+                window.Title = StringLookup.elq(1164417883);
             }
 
             // Focus goes to the first option button on load, whether or not a view model is found

@@ -18,7 +18,7 @@ namespace App.Views
 			Window window = Window.GetWindow(this);
 			if (window != null)
 			{
-				window.Title = StringTable.elq(1164186583);
+				window.Title = StringLookup.elq(1164186583);
 			}
 		}
 

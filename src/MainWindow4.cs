@@ -41,7 +41,7 @@ namespace App.Views
 			session = SessionManager.GetInstance();
 			// The pop-out item is not declared in XAML. PanelTimer_Tick adds and removes it
 			// depending on whether a panel is shown.
-			popOutMenuItem = new MenuItem { Header = StringTable.Get(1164332293) };
+			popOutMenuItem = new MenuItem { Header = StringLookup.elq(1164332293) };
 			// InitializeComponent must come before BuildMenus and AttachMenuHandlers. Those
 			// methods use XAML fields such as homeMenuItem, which are null until then.
 			InitializeComponent();
@@ -51,8 +51,8 @@ namespace App.Views
 
 		static MainWindow4()
 		{
-			string text = StringTable.Get(1164332312);
-			string name = StringTable.Get(1164332312);
+			string text = StringLookup.elq(1164332312);
+			string name = StringLookup.elq(1164332312);
 			InputGestureCollection gestures = new InputGestureCollection();
 			gestures.Add(new KeyGesture(Key.F4, ModifierKeys.Control));
 			// Ctrl+F4 is the gesture for this command. The same string serves as both its text and
@@ -124,10 +124,10 @@ namespace App.Views
 
 		public void BuildMenus()
 		{
-			connectionMenu = new MenuItem { Header = StringTable.Get(1164332339) };
-			connectedItem = new MenuItem { Header = StringTable.Get(1164332231) };
+			connectionMenu = new MenuItem { Header = StringLookup.elq(1164332339) };
+			connectedItem = new MenuItem { Header = StringLookup.elq(1164332231) };
 			connectedItem.Click += ConnectedItem_Click;
-			disconnectedItem = new MenuItem { Header = StringTable.Get(1164332244) };
+			disconnectedItem = new MenuItem { Header = StringLookup.elq(1164332244) };
 			disconnectedItem.Click += DisconnectedItem_Click;
 			homeMenuItem.Click += HomeMenuItem_Click;
 		}
@@ -146,23 +146,23 @@ namespace App.Views
 		private void ShowHomeScreen()
 		{
 			string homeScreen = Settings.Default.HomeScreen;
-			if (homeScreen == StringTable.Get(1164332100))
+			if (homeScreen == StringLookup.elq(1164332100))
 			{
 				contentHost.Content = new AirportDatabaseView();
 			}
-			else if (homeScreen == StringTable.Get(1164332124))
+			else if (homeScreen == StringLookup.elq(1164332124))
 			{
 				contentHost.Content = new AircraftPanelType02();
 			}
-			else if (homeScreen == StringTable.Get(1164332148))
+			else if (homeScreen == StringLookup.elq(1164332148))
 			{
 				contentHost.Content = new DiagnosticsView();
 			}
-			else if (homeScreen == StringTable.Get(1164332046))
+			else if (homeScreen == StringLookup.elq(1164332046))
 			{
 				contentHost.Content = new AircraftSettingsView();
 			}
-			else if (homeScreen == StringTable.Get(1164332063))
+			else if (homeScreen == StringLookup.elq(1164332063))
 			{
 				contentHost.Content = null;
 			}
@@ -210,7 +210,7 @@ namespace App.Views
 			// returns true.
 			if (DataGridHelper.ShouldConfirmExit())
 			{
-				if (MessageBox.Show(StringTable.Get(1164332527), StringTable.Get(1164332451), MessageBoxButton.OKCancel) == MessageBoxResult.OK)
+				if (MessageBox.Show(StringLookup.elq(1164332527), StringLookup.elq(1164332451), MessageBoxButton.OKCancel) == MessageBoxResult.OK)
 				{
 					// ToList takes a snapshot because closing a window removes it from
 					// Application.Current.Windows during the loop.
@@ -239,22 +239,22 @@ namespace App.Views
 
 		private void DefaultScreenMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			DataGridHelper.OpenLink(StringTable.Get(1164332075));
+			DataGridHelper.OpenLink(StringLookup.elq(1164332075));
 		}
 
 		private void FlightPlanMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			DataGridHelper.OpenLink(StringTable.Get(1164333015));
+			DataGridHelper.OpenLink(StringLookup.elq(1164333015));
 		}
 
 		private void TrafficMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			DataGridHelper.OpenLink(StringTable.Get(1164332932));
+			DataGridHelper.OpenLink(StringLookup.elq(1164332932));
 		}
 
 		private void MapMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			DataGridHelper.OpenLink(StringTable.Get(1164332989));
+			DataGridHelper.OpenLink(StringLookup.elq(1164332989));
 		}
 
 		private void AirlinerItem_Click(object sender, RoutedEventArgs e)
@@ -320,27 +320,27 @@ namespace App.Views
 				// makes the entry a leaf.
 				List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)> commonItems = new List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)>
 				{
-					(StringTable.Get(1164373633), new RoutedEventHandler(ShowFlightData), new List<(string, RoutedEventHandler)>()),
-					(StringTable.Get(1164332176), new RoutedEventHandler(ShowSettingsTabs), new List<(string, RoutedEventHandler)>()),
-					(StringTable.Get(1164332194), new RoutedEventHandler(ShowValues), new List<(string, RoutedEventHandler)>()),
-					(StringTable.Get(1164332902), new RoutedEventHandler(ShowSortableGrid), new List<(string, RoutedEventHandler)>())
+					(StringLookup.elq(1164373633), new RoutedEventHandler(ShowFlightData), new List<(string, RoutedEventHandler)>()),
+					(StringLookup.elq(1164332176), new RoutedEventHandler(ShowSettingsTabs), new List<(string, RoutedEventHandler)>()),
+					(StringLookup.elq(1164332194), new RoutedEventHandler(ShowValues), new List<(string, RoutedEventHandler)>()),
+					(StringLookup.elq(1164332902), new RoutedEventHandler(ShowSortableGrid), new List<(string, RoutedEventHandler)>())
 				};
 				List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)> aircraftItems = new List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)>();
 				if (e.GetAircraft() is PanelViewModel)
 				{
 					aircraftItems = new List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)>
 					{
-						(StringTable.Get(1164332917), new RoutedEventHandler(ShowSearchPage), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332806), new RoutedEventHandler(ShowModeSelector), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332821), new RoutedEventHandler(ShowWeightDisplay), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332833), new RoutedEventHandler(Show777Mcp), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332845), new RoutedEventHandler(ShowControlPanel), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332862), new RoutedEventHandler(ShowTreeNavigation), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332748), new RoutedEventHandler(CduMenu_Click), new List<(string, RoutedEventHandler)>
+						(StringLookup.elq(1164332917), new RoutedEventHandler(ShowSearchPage), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332806), new RoutedEventHandler(ShowModeSelector), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332821), new RoutedEventHandler(ShowWeightDisplay), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332833), new RoutedEventHandler(Show777Mcp), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332845), new RoutedEventHandler(ShowControlPanel), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332862), new RoutedEventHandler(ShowTreeNavigation), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332748), new RoutedEventHandler(CduMenu_Click), new List<(string, RoutedEventHandler)>
 						{
-							(StringTable.Get(1164332761), new RoutedEventHandler(ShowCduPanel)),
-							(StringTable.Get(1164332773), new RoutedEventHandler(ShowCduKeyboard2)),
-							(StringTable.Get(1164332784), new RoutedEventHandler(ShowCduKeyboardPanel))
+							(StringLookup.elq(1164332761), new RoutedEventHandler(ShowCduPanel)),
+							(StringLookup.elq(1164332773), new RoutedEventHandler(ShowCduKeyboard2)),
+							(StringLookup.elq(1164332784), new RoutedEventHandler(ShowCduKeyboardPanel))
 						})
 					};
 				}
@@ -350,11 +350,11 @@ namespace App.Views
 				{
 					aircraftItems = new List<(string, RoutedEventHandler, List<(string, RoutedEventHandler)>)>
 					{
-						(StringTable.Get(1164332798), new RoutedEventHandler(Show737Mcp), new List<(string, RoutedEventHandler)>()),
-						(StringTable.Get(1164332748), new RoutedEventHandler(Cdu737Menu_Click), new List<(string, RoutedEventHandler)>
+						(StringLookup.elq(1164332798), new RoutedEventHandler(Show737Mcp), new List<(string, RoutedEventHandler)>()),
+						(StringLookup.elq(1164332748), new RoutedEventHandler(Cdu737Menu_Click), new List<(string, RoutedEventHandler)>
 						{
-							(StringTable.Get(1164332761), new RoutedEventHandler(ShowCduScratchpad)),
-							(StringTable.Get(1164332773), new RoutedEventHandler(ShowCduKeyboard))
+							(StringLookup.elq(1164332761), new RoutedEventHandler(ShowCduScratchpad)),
+							(StringLookup.elq(1164332773), new RoutedEventHandler(ShowCduKeyboard))
 						})
 					};
 				}
@@ -413,7 +413,7 @@ namespace App.Views
 		{
 			if (e.IsConnected())
 			{
-				Title = StringTable.Get(1164352829);
+				Title = StringLookup.elq(1164352829);
 				if (!connectionMenu.Items.Contains(connectedItem))
 				{
 					connectionMenu.Items.Add(connectedItem);
@@ -426,7 +426,7 @@ namespace App.Views
 			}
 			else
 			{
-				Title = StringTable.Get(1164332683);
+				Title = StringLookup.elq(1164332683);
 				if (!connectionMenu.Items.Contains(disconnectedItem))
 				{
 					connectionMenu.Items.Add(disconnectedItem);
@@ -462,7 +462,7 @@ namespace App.Views
 
 		private void AboutMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			DataGridHelper.OpenLink(StringTable.Get(1164332734));
+			DataGridHelper.OpenLink(StringLookup.elq(1164332734));
 		}
 
 		private void SettingsMenuItem_Click(object sender, RoutedEventArgs e)
@@ -476,10 +476,10 @@ namespace App.Views
 			// On failure, the reason returned in error is appended to the message.
 			if (DataGridHelper.CopyLog(out error))
 			{
-				MessageBox.Show(StringTable.Get(1164332660));
+				MessageBox.Show(StringLookup.elq(1164332660));
 				return;
 			}
-			MessageBox.Show(StringTable.Get(1164332559) + error);
+			MessageBox.Show(StringLookup.elq(1164332559) + error);
 		}
 
 		private void SendLogMenuItem_Click(object sender, RoutedEventArgs e)
@@ -487,16 +487,16 @@ namespace App.Views
 			string error;
 			if (DataGridHelper.SendLog(out error))
 			{
-				MessageBox.Show(StringTable.Get(1164332590));
+				MessageBox.Show(StringLookup.elq(1164332590));
 				return;
 			}
-			MessageBox.Show(StringTable.Get(1164329428) + error);
+			MessageBox.Show(StringLookup.elq(1164329428) + error);
 		}
 
 		private void OpenFolderMenuItem_Click(object sender, RoutedEventArgs e)
 		{
 			// The folder lives under the user's LocalApplicationData.
-			DataGridHelper.OpenPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), StringTable.Get(1164329463)));
+			DataGridHelper.OpenPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), StringLookup.elq(1164329463)));
 		}
 
 		private void ContextMenuCommand_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -505,22 +505,22 @@ namespace App.Views
 			if (contentHost.Content != null)
 			{
 				contentHost.Content = null;
-				Dialogs.ShowNotice(StringTable.Get(1164329345), false, false);
+				Dialogs.ShowNotice(StringLookup.elq(1164329345), false, false);
 				return;
 			}
-			Dialogs.ShowNotice(StringTable.Get(1164329362), false, false);
+			Dialogs.ShowNotice(StringLookup.elq(1164329362), false, false);
 		}
 
 		private void OpenDocsMenuItem_Click(object sender, RoutedEventArgs e)
 		{
-			if (File.Exists(StringTable.Get(1164329392)))
+			if (File.Exists(StringLookup.elq(1164329392)))
 			{
 				// UseShellExecute opens the file with its associated application rather than
 				// running it as an executable.
-				Process.Start(new ProcessStartInfo(StringTable.Get(1164329392)) { UseShellExecute = true });
+				Process.Start(new ProcessStartInfo(StringLookup.elq(1164329392)) { UseShellExecute = true });
 				return;
 			}
-			MessageBox.Show(StringTable.Get(1164329284), StringTable.Get(1164329266), MessageBoxButton.OK, MessageBoxImage.Error);
+			MessageBox.Show(StringLookup.elq(1164329284), StringLookup.elq(1164329266), MessageBoxButton.OK, MessageBoxImage.Error);
 		}
 
 		private void PanelTimer_Tick(object sender, EventArgs e)
@@ -533,7 +533,7 @@ namespace App.Views
 				}
 				// While no panel is shown, this rewrites the title every 50 ms tick. That replaces
 				// any title set by OnConnectionStateChanged.
-				Title = StringTable.Get(1164352829);
+				Title = StringLookup.elq(1164352829);
 				return;
 			}
 			if (!windowMenu.Items.Contains(popOutMenuItem))

@@ -80,7 +80,7 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 
 	private async void OnKeyTextBoxPreviewKeyDown(object sender, KeyEventArgs e)
 	{
-		if (activationModel.Status.Value == StringTable.Get(1164365835))
+		if (activationModel.Status.Value == StringLookup.elq(1164365835))
 		{
 			return;
 		}
@@ -104,7 +104,7 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 	private void OnActivationToggleClick(object sender, RoutedEventArgs e)
 	{
 		activationModel.ToggleActivation();
-		activationToggle.IsChecked = activationModel.Status.Value == StringTable.Get(1164365845);
+		activationToggle.IsChecked = activationModel.Status.Value == StringLookup.elq(1164365845);
 	}
 
 	private bool FocusKeyTextBox()
@@ -124,7 +124,7 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 
 	private void SelectKeyText()
 	{
-		if (activationModel.Status.Value == StringTable.Get(1164365835))
+		if (activationModel.Status.Value == StringLookup.elq(1164365835))
 		{
 			keyTextBox.SelectAll();
 		}

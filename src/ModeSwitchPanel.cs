@@ -29,7 +29,7 @@ public sealed partial class ModeSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            if (e.Value == StringLookup.Get(1164365845))
+            if (e.Value == StringLookup.elq(1164365845))
             {
                 Visibility = Visibility.Hidden;
             }
@@ -48,7 +48,7 @@ public sealed partial class ModeSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            FirstToggle.IsChecked = e.Value == StringLookup.Get(1164372248);
+            FirstToggle.IsChecked = e.Value == StringLookup.elq(1164372248);
         });
     }
 
@@ -92,7 +92,7 @@ public sealed partial class ModeSwitchPanel : UserControl
     /// </summary>
     private void SwitchMode()
     {
-        if (viewModel.ModeSetting.Value == StringLookup.Get(1164372248))
+        if (viewModel.ModeSetting.Value == StringLookup.elq(1164372248))
         {
             viewModel.LeaveMode();
         }

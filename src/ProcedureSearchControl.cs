@@ -28,7 +28,7 @@ namespace App.Views
             var window = Window.GetWindow(this);
             if (window != null)
             {
-                window.Title = StringTable.elq(1164212871);
+                window.Title = StringLookup.elq(1164212871);
             }
             AirportInput.Focus();
         }
@@ -40,7 +40,7 @@ namespace App.Views
                 // the lookup.
                 if (string.IsNullOrEmpty(AirportInput.Text))
                 {
-                    Dialogs.ShowNotice(StringTable.elq(1164199193), false, false);
+                    Dialogs.ShowNotice(StringLookup.elq(1164199193), false, false);
                     // All three lists are cleared on every outcome, so no selection from an
                     // earlier airport survives into the next search.
                     ApproachComboBox.Items.Clear();
@@ -62,7 +62,7 @@ namespace App.Views
 
                     if (iaps.Count == 0)
                     {
-                        Dialogs.ShowNotice(StringTable.elq(1164212883), false, false);
+                        Dialogs.ShowNotice(StringLookup.elq(1164212883), false, false);
                         ApproachComboBox.Items.Clear();
                         ProcedureComboBox.Items.Clear();
                         TransitionComboBox.Items.Clear();
@@ -71,7 +71,7 @@ namespace App.Views
 
                     // The count printed is the number of distinct procedures, not the number of
                     // database rows.
-                    Dialogs.ShowNotice($"{iaps.Count}{StringTable.elq(1164212908)}", false, false);
+                    Dialogs.ShowNotice($"{iaps.Count}{StringLookup.elq(1164212908)}", false, false);
                     ApproachComboBox.Items.Clear();
                     ProcedureComboBox.Items.Clear();
                     TransitionComboBox.Items.Clear();
@@ -93,19 +93,19 @@ namespace App.Views
             // The checks run in this order, and only the first failing one sets the message.
             if (ProcedureComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(ProcedureComboBox.SelectedItem.ToString()))
             {
-                ResultTextBox.Text = StringTable.elq(1164213225);
+                ResultTextBox.Text = StringLookup.elq(1164213225);
                 return;
             }
 
             if (TransitionComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(TransitionComboBox.SelectedItem.ToString()))
             {
-                ResultTextBox.Text = StringTable.elq(1164213124);
+                ResultTextBox.Text = StringLookup.elq(1164213124);
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(AirportInput.Text))
             {
-                ResultTextBox.Text = StringTable.elq(1164213154);
+                ResultTextBox.Text = StringLookup.elq(1164213154);
                 return;
             }
 
@@ -155,7 +155,7 @@ namespace App.Views
 
                 if (stars.Count == 0)
                 {
-                    ResultTextBox.Text = StringTable.elq(1164213089);
+                    ResultTextBox.Text = StringLookup.elq(1164213089);
                     return;
                 }
 
@@ -168,29 +168,29 @@ namespace App.Views
                     var parts = new List<string>();
 
                     if (!string.IsNullOrWhiteSpace(star.WaypointIdentifier))
-                        parts.Add($"{StringTable.elq(1164213031)}{star.WaypointIdentifier}");
+                        parts.Add($"{StringLookup.elq(1164213031)}{star.WaypointIdentifier}");
 
                     if (star.MagneticCourse != null)
-                        parts.Add($"{StringTable.elq(1164391154)}{star.MagneticCourse}{StringTable.elq(1164354027)}");
+                        parts.Add($"{StringLookup.elq(1164391154)}{star.MagneticCourse}{StringLookup.elq(1164354027)}");
 
                     // Only two TurnDirection codes have their own wording. Any other non-blank
                     // value gets the same fallback text that DescribePathTermination uses for
                     // unknown codes.
                     if (!string.IsNullOrWhiteSpace(star.TurnDirection))
-                        parts.Add($"{StringTable.elq(1164213046)}{(star.TurnDirection == StringTable.elq(1164373860) ? StringTable.elq(1164334238) : (star.TurnDirection == StringTable.elq(1164373868) ? StringTable.elq(1164331418) : StringTable.elq(1164201829)))}");
+                        parts.Add($"{StringLookup.elq(1164213046)}{(star.TurnDirection == StringLookup.elq(1164373860) ? StringLookup.elq(1164334238) : (star.TurnDirection == StringLookup.elq(1164373868) ? StringLookup.elq(1164331418) : StringLookup.elq(1164201829)))}");
 
                     if (!string.IsNullOrWhiteSpace(star.PathTermination))
-                        parts.Add($"{StringTable.elq(1164212933)}{DescribePathTermination(star.PathTermination)}");
+                        parts.Add($"{StringLookup.elq(1164212933)}{DescribePathTermination(star.PathTermination)}");
 
                     if (!string.IsNullOrWhiteSpace(star.AltitudeDescription))
-                        parts.Add($"{StringTable.elq(1164391120)}{DescribeAltitude(star.AltitudeDescription, star.Altitude1, star.Altitude2)}");
+                        parts.Add($"{StringLookup.elq(1164391120)}{DescribeAltitude(star.AltitudeDescription, star.Altitude1, star.Altitude2)}");
 
                     // A speed part is added when either the description or the limit is present. A
                     // null limit prints as nothing inside the text.
                     if (!string.IsNullOrWhiteSpace(star.SpeedLimitDescription) || star.SpeedLimit != null)
-                        parts.Add($"{StringTable.elq(1164360895)}{DescribeSpeedLimit(star.SpeedLimitDescription, star.SpeedLimit)}");
+                        parts.Add($"{StringLookup.elq(1164360895)}{DescribeSpeedLimit(star.SpeedLimitDescription, star.SpeedLimit)}");
 
-                    rows.Add(string.Join(StringTable.elq(1164368562), parts));
+                    rows.Add(string.Join(StringLookup.elq(1164368562), parts));
                 }
 
                 ResultTextBox.Text = string.Join(Environment.NewLine, rows);
@@ -204,54 +204,54 @@ namespace App.Views
         private string DescribePathTermination(string opLa)
         {
             if (opLa == null || opLa.Length != 2)
-                return StringTable.elq(1164201829);
-            if (opLa == StringTable.elq(1164199136))
-                return StringTable.elq(1164198961);
-            if (opLa == StringTable.elq(1164199147))
-                return StringTable.elq(1164199875);
-            if (opLa == StringTable.elq(1164199154))
-                return StringTable.elq(1164199894);
-            if (opLa == StringTable.elq(1164199165))
-                return StringTable.elq(1164199701);
-            if (opLa == StringTable.elq(1164199044))
-                return StringTable.elq(1164199729);
-            if (opLa == StringTable.elq(1164199055))
-                return StringTable.elq(1164199630);
-            if (opLa == StringTable.elq(1164199062))
-                return StringTable.elq(1164199661);
-            if (opLa == StringTable.elq(1164199073))
-                return StringTable.elq(1164199916);
-            if (opLa == StringTable.elq(1164199080))
-                return StringTable.elq(1164199810);
-            if (opLa == StringTable.elq(1164199091))
-                return StringTable.elq(1164199837);
-            if (opLa == StringTable.elq(1164199098))
-                return StringTable.elq(1164199747);
-            if (opLa == StringTable.elq(1164198981))
-                return StringTable.elq(1164199786);
-            if (opLa == StringTable.elq(1164198988))
-                return StringTable.elq(1164199568);
-            if (opLa == StringTable.elq(1164198999))
-                return StringTable.elq(1164199594);
-            if (opLa == StringTable.elq(1164199006))
-                return StringTable.elq(1164199613);
-            if (opLa == StringTable.elq(1164199017))
-                return StringTable.elq(1164199512);
-            if (opLa == StringTable.elq(1164199024))
-                return StringTable.elq(1164199428);
-            if (opLa == StringTable.elq(1164199035))
-                return StringTable.elq(1164199458);
-            if (opLa == StringTable.elq(1164198914))
-                return StringTable.elq(1164212680);
-            if (opLa == StringTable.elq(1164198925))
-                return StringTable.elq(1164212718);
-            if (opLa == StringTable.elq(1164198932))
-                return StringTable.elq(1164212621);
-            if (opLa == StringTable.elq(1164198943))
-                return StringTable.elq(1164212621);
-            if (opLa == StringTable.elq(1164198950))
-                return StringTable.elq(1164212621);
-            return StringTable.elq(1164201829);
+                return StringLookup.elq(1164201829);
+            if (opLa == StringLookup.elq(1164199136))
+                return StringLookup.elq(1164198961);
+            if (opLa == StringLookup.elq(1164199147))
+                return StringLookup.elq(1164199875);
+            if (opLa == StringLookup.elq(1164199154))
+                return StringLookup.elq(1164199894);
+            if (opLa == StringLookup.elq(1164199165))
+                return StringLookup.elq(1164199701);
+            if (opLa == StringLookup.elq(1164199044))
+                return StringLookup.elq(1164199729);
+            if (opLa == StringLookup.elq(1164199055))
+                return StringLookup.elq(1164199630);
+            if (opLa == StringLookup.elq(1164199062))
+                return StringLookup.elq(1164199661);
+            if (opLa == StringLookup.elq(1164199073))
+                return StringLookup.elq(1164199916);
+            if (opLa == StringLookup.elq(1164199080))
+                return StringLookup.elq(1164199810);
+            if (opLa == StringLookup.elq(1164199091))
+                return StringLookup.elq(1164199837);
+            if (opLa == StringLookup.elq(1164199098))
+                return StringLookup.elq(1164199747);
+            if (opLa == StringLookup.elq(1164198981))
+                return StringLookup.elq(1164199786);
+            if (opLa == StringLookup.elq(1164198988))
+                return StringLookup.elq(1164199568);
+            if (opLa == StringLookup.elq(1164198999))
+                return StringLookup.elq(1164199594);
+            if (opLa == StringLookup.elq(1164199006))
+                return StringLookup.elq(1164199613);
+            if (opLa == StringLookup.elq(1164199017))
+                return StringLookup.elq(1164199512);
+            if (opLa == StringLookup.elq(1164199024))
+                return StringLookup.elq(1164199428);
+            if (opLa == StringLookup.elq(1164199035))
+                return StringLookup.elq(1164199458);
+            if (opLa == StringLookup.elq(1164198914))
+                return StringLookup.elq(1164212680);
+            if (opLa == StringLookup.elq(1164198925))
+                return StringLookup.elq(1164212718);
+            if (opLa == StringLookup.elq(1164198932))
+                return StringLookup.elq(1164212621);
+            if (opLa == StringLookup.elq(1164198943))
+                return StringLookup.elq(1164212621);
+            if (opLa == StringLookup.elq(1164198950))
+                return StringLookup.elq(1164212621);
+            return StringLookup.elq(1164201829);
         }
         /// <summary>
         /// tres is Altitude1 and cuatro is Altitude2. A null value interpolates as an empty string,
@@ -259,39 +259,39 @@ namespace App.Views
         /// </summary>
         private string DescribeAltitude(string opLa, long? tres, long? cuatro)
         {
-            if (opLa == StringTable.elq(1164331177))
-                return $"{StringTable.elq(1164212669)}{tres}{StringTable.elq(1164212558)}";
-            if (opLa == StringTable.elq(1164212661))
-                return $"{StringTable.elq(1164212568)}{tres}{StringTable.elq(1164212558)}";
+            if (opLa == StringLookup.elq(1164331177))
+                return $"{StringLookup.elq(1164212669)}{tres}{StringLookup.elq(1164212558)}";
+            if (opLa == StringLookup.elq(1164212661))
+                return $"{StringLookup.elq(1164212568)}{tres}{StringLookup.elq(1164212558)}";
             // A null description is treated as a plain altitude. SearchButton_Click never passes
             // null here because it skips blank descriptions.
-            if (opLa == StringTable.elq(1164370302) || opLa == null)
-                return $"{tres}{StringTable.elq(1164212558)}";
+            if (opLa == StringLookup.elq(1164370302) || opLa == null)
+                return $"{tres}{StringLookup.elq(1164212558)}";
             switch (opLa)
             {
                 case "B":
-                    return $"{StringTable.elq(1164212589)}{tres}{StringTable.elq(1164212602)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212589)}{tres}{StringLookup.elq(1164212602)}{cuatro}{StringLookup.elq(1164212558)}";
                 // This case uses only the second altitude. The other letter cases print both
                 // values.
                 case "C":
-                    return $"{StringTable.elq(1164212669)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212669)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "G":
-                    return $"{StringTable.elq(1164212491)}{tres}{StringTable.elq(1164212602)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212491)}{tres}{StringLookup.elq(1164212602)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "H":
-                    return $"{StringTable.elq(1164212513)}{tres}{StringTable.elq(1164212602)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212513)}{tres}{StringLookup.elq(1164212602)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "I":
-                    return $"{StringTable.elq(1164212542)}{tres}{StringTable.elq(1164212602)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212542)}{tres}{StringLookup.elq(1164212602)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "J":
-                    return $"{StringTable.elq(1164212446)}{tres}{StringTable.elq(1164212602)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212446)}{tres}{StringLookup.elq(1164212602)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "V":
-                    return $"{StringTable.elq(1164212361)}{tres}{StringTable.elq(1164212378)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212361)}{tres}{StringLookup.elq(1164212378)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "X":
-                    return $"{StringTable.elq(1164212361)}{tres}{StringTable.elq(1164212299)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212361)}{tres}{StringLookup.elq(1164212299)}{cuatro}{StringLookup.elq(1164212558)}";
                 case "Y":
-                    return $"{StringTable.elq(1164212361)}{tres}{StringTable.elq(1164212337)}{cuatro}{StringTable.elq(1164212558)}";
+                    return $"{StringLookup.elq(1164212361)}{tres}{StringLookup.elq(1164212337)}{cuatro}{StringLookup.elq(1164212558)}";
                 // An unrecognised description returns fixed text and drops both altitude values.
                 default:
-                    return StringTable.elq(1164212254);
+                    return StringLookup.elq(1164212254);
             }
         }
         /// <summary>
@@ -300,13 +300,13 @@ namespace App.Views
         /// </summary>
         private string DescribeSpeedLimit(string opLa, long? tres)
         {
-            if (opLa == StringTable.elq(1164331177))
-                return $"{StringTable.elq(1164212279)}{tres}{StringTable.elq(1164368403)}";
-            if (opLa == StringTable.elq(1164212661))
-                return $"{StringTable.elq(1164213188)}{tres}{StringTable.elq(1164368403)}";
-            if (opLa == StringTable.elq(1164370302) || opLa == null)
-                return $"{tres}{StringTable.elq(1164368403)}";
-            return StringTable.elq(1164213205);
+            if (opLa == StringLookup.elq(1164331177))
+                return $"{StringLookup.elq(1164212279)}{tres}{StringLookup.elq(1164368403)}";
+            if (opLa == StringLookup.elq(1164212661))
+                return $"{StringLookup.elq(1164213188)}{tres}{StringLookup.elq(1164368403)}";
+            if (opLa == StringLookup.elq(1164370302) || opLa == null)
+                return $"{tres}{StringLookup.elq(1164368403)}";
+            return StringLookup.elq(1164213205);
         }
         private void ApproachComboBox_SelectionChanged(object H, System.Windows.Controls.SelectionChangedEventArgs P)
         {

@@ -26,7 +26,7 @@ namespace App.Views
         async void OnLoaded(object sender, RoutedEventArgs e)
         {
             Window win = Window.GetWindow(this);
-            if (win != null) win.Title = StringTable.elq(1164199180);
+            if (win != null) win.Title = StringLookup.elq(1164199180);
             AirportTextBox.Focus();
         }
 
@@ -36,7 +36,7 @@ namespace App.Views
             {
                 if (string.IsNullOrEmpty(AirportTextBox.Text))
                 {
-                    Dialogs.ShowNotice(StringTable.elq(1164199193), false, false);
+                    Dialogs.ShowNotice(StringLookup.elq(1164199193), false, false);
                     ProcedureComboBox.Items.Clear();
                     TransitionComboBox.Items.Clear();
                     return;
@@ -53,13 +53,13 @@ namespace App.Views
                 procedures = airportSids.GroupBy(s => s.ProcedureIdentifier).Select(s => s.First()).ToList();
                 if (!procedures.Any())
                 {
-                    Dialogs.ShowNotice(StringTable.elq(1164199214), false, false);
+                    Dialogs.ShowNotice(StringLookup.elq(1164199214), false, false);
                     ProcedureComboBox.Items.Clear();
                     TransitionComboBox.Items.Clear();
                     return;
                 }
 
-                Dialogs.ShowNotice($"{procedures.Count}{StringTable.elq(1164199109)}", false, false);
+                Dialogs.ShowNotice($"{procedures.Count}{StringLookup.elq(1164199109)}", false, false);
                 ProcedureComboBox.Items.Clear();
                 TransitionComboBox.Items.Clear();
                 foreach (var procedure in procedures)
@@ -105,30 +105,30 @@ namespace App.Views
         /// </summary>
         string DescribePathTermination(string code)
         {
-            if (code == StringTable.elq(1164199136)) return StringTable.elq(1164198961);
-            if (code == StringTable.elq(1164199147)) return StringTable.elq(1164199875);
-            if (code == StringTable.elq(1164199154)) return StringTable.elq(1164199894);
-            if (code == StringTable.elq(1164199165)) return StringTable.elq(1164199701);
-            if (code == StringTable.elq(1164199044)) return StringTable.elq(1164199729);
-            if (code == StringTable.elq(1164199055)) return StringTable.elq(1164199630);
-            if (code == StringTable.elq(1164199062)) return StringTable.elq(1164199661);
-            if (code == StringTable.elq(1164199073)) return StringTable.elq(1164199916);
-            if (code == StringTable.elq(1164199080)) return StringTable.elq(1164199810);
-            if (code == StringTable.elq(1164199091)) return StringTable.elq(1164199837);
-            if (code == StringTable.elq(1164199098)) return StringTable.elq(1164199747);
-            if (code == StringTable.elq(1164198981)) return StringTable.elq(1164199786);
-            if (code == StringTable.elq(1164198988)) return StringTable.elq(1164199568);
-            if (code == StringTable.elq(1164198999)) return StringTable.elq(1164199594);
-            if (code == StringTable.elq(1164199006)) return StringTable.elq(1164199613);
-            if (code == StringTable.elq(1164199017)) return StringTable.elq(1164199512);
-            if (code == StringTable.elq(1164199024)) return StringTable.elq(1164199428);
-            if (code == StringTable.elq(1164199035)) return StringTable.elq(1164199458);
-            if (code == StringTable.elq(1164198914)) return StringTable.elq(1164212680);
-            if (code == StringTable.elq(1164198925)) return StringTable.elq(1164212718);
-            if (code == StringTable.elq(1164198932)) return StringTable.elq(1164212621);
-            if (code == StringTable.elq(1164198943)) return StringTable.elq(1164212621);
-            if (code == StringTable.elq(1164198950)) return StringTable.elq(1164212621);
-            return StringTable.elq(1164201829);
+            if (code == StringLookup.elq(1164199136)) return StringLookup.elq(1164198961);
+            if (code == StringLookup.elq(1164199147)) return StringLookup.elq(1164199875);
+            if (code == StringLookup.elq(1164199154)) return StringLookup.elq(1164199894);
+            if (code == StringLookup.elq(1164199165)) return StringLookup.elq(1164199701);
+            if (code == StringLookup.elq(1164199044)) return StringLookup.elq(1164199729);
+            if (code == StringLookup.elq(1164199055)) return StringLookup.elq(1164199630);
+            if (code == StringLookup.elq(1164199062)) return StringLookup.elq(1164199661);
+            if (code == StringLookup.elq(1164199073)) return StringLookup.elq(1164199916);
+            if (code == StringLookup.elq(1164199080)) return StringLookup.elq(1164199810);
+            if (code == StringLookup.elq(1164199091)) return StringLookup.elq(1164199837);
+            if (code == StringLookup.elq(1164199098)) return StringLookup.elq(1164199747);
+            if (code == StringLookup.elq(1164198981)) return StringLookup.elq(1164199786);
+            if (code == StringLookup.elq(1164198988)) return StringLookup.elq(1164199568);
+            if (code == StringLookup.elq(1164198999)) return StringLookup.elq(1164199594);
+            if (code == StringLookup.elq(1164199006)) return StringLookup.elq(1164199613);
+            if (code == StringLookup.elq(1164199017)) return StringLookup.elq(1164199512);
+            if (code == StringLookup.elq(1164199024)) return StringLookup.elq(1164199428);
+            if (code == StringLookup.elq(1164199035)) return StringLookup.elq(1164199458);
+            if (code == StringLookup.elq(1164198914)) return StringLookup.elq(1164212680);
+            if (code == StringLookup.elq(1164198925)) return StringLookup.elq(1164212718);
+            if (code == StringLookup.elq(1164198932)) return StringLookup.elq(1164212621);
+            if (code == StringLookup.elq(1164198943)) return StringLookup.elq(1164212621);
+            if (code == StringLookup.elq(1164198950)) return StringLookup.elq(1164212621);
+            return StringLookup.elq(1164201829);
         }
 
         /// <summary>
@@ -137,41 +137,41 @@ namespace App.Views
         /// </summary>
         string DescribeAltitude(string description, long? altitude1, long? altitude2)
         {
-            if (description == StringTable.elq(1164331177)) return $"{StringTable.elq(1164212669)}{altitude1}{StringTable.elq(1164212558)}";
-            if (description == StringTable.elq(1164212661)) return $"{StringTable.elq(1164212568)}{altitude1}{StringTable.elq(1164212558)}";
-            if (description == StringTable.elq(1164370302) || description == null) return $"{altitude1}{StringTable.elq(1164212558)}";
+            if (description == StringLookup.elq(1164331177)) return $"{StringLookup.elq(1164212669)}{altitude1}{StringLookup.elq(1164212558)}";
+            if (description == StringLookup.elq(1164212661)) return $"{StringLookup.elq(1164212568)}{altitude1}{StringLookup.elq(1164212558)}";
+            if (description == StringLookup.elq(1164370302) || description == null) return $"{altitude1}{StringLookup.elq(1164212558)}";
             switch (description)
             {
-                case "B": return $"{StringTable.elq(1164212589)}{altitude1}{StringTable.elq(1164212602)}{altitude2}{StringTable.elq(1164212558)}";
+                case "B": return $"{StringLookup.elq(1164212589)}{altitude1}{StringLookup.elq(1164212602)}{altitude2}{StringLookup.elq(1164212558)}";
                 // This code prints only altitude2. The other letter codes print both values.
-                case "C": return $"{StringTable.elq(1164212669)}{altitude2}{StringTable.elq(1164212558)}";
-                case "G": return $"{StringTable.elq(1164212491)}{altitude1}{StringTable.elq(1164212602)}{altitude2}{StringTable.elq(1164212558)}";
-                case "H": return $"{StringTable.elq(1164212513)}{altitude1}{StringTable.elq(1164212602)}{altitude2}{StringTable.elq(1164212558)}";
-                case "I": return $"{StringTable.elq(1164212542)}{altitude1}{StringTable.elq(1164212602)}{altitude2}{StringTable.elq(1164212558)}";
-                case "J": return $"{StringTable.elq(1164212446)}{altitude1}{StringTable.elq(1164212602)}{altitude2}{StringTable.elq(1164212558)}";
-                case "V": return $"{StringTable.elq(1164212361)}{altitude1}{StringTable.elq(1164212378)}{altitude2}{StringTable.elq(1164212558)}";
-                case "X": return $"{StringTable.elq(1164212361)}{altitude1}{StringTable.elq(1164212299)}{altitude2}{StringTable.elq(1164212558)}";
-                case "Y": return $"{StringTable.elq(1164212361)}{altitude1}{StringTable.elq(1164212337)}{altitude2}{StringTable.elq(1164212558)}";
+                case "C": return $"{StringLookup.elq(1164212669)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "G": return $"{StringLookup.elq(1164212491)}{altitude1}{StringLookup.elq(1164212602)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "H": return $"{StringLookup.elq(1164212513)}{altitude1}{StringLookup.elq(1164212602)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "I": return $"{StringLookup.elq(1164212542)}{altitude1}{StringLookup.elq(1164212602)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "J": return $"{StringLookup.elq(1164212446)}{altitude1}{StringLookup.elq(1164212602)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "V": return $"{StringLookup.elq(1164212361)}{altitude1}{StringLookup.elq(1164212378)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "X": return $"{StringLookup.elq(1164212361)}{altitude1}{StringLookup.elq(1164212299)}{altitude2}{StringLookup.elq(1164212558)}";
+                case "Y": return $"{StringLookup.elq(1164212361)}{altitude1}{StringLookup.elq(1164212337)}{altitude2}{StringLookup.elq(1164212558)}";
                 // Unrecognised descriptions return fixed text, and no altitude value is shown.
-                default: return StringTable.elq(1164212254);
+                default: return StringLookup.elq(1164212254);
             }
         }
 
         string DescribeSpeed(string description, long? speed)
         {
-            if (description == StringTable.elq(1164331177)) return $"{StringTable.elq(1164212279)}{speed}{StringTable.elq(1164368403)}";
-            if (description == StringTable.elq(1164212661)) return $"{StringTable.elq(1164213188)}{speed}{StringTable.elq(1164368403)}";
-            if (description == StringTable.elq(1164370302) || description == null) return $"{speed}{StringTable.elq(1164368403)}";
-            return StringTable.elq(1164213205);
+            if (description == StringLookup.elq(1164331177)) return $"{StringLookup.elq(1164212279)}{speed}{StringLookup.elq(1164368403)}";
+            if (description == StringLookup.elq(1164212661)) return $"{StringLookup.elq(1164213188)}{speed}{StringLookup.elq(1164368403)}";
+            if (description == StringLookup.elq(1164370302) || description == null) return $"{speed}{StringLookup.elq(1164368403)}";
+            return StringLookup.elq(1164213205);
         }
 
         void SearchButton_Click(object sender, RoutedEventArgs e)
         {
             // Checks run in the order procedure, transition, airport. Only the first failing
             // check's message is shown.
-            if (ProcedureComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(ProcedureComboBox.SelectedItem.ToString())) { ResultTextBox.Text = StringTable.elq(1164213225); return; }
-            if (TransitionComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(TransitionComboBox.SelectedItem.ToString())) { ResultTextBox.Text = StringTable.elq(1164213124); return; }
-            if (string.IsNullOrWhiteSpace(AirportTextBox.Text)) { ResultTextBox.Text = StringTable.elq(1164213154); return; }
+            if (ProcedureComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(ProcedureComboBox.SelectedItem.ToString())) { ResultTextBox.Text = StringLookup.elq(1164213225); return; }
+            if (TransitionComboBox.SelectedItem == null || string.IsNullOrWhiteSpace(TransitionComboBox.SelectedItem.ToString())) { ResultTextBox.Text = StringLookup.elq(1164213124); return; }
+            if (string.IsNullOrWhiteSpace(AirportTextBox.Text)) { ResultTextBox.Text = StringLookup.elq(1164213154); return; }
             var procedureId = ProcedureComboBox.SelectedItem.ToString();
             var transitionId = TransitionComboBox.SelectedItem.ToString();
             var airportId = AirportTextBox.Text.Trim().ToUpper();
@@ -191,7 +191,7 @@ namespace App.Views
 
             if (!legs.Any())
             {
-                ResultTextBox.Text = StringTable.elq(1164213089);
+                ResultTextBox.Text = StringLookup.elq(1164213089);
                 return;
             }
 
@@ -199,19 +199,19 @@ namespace App.Views
             foreach (var leg in legs)
             {
                 var parts = new List<string>();
-                if (!string.IsNullOrWhiteSpace(leg.WaypointIdentifier)) parts.Add($"{StringTable.elq(1164213031)}{leg.WaypointIdentifier}");
-                if (leg.MagneticCourse.HasValue) parts.Add($"{StringTable.elq(1164391154)}{leg.MagneticCourse}{StringTable.elq(1164354027)}");
+                if (!string.IsNullOrWhiteSpace(leg.WaypointIdentifier)) parts.Add($"{StringLookup.elq(1164213031)}{leg.WaypointIdentifier}");
+                if (leg.MagneticCourse.HasValue) parts.Add($"{StringLookup.elq(1164391154)}{leg.MagneticCourse}{StringLookup.elq(1164354027)}");
                 // Any turn value other than the two known codes gets the same fallback text that
                 // DescribePathTermination uses.
-                if (!string.IsNullOrWhiteSpace(leg.TurnDirection)) parts.Add($"{StringTable.elq(1164213046)}{(leg.TurnDirection == StringTable.elq(1164373860) ? StringTable.elq(1164334238) : leg.TurnDirection == StringTable.elq(1164373868) ? StringTable.elq(1164331418) : StringTable.elq(1164201829))}");
-                if (!string.IsNullOrWhiteSpace(leg.PathTermination)) parts.Add($"{StringTable.elq(1164212933)}{DescribePathTermination(leg.PathTermination)}");
-                if (!string.IsNullOrWhiteSpace(leg.AltitudeDescription)) parts.Add($"{StringTable.elq(1164391120)}{DescribeAltitude(leg.AltitudeDescription, leg.Altitude1, leg.Altitude2)}");
+                if (!string.IsNullOrWhiteSpace(leg.TurnDirection)) parts.Add($"{StringLookup.elq(1164213046)}{(leg.TurnDirection == StringLookup.elq(1164373860) ? StringLookup.elq(1164334238) : leg.TurnDirection == StringLookup.elq(1164373868) ? StringLookup.elq(1164331418) : StringLookup.elq(1164201829))}");
+                if (!string.IsNullOrWhiteSpace(leg.PathTermination)) parts.Add($"{StringLookup.elq(1164212933)}{DescribePathTermination(leg.PathTermination)}");
+                if (!string.IsNullOrWhiteSpace(leg.AltitudeDescription)) parts.Add($"{StringLookup.elq(1164391120)}{DescribeAltitude(leg.AltitudeDescription, leg.Altitude1, leg.Altitude2)}");
                 // The speed part is added when either the description or the value is present. A
                 // blank description with a value prints the bare number.
-                if (!string.IsNullOrWhiteSpace(leg.SpeedLimitDescription) || leg.SpeedLimit.HasValue) parts.Add($"{StringTable.elq(1164360895)}{DescribeSpeed(leg.SpeedLimitDescription, leg.SpeedLimit)}");
+                if (!string.IsNullOrWhiteSpace(leg.SpeedLimitDescription) || leg.SpeedLimit.HasValue) parts.Add($"{StringLookup.elq(1164360895)}{DescribeSpeed(leg.SpeedLimitDescription, leg.SpeedLimit)}");
                 // A leg with no fields still adds an empty line, so there is exactly one line per
                 // leg.
-                lines.Add(string.Join(StringTable.elq(1164368562), parts));
+                lines.Add(string.Join(StringLookup.elq(1164368562), parts));
             }
 
             ResultTextBox.Text = string.Join(Environment.NewLine, lines);

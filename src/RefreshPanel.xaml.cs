@@ -29,7 +29,7 @@ namespace App.Views
             Window window = Window.GetWindow(this);
             if (!(window is null))
             {
-                window.Title = StringLookup.Get(1164356246);
+                window.Title = StringLookup.elq(1164356246);
             }
             FirstBox.Focus();
         }

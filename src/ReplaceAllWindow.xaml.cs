@@ -27,18 +27,18 @@ namespace App.Views
 
         private async void OnFirstToggleChanged(object n, ValueChangedEventArgs p)
         {
-            // Checked only when the value equals this StringTable entry; any other value unchecks.
-            await Task.Run(() => { Dispatcher.Invoke(() => { FirstToggle.IsChecked = model.yfm.Value == StringTable.elq(1164365845); }); });
+            // Checked only when the value equals this StringLookup entry; any other value unchecks.
+            await Task.Run(() => { Dispatcher.Invoke(() => { FirstToggle.IsChecked = model.yfm.Value == StringLookup.elq(1164365845); }); });
         }
 
         private async void OnSecondToggleChanged(object n, ValueChangedEventArgs p)
         {
-            await Task.Run(() => { Dispatcher.Invoke(() => { SecondToggle.IsChecked = model.yfn.Value == StringTable.elq(1164365845); }); });
+            await Task.Run(() => { Dispatcher.Invoke(() => { SecondToggle.IsChecked = model.yfn.Value == StringLookup.elq(1164365845); }); });
         }
 
         private async void OnThirdToggleChanged(object n, ValueChangedEventArgs p)
         {
-            await Task.Run(() => { Dispatcher.Invoke(() => { ThirdToggle.IsChecked = model.yfq.Value == StringTable.elq(1164365845); }); });
+            await Task.Run(() => { Dispatcher.Invoke(() => { ThirdToggle.IsChecked = model.yfq.Value == StringLookup.elq(1164365845); }); });
         }
 
         private async void OnInputGotFocus(object n, RoutedEventArgs p)
@@ -107,19 +107,19 @@ namespace App.Views
             model.zda();
             // IsChecked is set from the model after the toggle, so the button shows the model's
             // state, not just the click.
-            FirstToggle.IsChecked = model.yfm.Value == StringTable.elq(1164365845);
+            FirstToggle.IsChecked = model.yfm.Value == StringLookup.elq(1164365845);
         }
 
         private void OnSecondToggleClick(object n, RoutedEventArgs p)
         {
             model.zdc();
-            SecondToggle.IsChecked = model.yfn.Value == StringTable.elq(1164365845);
+            SecondToggle.IsChecked = model.yfn.Value == StringLookup.elq(1164365845);
         }
 
         private void OnThirdToggleClick(object n, RoutedEventArgs p)
         {
             model.zdb();
-            ThirdToggle.IsChecked = model.yfq.Value == StringTable.elq(1164365845);
+            ThirdToggle.IsChecked = model.yfq.Value == StringLookup.elq(1164365845);
         }
 
         private void QueueSelectAll()

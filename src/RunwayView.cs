@@ -23,7 +23,7 @@ public sealed partial class RunwayView : UserControl
 
     static RunwayView()
     {
-        FocusGridCommand = new RoutedUICommand(StringTable.Get(1164198484), StringTable.Get(1164198484), typeof(RunwayView), new InputGestureCollection { (new KeyGesture(Key.F6)) });
+        FocusGridCommand = new RoutedUICommand(StringLookup.elq(1164198484), StringLookup.elq(1164198484), typeof(RunwayView), new InputGestureCollection { (new KeyGesture(Key.F6)) });
     }
 
     public RunwayView()
@@ -190,11 +190,11 @@ public sealed partial class RunwayView : UserControl
         Window window = Window.GetWindow(this);
         if (window != null)
         {
-            window.Title = StringTable.Get(1164333180);
+            window.Title = StringLookup.elq(1164333180);
         }
 
         AirportIcaoBox.Focus();
-        DestinationBox.Text = HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringTable.Get(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringTable.Get(1164199400);
+        DestinationBox.Text = HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringLookup.elq(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringLookup.elq(1164199400);
     }
 
     private void Runways_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -237,7 +237,7 @@ public sealed partial class RunwayView : UserControl
             if (runwayMenu.Items.Count > 0)
             {
                 RunwayGrid.ContextMenu = runwayMenu;
-                AutomationProperties.SetName(runwayMenu, StringTable.Get(1164199414));
+                AutomationProperties.SetName(runwayMenu, StringLookup.elq(1164199414));
             }
 
             Dialogs.ShowNotice($"{runways.Count} runway(s) are now available to choose.", false, false);
@@ -245,7 +245,7 @@ public sealed partial class RunwayView : UserControl
         }
         else
         {
-            Dialogs.ShowNotice(StringTable.Get(1164333351), false, false);
+            Dialogs.ShowNotice(StringLookup.elq(1164333351), false, false);
         }
     }
 
@@ -311,8 +311,8 @@ public sealed partial class RunwayView : UserControl
             obvanex.Properties.Settings.Default.DestinationRunway = runway.ID.ToString();
             obvanex.Properties.Settings.Default.DestinationAirport = airport.ICAO;
             obvanex.Properties.Settings.Default.Save();
-            DestinationBox.Text = this.HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringTable.Get(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringTable.Get(1164199400);
-            Dialogs.ShowNotice("Destination set to " + (this.HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringTable.Get(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringTable.Get(1164199400)), false, false);
+            DestinationBox.Text = this.HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringLookup.elq(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringLookup.elq(1164199400);
+            Dialogs.ShowNotice("Destination set to " + (this.HasDestination() ? obvanex.Properties.Settings.Default.DestinationAirport + StringLookup.elq(1164362099) + obvanex.Properties.Settings.Default.DestinationRunway : StringLookup.elq(1164199400)), false, false);
         }
     }
 

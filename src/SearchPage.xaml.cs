@@ -25,7 +25,7 @@ public partial class SearchPage : UserControl
 		Window window = Window.GetWindow(this);
 		if (window != null)
 		{
-			window.Title = StringTable.Get(1164369489);
+			window.Title = StringLookup.elq(1164369489);
 		}
 		if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
 		{

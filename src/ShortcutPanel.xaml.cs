@@ -25,104 +25,104 @@ namespace App.Views
         /// panel.
         /// </summary>
         public static readonly RoutedUICommand ClearAllCommand = new(
-            text: StringTable.Get(1164426827),
-            name: StringTable.Get(1164426827),
+            text: StringLookup.elq(1164426827),
+            name: StringLookup.elq(1164426827),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.OemMinus, ModifierKeys.None)
             ]
         );
         public static readonly RoutedUICommand SelectAllCommand = new(
-            text: StringTable.Get(1164426852),
-            name: StringTable.Get(1164426852),
+            text: StringLookup.elq(1164426852),
+            name: StringLookup.elq(1164426852),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.OemPlus, ModifierKeys.None)
             ]
         );
         public static readonly RoutedUICommand CopyCommand = new(
-            text: StringTable.Get(1164426753),
-            name: StringTable.Get(1164426753),
+            text: StringLookup.elq(1164426753),
+            name: StringLookup.elq(1164426753),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.A, ModifierKeys.Control | ModifierKeys.Shift)
             ]
         );
         public static readonly RoutedUICommand PasteCommand = new(
-            text: StringTable.Get(1164426775),
-            name: StringTable.Get(1164426797),
+            text: StringLookup.elq(1164426775),
+            name: StringLookup.elq(1164426797),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.F, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand CutCommand = new(
-            text: StringTable.Get(1164423624),
-            name: StringTable.Get(1164423649),
+            text: StringLookup.elq(1164423624),
+            name: StringLookup.elq(1164423649),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.D, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand SaveCommand = new(
-            text: StringTable.Get(1164423670),
-            name: StringTable.Get(1164423567),
+            text: StringLookup.elq(1164423670),
+            name: StringLookup.elq(1164423567),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.H, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand UndoCommand = new(
-            text: StringTable.Get(1164423589),
-            name: StringTable.Get(1164423589),
+            text: StringLookup.elq(1164423589),
+            name: StringLookup.elq(1164423589),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.U, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand RedoCommand = new(
-            text: StringTable.Get(1164423611),
-            name: StringTable.Get(1164423611),
+            text: StringLookup.elq(1164423611),
+            name: StringLookup.elq(1164423611),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.O, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand ExportCommand = new(
-            text: StringTable.Get(1164423502),
-            name: StringTable.Get(1164423502),
+            text: StringLookup.elq(1164423502),
+            name: StringLookup.elq(1164423502),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.R, ModifierKeys.Control)
             ]
         );
         public static readonly RoutedUICommand ImportCommand = new(
-            text: StringTable.Get(1164423549),
-            name: StringTable.Get(1164423549),
+            text: StringLookup.elq(1164423549),
+            name: StringLookup.elq(1164423549),
             ownerType: typeof(ShortcutCommands),
             inputGestures: [
                 new KeyGesture(Key.D1, ModifierKeys.Control | ModifierKeys.Shift)
             ]
         );
         public static readonly RoutedUICommand NextItemCommand = new(
-            text: StringTable.Get(1164423438),
-            name: StringTable.Get(1164423438),
+            text: StringLookup.elq(1164423438),
+            name: StringLookup.elq(1164423438),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.D2, ModifierKeys.Control | ModifierKeys.Shift)
             ]
         );
         public static readonly RoutedUICommand PreviousItemCommand = new(
-            text: StringTable.Get(1164423459),
-            name: StringTable.Get(1164423459),
+            text: StringLookup.elq(1164423459),
+            name: StringLookup.elq(1164423459),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.D3, ModifierKeys.Control | ModifierKeys.Shift)
             ]
         );
         public static readonly RoutedUICommand HelpCommand = new(
-            text: StringTable.Get(1164227338),
-            name: StringTable.Get(1164227338),
+            text: StringLookup.elq(1164227338),
+            name: StringLookup.elq(1164227338),
             ownerType: typeof(ShortcutPanel),
             inputGestures: [
                 new KeyGesture(Key.M, ModifierKeys.Control)
@@ -205,7 +205,7 @@ namespace App.Views
             // When the first option matches this value, the TextBox becomes editable and shows the
             // key. Otherwise it becomes read-only and shows fixed text. The automation name
             // changes with it, so screen readers announce the current mode.
-            if (activationModel.FirstOption.Value == StringTable.Get(1164365845))
+            if (activationModel.FirstOption.Value == StringLookup.elq(1164365845))
             {
                 AutomationProperties.SetName(keyTextBox, activationModel.KeyEntry.Value);
                 // The TextBox shows the key, while the automation name uses the entry's value.
@@ -218,8 +218,8 @@ namespace App.Views
                 keyTextBox.IsReadOnly = true;
                 // With a visible caret, keyboard users can still move through the read-only text.
                 keyTextBox.IsReadOnlyCaretVisible = true;
-                keyTextBox.Text = StringTable.Get(1164227439);
-                AutomationProperties.SetName(keyTextBox, StringTable.Get(1164344451));
+                keyTextBox.Text = StringLookup.elq(1164227439);
+                AutomationProperties.SetName(keyTextBox, StringLookup.elq(1164344451));
                 firstToggle.IsChecked = false;
             }
         }
@@ -235,7 +235,7 @@ namespace App.Views
         /// This must use the same comparison as ExecuteToggleSecondOption, or the button state
         /// depends on which path last ran.
         /// </summary>
-        private void SecondOptionChangedDispatched() => secondToggle.IsChecked = activationModel.SecondOption.Value == StringTable.Get(1164364911) ? true : false;
+        private void SecondOptionChangedDispatched() => secondToggle.IsChecked = activationModel.SecondOption.Value == StringLookup.elq(1164364911) ? true : false;
 
         /// <summary>
         /// Change the value entry.
@@ -309,7 +309,7 @@ namespace App.Views
             {
                 // The model's key entry value decides which apply method gets the typed text. Both
                 // methods receive the raw TextBox contents.
-                if (activationModel.KeyEntry.Value == StringTable.Get(1164364844))
+                if (activationModel.KeyEntry.Value == StringLookup.elq(1164364844))
                 {
                     activationModel.ApplyEntry(keyTextBox.Text);
                 }
@@ -320,7 +320,7 @@ namespace App.Views
             }
             catch (AppException e)
             {
-                logger.Warn(e.GetTypeName() + StringTable.Get(1164368624) + e.Message);
+                logger.Warn(e.GetTypeName() + StringLookup.elq(1164368624) + e.Message);
                 // The TextBox is set back to the model's key and fully selected, so the user can
                 // retype at once.
                 keyTextBox.Text = activationModel.KeyEntry.Key.ToString();
@@ -328,7 +328,7 @@ namespace App.Views
                 // The notice appears 1800 ms (1.8 s) after the text is restored. The same message
                 // is first written to the log as a warning.
                 await Task.Delay(1800);
-                Dialogs.ShowNotice(e.GetTypeName() + StringTable.Get(1164368624) + e.Message, true, false);
+                Dialogs.ShowNotice(e.GetTypeName() + StringLookup.elq(1164368624) + e.Message, true, false);
             }
         }
 
@@ -350,7 +350,7 @@ namespace App.Views
             activationModel.ToggleFirstOption();
             // A ToggleButton flips IsChecked by itself on click. Reading the state back from the
             // model keeps the button matching the model if the toggle did not take effect.
-            firstToggle.IsChecked = activationModel.FirstOption.Value == StringTable.Get(1164365845);
+            firstToggle.IsChecked = activationModel.FirstOption.Value == StringLookup.elq(1164365845);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace App.Views
             // The second option is compared with a different value than the first, third, fourth,
             // fifth and sixth options. That comparison must match the one in
             // SecondOptionChangedDispatched.
-            secondToggle.IsChecked = activationModel.SecondOption.Value == StringTable.Get(1164364911);
+            secondToggle.IsChecked = activationModel.SecondOption.Value == StringLookup.elq(1164364911);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace App.Views
         private void ExecuteToggleThirdOption(object control, RoutedEventArgs parameter)
         {
             activationModel.ToggleThirdOption();
-            thirdToggle.IsChecked = activationModel.ThirdOption.Value == StringTable.Get(1164365845);
+            thirdToggle.IsChecked = activationModel.ThirdOption.Value == StringLookup.elq(1164365845);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace App.Views
         private void ExecuteToggleFourthOption(object control, RoutedEventArgs parameter)
         {
             activationModel.ToggleFourthOption();
-            fourthToggle.IsChecked = activationModel.FourthOption.Value == StringTable.Get(1164365845);
+            fourthToggle.IsChecked = activationModel.FourthOption.Value == StringLookup.elq(1164365845);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace App.Views
         private void ExecuteToggleFifthOption(object control, RoutedEventArgs parameter)
         {
             activationModel.ToggleFifthOption();
-            fifthToggle.IsChecked = activationModel.FifthOption.Value == StringTable.Get(1164365845);
+            fifthToggle.IsChecked = activationModel.FifthOption.Value == StringLookup.elq(1164365845);
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace App.Views
         private void ExecuteToggleSixthOption(object control, RoutedEventArgs parameter)
         {
             activationModel.ToggleSixthOption();
-            sixthToggle.IsChecked = activationModel.SixthOption.Value == StringTable.Get(1164365845);
+            sixthToggle.IsChecked = activationModel.SixthOption.Value == StringLookup.elq(1164365845);
         }
 
         /// <summary>

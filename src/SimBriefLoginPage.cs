@@ -21,13 +21,13 @@ public sealed partial class SimBriefLoginPage : UserControl
 			HttpClient client = new HttpClient();
 			// Any response that parses as XML counts as valid. A network or parse failure goes to
 			// the catch and leaves the setting unchanged.
-			XDocument.Parse(client.GetStringAsync(StringTable.Get(1164354480) + userIdTextBox.Text).Result);
-			MessageBox.Show(StringTable.Get(1164217966));
+			XDocument.Parse(client.GetStringAsync(StringLookup.elq(1164354480) + userIdTextBox.Text).Result);
+			MessageBox.Show(StringLookup.elq(1164217966));
 			Settings.Default.IsSimBriefUserIDValid = true;
 		}
 		catch (Exception)
 		{
-			userIdTextBox.Text = StringTable.Get(1164217872);
+			userIdTextBox.Text = StringLookup.elq(1164217872);
 			userIdTextBox.Focus();
 		}
 	}

@@ -49,14 +49,14 @@ namespace App.Views
 			if (e.Key == Key.A)
 			{
 				DataGridHelper.SortByColumn(dataGrid, currentColumn, ListSortDirection.Ascending);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164230206)}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164230206)}", true, false);
 				// The layout is saved after every change, not only on unload.
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForFirstGrid());
 			}
 			if (e.Key == Key.D)
 			{
 				DataGridHelper.SortByColumn(dataGrid, currentColumn, ListSortDirection.Descending);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227033)}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227033)}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForFirstGrid());
 			}
 			// L is ignored on the first column and R on the last. Spoken positions are 1-based: a
@@ -64,13 +64,13 @@ namespace App.Views
 			if (e.Key == Key.L && num > 0)
 			{
 				DataGridHelper.MoveColumn(dataGrid, currentColumn, num - 1);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227059)}{num}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227059)}{num}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForFirstGrid());
 			}
 			if (e.Key == Key.R && num < dataGrid.Columns.Count - 1)
 			{
 				DataGridHelper.MoveColumn(dataGrid, currentColumn, num + 1);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227059)}{num + 2}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227059)}{num + 2}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForFirstGrid());
 			}
 			// Tab from a cell goes to the tab header instead of moving between cells.
@@ -92,25 +92,25 @@ namespace App.Views
 			if (e.Key == Key.A)
 			{
 				DataGridHelper.SortByColumn(dataGrid, currentColumn, ListSortDirection.Ascending);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164230206)}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164230206)}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForSecondGrid());
 			}
 			if (e.Key == Key.D)
 			{
 				DataGridHelper.SortByColumn(dataGrid, currentColumn, ListSortDirection.Descending);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227033)}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227033)}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForSecondGrid());
 			}
 			if (e.Key == Key.L && num > 0)
 			{
 				DataGridHelper.MoveColumn(dataGrid, currentColumn, num - 1);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227059)}{num}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227059)}{num}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForSecondGrid());
 			}
 			if (e.Key == Key.R && num < dataGrid.Columns.Count - 1)
 			{
 				DataGridHelper.MoveColumn(dataGrid, currentColumn, num + 1);
-				Dialogs.ShowNotice($"{currentColumn.Header}{StringTable.Get(1164227059)}{num + 2}", true, false);
+				Dialogs.ShowNotice($"{currentColumn.Header}{StringLookup.elq(1164227059)}{num + 2}", true, false);
 				DataGridHelper.SaveLayout(dataGrid, GridSortOptions.ForSecondGrid());
 			}
 			if (e.Key == Key.Tab && e.OriginalSource is DataGridCell)
@@ -138,7 +138,7 @@ namespace App.Views
 			bool flag = window != null;
 			if (flag)
 			{
-				window.Title = StringTable.Get(1164390820);
+				window.Title = StringLookup.elq(1164390820);
 			}
 			// Initial focus goes to the first grid on the ground, otherwise to the second.
 			if (aircraftData.GetState().OnGround)

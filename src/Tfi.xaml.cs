@@ -233,11 +233,11 @@ public sealed class SectionPage15 : UserControl, IComponentConnector
 		LauncherApp.Instance().Bind(firstOutputToggle, firstOutputProfile, "Generic Analog Left Out", false);
 		LauncherApp.Instance().Bind(secondInputToggle, secondInputProfile, "Generic Analog Left In", false);
 		LauncherApp.Instance().Bind(secondOutputToggle, secondOutputProfile, "Generic Analog Left Out", false);
-		LauncherApp.Instance().Bind(valueTextBox1, valueProfile1, StringTable.Get(1164415725));
-		LauncherApp.Instance().Bind(valueTextBox2, valueProfile2, StringTable.Get(1164415645));
-		LauncherApp.Instance().Bind(valueTextBox3, valueProfile3, StringTable.Get(1164415565));
-		LauncherApp.Instance().Bind(valueTextBox4, valueProfile4, StringTable.Get(1164415609));
-		LauncherApp.Instance().Bind(valueTextBox5, valueProfile5, StringTable.Get(1164415525));
-		LauncherApp.Instance().Bind(valueTextBox6, valueProfile6, StringTable.Get(1164416458));
+		LauncherApp.Instance().Bind(valueTextBox1, valueProfile1, StringLookup.elq(1164415725));
+		LauncherApp.Instance().Bind(valueTextBox2, valueProfile2, StringLookup.elq(1164415645));
+		LauncherApp.Instance().Bind(valueTextBox3, valueProfile3, StringLookup.elq(1164415565));
+		LauncherApp.Instance().Bind(valueTextBox4, valueProfile4, StringLookup.elq(1164415609));
+		LauncherApp.Instance().Bind(valueTextBox5, valueProfile5, StringLookup.elq(1164415525));
+		LauncherApp.Instance().Bind(valueTextBox6, valueProfile6, StringLookup.elq(1164416458));
 	}
 }

@@ -137,7 +137,7 @@ namespace App.Views
 			viewModel.ToggleThird();
 			// The third button's checked state comes from SecondValue, not ThirdValue. It is
 			// compared with a looked-up string right after ToggleThird returns.
-			ThirdToggle.IsChecked = viewModel.SecondValue.Value == StringLookup.Get(1164365845);
+			ThirdToggle.IsChecked = viewModel.SecondValue.Value == StringLookup.elq(1164365845);
 		}
 
 		private void ToggleFourth()

@@ -35,7 +35,7 @@ public sealed partial class ToggleSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            if (e.Value == StringLookup.Get(1164365845))
+            if (e.Value == StringLookup.elq(1164365845))
             {
                 Visibility = Visibility.Hidden;
             }
@@ -50,7 +50,7 @@ public sealed partial class ToggleSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            if (e.Value == StringLookup.Get(1164365845))
+            if (e.Value == StringLookup.elq(1164365845))
             {
                 SecondaryToggle.Visibility = Visibility.Hidden;
             }
@@ -70,7 +70,7 @@ public sealed partial class ToggleSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            if (e.Value == StringLookup.Get(1164365845))
+            if (e.Value == StringLookup.elq(1164365845))
             {
                 PrimaryToggle.Visibility = Visibility.Hidden;
             }
@@ -93,7 +93,7 @@ public sealed partial class ToggleSwitchPanel : UserControl
     {
         base.Dispatcher.InvokeAsync(delegate
         {
-            if (e.Value == StringLookup.Get(1164365845))
+            if (e.Value == StringLookup.elq(1164365845))
             {
                 SecondaryToggle.Visibility = Visibility.Hidden;
                 PrimaryToggle.Visibility = Visibility.Hidden;
@@ -131,12 +131,12 @@ public sealed partial class ToggleSwitchPanel : UserControl
     private void TogglePrimary()
     {
         viewModel.TogglePrimarySetting();
-        PrimaryToggle.IsChecked = viewModel.PrimarySetting.Value == StringLookup.Get(1164365845);
+        PrimaryToggle.IsChecked = viewModel.PrimarySetting.Value == StringLookup.elq(1164365845);
     }
 
     private void ToggleSecondary()
     {
         viewModel.ToggleSecondarySetting();
-        SecondaryToggle.IsChecked = viewModel.SecondarySetting.Value == StringLookup.Get(1164365845);
+        SecondaryToggle.IsChecked = viewModel.SecondarySetting.Value == StringLookup.elq(1164365845);
     }
 }

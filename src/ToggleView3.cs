@@ -56,18 +56,18 @@ namespace App.Views
 
 		/// <summary>
 		/// A ToggleButton flips IsChecked itself on click. This overwrites that with the state left
-		/// by zdw, so any value other than the StringTable entry shows unchecked.
+		/// by zdw, so any value other than the StringLookup entry shows unchecked.
 		/// </summary>
 		private void ToggleFirst()
 		{
 			viewModel.zdw();
-			firstToggle.IsChecked = viewModel.yfu.Value == StringTable.elq(1164365845);
+			firstToggle.IsChecked = viewModel.yfu.Value == StringLookup.elq(1164365845);
 		}
 
 		private void ToggleSecond()
 		{
 			viewModel.zdx();
-			secondToggle.IsChecked = viewModel.yfv.Value == StringTable.elq(1164365845);
+			secondToggle.IsChecked = viewModel.yfv.Value == StringLookup.elq(1164365845);
 		}
 
 		private sealed partial class ToggleOneRequest

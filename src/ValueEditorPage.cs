@@ -81,7 +81,7 @@ public sealed partial class ValueEditorPage : UserControl
 		}
 		catch (InvalidOperationException ex)
 		{
-			logger.Warn($"{ex.GetType()}{StringTable.Get(1164368624)}{ex.Message}");
+			logger.Warn($"{ex.GetType()}{StringLookup.elq(1164368624)}{ex.Message}");
 			// On rejection the box goes back to the view model's current value, selected so it can
 			// be retyped.
 			firstTextBox.Text = viewModel.FirstValue.Value;
@@ -101,7 +101,7 @@ public sealed partial class ValueEditorPage : UserControl
 		}
 		catch (InvalidOperationException ex)
 		{
-			logger.Warn($"{ex.GetType()}{StringTable.Get(1164368624)}{ex.Message}");
+			logger.Warn($"{ex.GetType()}{StringLookup.elq(1164368624)}{ex.Message}");
 			secondTextBox.Text = viewModel.SecondValue.Value;
 			secondTextBox.SelectAll();
 			await Task.Delay(1800);

@@ -161,7 +161,7 @@ namespace App.Views
             Window window = Window.GetWindow(this);
             if (!(window is null))
             {
-                window.Title = StringLookup.Get(1164369916);
+                window.Title = StringLookup.elq(1164369916);
             }
 
             FirstTextBox.Focus();

@@ -149,7 +149,7 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(FirstInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(FirstInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			// The rejected text must be captured before the next line overwrites Text, or the
 			// notice would quote the restored value.
 			string rejected = FirstInput.Text;
@@ -159,7 +159,7 @@ public sealed partial class ValidatedInputPanel : UserControl
 			// The notice appears 1.8 s later without blocking input. Each failed Enter schedules
 			// its own notice, even if the field has been edited again in the meantime.
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 
@@ -175,12 +175,12 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(SecondInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(SecondInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			string rejected = SecondInput.Text;
 			SecondInput.Text = viewModel.ybi.Value;
 			SecondInput.SelectAll();
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 
@@ -196,12 +196,12 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(ThirdInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(ThirdInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			string rejected = ThirdInput.Text;
 			ThirdInput.Text = viewModel.ybd.Value;
 			ThirdInput.SelectAll();
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 
@@ -217,12 +217,12 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(FourthInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(FourthInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			string rejected = FourthInput.Text;
 			FourthInput.Text = viewModel.ybe.Value;
 			FourthInput.SelectAll();
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 
@@ -238,12 +238,12 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(FifthInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(FifthInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			string rejected = FifthInput.Text;
 			FifthInput.Text = viewModel.ybf.Value;
 			FifthInput.SelectAll();
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 
@@ -259,12 +259,12 @@ public sealed partial class ValidatedInputPanel : UserControl
 		}
 		catch (Exception ex)
 		{
-			logger.Warn(SixthInput.Text + StringTable.elq(1164368624) + ex.Message);
+			logger.Warn(SixthInput.Text + StringLookup.elq(1164368624) + ex.Message);
 			string rejected = SixthInput.Text;
 			SixthInput.Text = viewModel.ybc.Value;
 			SixthInput.SelectAll();
 			await Task.Delay(1800);
-			Dialogs.ShowNotice(rejected + StringTable.elq(1164224001), false, false);
+			Dialogs.ShowNotice(rejected + StringLookup.elq(1164224001), false, false);
 		}
 	}
 

@@ -66,11 +66,11 @@ namespace App.Views
             // Each prefix is prepended, so with all three modifiers held the result reads Alt,
             // Shift, Control, then the key name.
             if ((Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control)
-                SetShortcut(StringTable.elq(1164185824) + GetShortcut());
+                SetShortcut(StringLookup.elq(1164185824) + GetShortcut());
             if ((Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)
-                SetShortcut(StringTable.elq(1164185836) + GetShortcut());
+                SetShortcut(StringLookup.elq(1164185836) + GetShortcut());
             if ((Keyboard.Modifiers & ModifierKeys.Alt) == ModifierKeys.Alt)
-                SetShortcut(StringTable.elq(1164185851) + GetShortcut());
+                SetShortcut(StringLookup.elq(1164185851) + GetShortcut());
 
             Dialogs.ShowNotice(GetShortcut(), false, false);
 
