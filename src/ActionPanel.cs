@@ -15,9 +15,9 @@ namespace App.Views
 
         private async void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // SubscribeToViewModel needs viewModel to be set, so ysj must return a
+            // SubscribeToViewModel needs viewModel to be set, so GetAircraftData must return a
             // ChannelViewModel here.
-            if (AppHost.ysj() is ChannelViewModel model)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
             {
                 viewModel = model;
             }

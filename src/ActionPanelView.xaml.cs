@@ -15,7 +15,7 @@ public sealed partial class ActionPanelView : UserControl
 
     private async void OnLoaded(object n, RoutedEventArgs p)
     {
-        ChannelViewModel value = AppHost.ysj() as ChannelViewModel;
+        ChannelViewModel value = ServiceLocator.GetAircraftData() as ChannelViewModel;
         if (value != null)
         {
             viewModel = value;

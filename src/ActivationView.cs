@@ -25,7 +25,7 @@ namespace App.Views
         /// </summary>
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            ActivationModel resolved = ServiceLocator.GetModel() as ActivationModel;
+            ActivationModel resolved = ServiceLocator.GetAircraftData() as ActivationModel;
             if (resolved != null)
             {
                 this.model = resolved;

@@ -578,9 +578,9 @@ namespace App.Views
             // DataGridHelper.dwt() is called first, so whatever it does happens before any
             // settings store is written.
             DataGridHelper.dwt();
-            obvanex.Properties.Settings.l11l1il1llii.Save();
-            obvanex.Properties.pmdg737_offsets.xma().Save();
-            obvanex.Properties.pmdg747_offsets.xmc().Save();
+            obvanex.Properties.Settings.Default.Save();
+            obvanex.Properties.pmdg737_offsets.Default.Save();
+            obvanex.Properties.pmdg747_offsets.Default.Save();
             // Speech comes last, so the confirmation is spoken only after all three Save calls
             // have returned. An exception from any of them propagates before this line and nothing
             // is announced. With interrupt false the message is queued behind any speech already

@@ -34,9 +34,9 @@ public sealed partial class AltitudeEntryWindow : Window
         ActiveProfile secondary = SettingsService.yqs().Where(MatchesSecondaryAltitude).ToArray()[0] as ActiveProfile;
         ActiveProfile tertiary = SettingsService.yqs().Where(MatchesTertiaryAltitude).ToArray()[0] as ActiveProfile;
         altitudeTextBox.Text = SimVariables.DisplayResources.MCP_Altitude.Value.ToString();
-        LauncherApp.zka().dbm(firstToggle, primary, StringLookup.elq(1164342217), false);
-        LauncherApp.zka().dbm(secondToggle, secondary, StringLookup.elq(1164329761), false);
-        LauncherApp.zka().dbm(thirdToggle, tertiary, StringLookup.elq(1164329704), false);
+        LauncherApp.GetInstance().BindSetting(firstToggle, primary, StringLookup.elq(1164342217), false);
+        LauncherApp.GetInstance().BindSetting(secondToggle, secondary, StringLookup.elq(1164329761), false);
+        LauncherApp.GetInstance().BindSetting(thirdToggle, tertiary, StringLookup.elq(1164329704), false);
         // Polling every 300 ms keeps the toggles in step with the current settings.
         DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
         timer.Tick += OnRefreshTick;

@@ -15,7 +15,7 @@ namespace App.Views
 		/// First throws if no profile matches, and the as cast yields null if the match is not an
 		/// ActiveProfile.
 		/// </summary>
-		private ActiveProfile profile = SettingsService.yqs().Where(pk => pk.yiw == "#biIii1i1ii1").First() as ActiveProfile;
+		private ActiveProfile profile = SettingsService.yqs().Where(pk => pk.Name == "#biIii1i1ii1").First() as ActiveProfile;
 
 
 		public ApplyPanel()
@@ -50,7 +50,7 @@ namespace App.Views
 
 		private void UpdateToggle()
 		{
-			LauncherApp.zka().dbm(ApplyToggle, profile, null, false);
+			LauncherApp.GetInstance().BindSetting(ApplyToggle, profile, null, false);
 		}
 
 		private async Task RefreshAsync()

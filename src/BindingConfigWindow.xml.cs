@@ -14,9 +14,9 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            // viewModel is assigned only when ysj returns a ChannelViewModel; otherwise it keeps
+            // viewModel is assigned only when GetAircraftData returns a ChannelViewModel; otherwise it keeps
             // whatever value it already had.
-            if (AppHost.ysj() is ChannelViewModel f)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel f)
             {
                 viewModel = f;
             }

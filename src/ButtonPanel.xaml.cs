@@ -18,7 +18,7 @@ namespace App.Views
         private async void OnUseControlLoad(object sender, RoutedEventArgs e)
         {
             // _viewModel is set only when the locator returns a PanelViewModel.
-            if (ServiceLocator.GetViewModel() is PanelViewModel viewModel)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                 _viewModel = viewModel;
 
             // All four subscriptions come before the four raises. Each raise sends the current

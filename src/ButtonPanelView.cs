@@ -6,7 +6,7 @@ namespace App.Views;
 public sealed partial class ButtonPanelView : UserControl
 {
     /// <summary>
-    /// Assigned in OnLoaded when AppHost returns a ChannelViewModel. This panel only sends commands
+    /// Assigned in OnLoaded when ServiceLocator returns a ChannelViewModel. This panel only sends commands
     /// and subscribes to no view-model events.
     /// </summary>
     private ChannelViewModel viewModel;
@@ -18,7 +18,7 @@ public sealed partial class ButtonPanelView : UserControl
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        if (AppHost.GetViewModel() is ChannelViewModel channelViewModel)
+        if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
         {
             viewModel = channelViewModel;
         }

@@ -31,7 +31,7 @@ public sealed partial class CduKeyboardControl : UserControl
 		InitializeComponent();
 		// If the locator returns something other than an ActivationModel, model stays null and
 		// every key handler will throw.
-		if (ServiceLocator.ysj() is ActivationModel activationModel)
+		if (ServiceLocator.GetAircraftData() is ActivationModel activationModel)
 		{
 			model = activationModel;
 		}

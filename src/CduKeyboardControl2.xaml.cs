@@ -39,12 +39,12 @@ namespace App.Views
         {
             InitializeComponent();
             // viewModel stays null unless the locator returns a PanelViewModel.
-            if (ServiceLocator.ysj() is PanelViewModel value)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel value)
             {
                 viewModel = value;
             }
 
-            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
+            if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
             {
                 UnbindFunctionKeyCommands();
                 BindDigitKeyCommands();
@@ -246,7 +246,7 @@ namespace App.Views
                 await viewModel.yut().zho(ScratchpadBox.Text);
                 ScratchpadBox.Clear();
                 // The ready notice is spoken only when the AnnounceCDU2Ready setting is on.
-                if (Settings.l11l1il1llii.AnnounceCDU2Ready)
+                if (Settings.Default.AnnounceCDU2Ready)
                 {
                     Dialogs.ShowNotice(StringLookup.elq(1164425723), false, false);
                 }
@@ -377,10 +377,10 @@ namespace App.Views
             // The layout is saved before the bindings are swapped, so the next construction opens
             // with the same set. The old set is removed before the new one is added, so one key
             // press never runs two handlers.
-            if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
+            if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
             {
-                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
-                Settings.l11l1il1llii.Save();
+                Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
+                Settings.Default.Save();
                 UnbindDigitKeyCommands();
                 BindFunctionKeyCommands();
                 StatusBox.Text = StringLookup.elq(1164362058);
@@ -389,8 +389,8 @@ namespace App.Views
             }
             else
             {
-                Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
-                Settings.l11l1il1llii.Save();
+                Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
+                Settings.Default.Save();
                 UnbindFunctionKeyCommands();
                 BindDigitKeyCommands();
                 StatusBox.Text = StringLookup.elq(1164333645);
@@ -632,7 +632,7 @@ namespace App.Views
             hostWindow = Window.GetWindow(this);
             RefreshDisplay();
             // Shows the layout name taken from settings, not from the bindings.
-            StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
+            StatusBox.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
             // Focus starts on the display text, so a screen reader begins reading there.
             InputBox.Focus();
         }
@@ -645,7 +645,7 @@ namespace App.Views
             // since the previous poll.
             if (lastStatusText != StatusBox.Text)
             {
-                StatusBox.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
+                StatusBox.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
             }
 
             lastStatusText = StatusBox.Text;

@@ -33,13 +33,13 @@ public sealed partial class CduKeyboardPanel : UserControl
 		InitializeComponent();
 		// viewModel stays null if the locator returns another type. Every handler below
 		// dereferences it.
-		if (ServiceLocator.ysj() is PanelViewModel)
+		if (ServiceLocator.GetAircraftData() is PanelViewModel)
 		{
-			viewModel = ServiceLocator.ysj() as PanelViewModel;
+			viewModel = ServiceLocator.GetAircraftData() as PanelViewModel;
 		}
 		// Only an exact match with this table string selects the number-key layout. Any other
 		// value, including an unset one, falls to the function-key layout.
-		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
+		if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
 			// Bindings are removed before the other layout's are added, so only one set of the
 			// twelve side-key shortcuts exists at a time.
@@ -230,7 +230,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		{
 			await viewModel.yuu().ysf(inputBox.Text);
 			inputBox.Clear();
-			if (Settings.l11l1il1llii.AnnounceCDU3Ready)
+			if (Settings.Default.AnnounceCDU3Ready)
 			{
 				Dialogs.ShowNotice(StringLookup.elq(1164425723), false, false);
 			}
@@ -361,10 +361,10 @@ public sealed partial class CduKeyboardPanel : UserControl
 	/// </summary>
 	private void ToggleLayout_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		if (Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
+		if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
-			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
-			Settings.l11l1il1llii.Save();
+			Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
+			Settings.Default.Save();
 			RemoveNumberKeyBindings();
 			AddFunctionKeyBindings();
 			layoutText.Text = StringLookup.elq(1164362058);
@@ -373,8 +373,8 @@ public sealed partial class CduKeyboardPanel : UserControl
 		}
 		else
 		{
-			Settings.l11l1il1llii.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
-			Settings.l11l1il1llii.Save();
+			Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
+			Settings.Default.Save();
 			RemoveFunctionKeyBindings();
 			AddNumberKeyBindings();
 			layoutText.Text = StringLookup.elq(1164333645);
@@ -604,7 +604,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		hostWindow = Window.GetWindow(this);
 		RefreshDisplay();
 		// Sets the layout label to match the layout chosen in the constructor.
-		layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
+		layoutText.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
 		scratchpad.Focus();
 	}
 
@@ -616,7 +616,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		// tick.
 		if (lastLayoutText != layoutText.Text)
 		{
-			layoutText.Text = ((Settings.l11l1il1llii.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
+			layoutText.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? StringLookup.elq(1164333645) : StringLookup.elq(1164362058));
 		}
 		lastLayoutText = layoutText.Text;
 		lastScratchpadText = scratchpad.Text;

@@ -45,8 +45,8 @@ namespace App.Views {
         bool contentLoaded;
         public CduPanel() {
             InitializeComponent();
-            if (ServiceLocator.ysj() is PanelViewModel) {
-                viewModel = ServiceLocator.ysj() as PanelViewModel;
+            if (ServiceLocator.GetAircraftData() is PanelViewModel) {
+                viewModel = ServiceLocator.GetAircraftData() as PanelViewModel;
             }
             // The modifier layout is used only when the saved value equals this string. Any other
             // value, including an unset one, gives the plain layout. The other set is removed

@@ -24,9 +24,9 @@ public sealed partial class CduScratchpadControl : UserControl
         InitializeComponent();
         // Every handler dereferences model, but it is only assigned when the locator returns an
         // ActivationModel.
-        if(ServiceLocator.GetModel() is ActivationModel)
+        if(ServiceLocator.GetAircraftData() is ActivationModel)
         {
-            model = ServiceLocator.GetModel() as ActivationModel;
+            model = ServiceLocator.GetAircraftData() as ActivationModel;
         }
         // Only the exact value "NGX" selects Ctrl/Alt digit shortcuts. Any other value, including
         // an unset one, selects F1 to F12. The other set is removed first so that only one layout

@@ -16,7 +16,7 @@ namespace App.Views
 
         private async void OnUseControlLoad(object sender, RoutedEventArgs e)
         {
-            if (ServiceLocator.GetViewModel() is PanelViewModel viewModel)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                 _viewModel = viewModel;
 
             // Subscribes and then raises the event once with the current state, so the toggle

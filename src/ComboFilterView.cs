@@ -23,7 +23,7 @@ namespace App.Views
 		/// </summary>
 		private async void OnLoaded(object n, RoutedEventArgs p)
 		{
-			if (ServiceLocator.ysj() is PanelViewModel model)
+			if (ServiceLocator.GetAircraftData() is PanelViewModel model)
 			{
 				viewModel = model;
 			}

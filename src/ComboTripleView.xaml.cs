@@ -18,7 +18,7 @@ namespace App.Views
 
         private async void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.GetViewModel() is ChannelViewModel viewModel)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
             {
                 _viewModel = viewModel;
             }

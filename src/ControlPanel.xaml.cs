@@ -20,9 +20,9 @@ namespace App.Views
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.GetActiveModel() is ChannelViewModel)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel)
             {
-                viewModel = AppHost.GetActiveModel() as ChannelViewModel;
+                viewModel = ServiceLocator.GetAircraftData() as ChannelViewModel;
             }
             // Handlers are attached before the raises below so that those raises reach them.
             viewModel.FirstValueChanged += new EventHandler<SelectionEventArgs>(OnFirstValueChanged);

@@ -51,7 +51,7 @@ namespace App.Views
 
         private void FillInputBox()
         {
-            LauncherApp.zka().dbm(InputBox, this.activeProfile, StringLookup.elq(1164416711));
+            LauncherApp.GetInstance().BindSetting(InputBox, this.activeProfile, StringLookup.elq(1164416711));
         }
     }
 }

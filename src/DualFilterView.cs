@@ -13,12 +13,12 @@ public sealed partial class DualFilterView : UserControl
 	}
 
 	/// <summary>
-	/// Takes the shared view model only if AppHost.ysj() returns a ChannelViewModel; subscription
+	/// Takes the shared view model only if ServiceLocator.GetAircraftData() returns a ChannelViewModel; subscription
 	/// is queued to run after Loaded returns.
 	/// </summary>
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		object current = AppHost.ysj();
+		object current = ServiceLocator.GetAircraftData();
 		if (current is ChannelViewModel viewModel)
 		{
 			_viewModel = viewModel;

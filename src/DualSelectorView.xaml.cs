@@ -18,13 +18,13 @@ namespace App.Views
 		}
 
 		/// <summary>
-		/// Takes the shared view model only when AppHost.ysj() returns a ChannelViewModel, and
+		/// Takes the shared view model only when ServiceLocator.GetAircraftData() returns a ChannelViewModel, and
 		/// otherwise keeps the field as it was. Attaching is queued on the dispatcher rather than
 		/// done here.
 		/// </summary>
 		private void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
 			if (model != null)
 			{
 				viewModel = model;

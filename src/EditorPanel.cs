@@ -40,7 +40,7 @@ public sealed partial class EditorPanel : UserControl
 	{
 		// Subscribing and the replay happen only when the view model resolves. Otherwise viewModel
 		// stays null.
-		if (AppHost.ysj() is ChannelViewModel channelViewModel)
+		if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
 		{
 			viewModel = channelViewModel;
 			viewModel.jgo += RefreshAsync;

@@ -54,7 +54,7 @@ namespace App.Views {
 		}
 
 		void loaded(object sender, RoutedEventArgs e) {
-			if (ServiceLocator.ysj() is PanelViewModel model) viewModel = model;
+			if (ServiceLocator.GetAircraftData() is PanelViewModel model) viewModel = model;
 			viewModel.jih += primaryValueChanged;
 			viewModel.jii += secondaryValueChanged;
 			viewModel.jiq += thirdValueChanged;

@@ -37,7 +37,7 @@ namespace App.Views
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (ServiceLocator.ysj() is PanelViewModel found)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel found)
             {
                 viewModel = found;
             }

@@ -15,7 +15,7 @@ namespace App.Views {
 		/// Loaded.
 		/// </summary>
 		private async void OnLoaded(object sender, RoutedEventArgs e) {
-			PanelViewModel model = ServiceLocator.GetService<PanelViewModel>();
+			PanelViewModel model = ServiceLocator.GetAircraftData() as PanelViewModel;
 			if (model != null) {
 				viewModel = model;
 			}

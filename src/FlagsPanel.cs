@@ -7,7 +7,7 @@ namespace App.Views;
 public sealed partial class FlagsPanel : UserControl
 {
 	/// <summary>
-	/// Set in OnLoaded only when AppHost.ysj() returns a ChannelViewModel. Every handler and toggle
+	/// Set in OnLoaded only when ServiceLocator.GetAircraftData() returns a ChannelViewModel. Every handler and toggle
 	/// method below reads it.
 	/// </summary>
 	private ChannelViewModel _viewModel;
@@ -19,7 +19,7 @@ public sealed partial class FlagsPanel : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (AppHost.ysj() is ChannelViewModel viewModel)
+		if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
 		{
 			_viewModel = viewModel;
 		}

@@ -8,7 +8,7 @@ namespace App.Views
     public sealed partial class FlightDataPanel : UserControl
     {
         /// <summary>
-        /// Set in OnLoaded from AppHost.ysj(); every event subscription in this panel is made on
+        /// Set in OnLoaded from ServiceLocator.GetAircraftData(); every event subscription in this panel is made on
         /// it.
         /// </summary>
         private AircraftData aircraft;
@@ -100,7 +100,7 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            var data = AppHost.ysj();
+            var data = ServiceLocator.GetAircraftData();
             if (data != null)
             {
                 this.aircraft = data;

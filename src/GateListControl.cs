@@ -25,7 +25,7 @@ public sealed partial class GateListControl : UserControl
   /// <summary>
   /// Данные о самолёте.
   /// </summary>
-  private readonly AircraftData aircraftData = ServiceLocator.ysj();
+  private readonly AircraftData aircraftData = ServiceLocator.GetAircraftData();
   /// <summary>
   /// Инициализирует новый экземпляр класса <see cref="GateListControl"/>.
   /// </summary>

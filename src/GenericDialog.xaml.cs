@@ -38,7 +38,7 @@ namespace App.Views
             OptionButton1.Focus();
             // The pattern match leaves _viewModel unchanged when the active view model is null or
             // of another type.
-            if (AppHost.GetActiveViewModel() is ChannelViewModel viewModel)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
             {
                 _viewModel = viewModel;
             }

@@ -103,21 +103,21 @@ public sealed partial class HotkeySettingsPage : UserControl
     this.SecondaryKeyCombo.SelectedIndex = (int) this.SecondaryKeySetting.yit.Key;
 
     // then the toggle buttons and the reset button
-    LauncherApp.zka().dbm(this.ToggleActionA, this.ActionASetting, null, false);
-    LauncherApp.zka().dbm(this.ToggleActionB, this.ActionBSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionA, this.ActionASetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionB, this.ActionBSetting, null, false);
 
-    LauncherApp.zka().dbm(this.ToggleActionC, this.ActionCSetting, null, false);
-    LauncherApp.zka().dbm(this.ToggleActionD, this.ActionDSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionC, this.ActionCSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionD, this.ActionDSetting, null, false);
 
-    LauncherApp.zka().dbm(this.ToggleActionE, this.ActionESetting, null, false);
-    LauncherApp.zka().dbm(this.ToggleActionF, this.ActionFSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionE, this.ActionESetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionF, this.ActionFSetting, null, false);
 
     // Unlike the toggle calls, this one passes no trailing false.
-    LauncherApp.zka().dbm(this.ResetButton, this.ResetSetting, null);
+    LauncherApp.GetInstance().BindSetting(this.ResetButton, this.ResetSetting, null);
 
-    LauncherApp.zka().dbm(this.ToggleActionG, this.ActionGSetting, null, false);
-    LauncherApp.zka().dbm(this.ToggleActionH, this.ActionHSetting, null, false);
-    LauncherApp.zka().dbm(this.ToggleActionI, this.ActionISetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionG, this.ActionGSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionH, this.ActionHSetting, null, false);
+    LauncherApp.GetInstance().BindSetting(this.ToggleActionI, this.ActionISetting, null, false);
   } // UpdateControls()
 
   //------------------------------------------------------------------------------------------

@@ -79,10 +79,10 @@ namespace App.Views
                                             return;
                                         }
                                     }
-                                    // A new window is handed to zka().dbm together with the text
+                                    // A new window is handed to GetInstance().BindSetting together with the text
                                     // box that takes the ICAO code or search text.
                                     RunwaySelectWindow runwaySelect = new RunwaySelectWindow();
-                                    zka().dbm(runwaySelect, runwaySelect.IcaoTextBox);
+                                    GetInstance().BindSetting(runwaySelect, runwaySelect.IcaoTextBox);
                                     return;
                                 }
                                 return;
@@ -547,7 +547,7 @@ namespace App.Views
                                         }
                                     }
                                     RunwayLookupWindow runwayLookup = new RunwayLookupWindow();
-                                    zka().dbm(runwayLookup, runwayLookup.IcaoTextBox);
+                                    GetInstance().BindSetting(runwayLookup, runwayLookup.IcaoTextBox);
                                     return;
                                 }
                                 return;
@@ -589,7 +589,7 @@ namespace App.Views
                                         }
                                     }
                                     AirportGatesWindow airportGates = new AirportGatesWindow();
-                                    zka().dbm(airportGates, airportGates.SearchBox);
+                                    GetInstance().BindSetting(airportGates, airportGates.SearchBox);
                                     return;
                                 }
                                 return;

@@ -446,7 +446,7 @@ public sealed partial class LauncherApp : Application
 				return;
 			}
 			InstructionsWindow instructionsWindow = new InstructionsWindow();
-			zka().dbm(instructionsWindow, instructionsWindow.odd);
+			GetInstance().BindSetting(instructionsWindow, instructionsWindow.odd);
 			return;
 		}
 		if (command == StringLookup.elq(1164348464))
@@ -468,7 +468,7 @@ public sealed partial class LauncherApp : Application
 					return;
 				}
 				SettingsWindow settingsWindow = new SettingsWindow();
-				zka().dbm(settingsWindow, settingsWindow.syi);
+				GetInstance().BindSetting(settingsWindow, settingsWindow.syi);
 				return;
 			}
 			// The first pair of substrings opens the search form. Failing that, the second pair
@@ -533,7 +533,7 @@ public sealed partial class LauncherApp : Application
 					return;
 				}
 				MainWindow2 mainWindow = new MainWindow2();
-				zka().dbm(mainWindow, mainWindow.navigationTree);
+				GetInstance().BindSetting(mainWindow, mainWindow.navigationTree);
 				return;
 			}
 			// The substring tests use the same pairs as the settings command, choosing between the

@@ -44,11 +44,11 @@ namespace App.Views
 
 		private async void Window_Loaded(object sender, global::System.Windows.RoutedEventArgs e)
 		{
-			// The filter keeps records whose dqd differs from the looked-up key. First throws if
+			// The filter keeps records whose Name differs from the looked-up key. First throws if
 			// every record matches that key. A first match that is not an ActiveProfile yields
 			// null.
-			ActiveProfile profile = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.dqd != StringLookup.elq(1163925565))) as ActiveProfile;
-			LauncherApp.zka().dbm(VisibilityToggle, profile, StringLookup.elq(1164369786), true);
+			ActiveProfile profile = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.Name != StringLookup.elq(1163925565))) as ActiveProfile;
+			LauncherApp.GetInstance().BindSetting(VisibilityToggle, profile, StringLookup.elq(1164369786), true);
 			// The DispatcherTimer ticks on the UI thread. Ticks do not wait for the previous async
 			// load to finish, so a load taking over 300 ms overlaps the next one.
 			global::System.Windows.Threading.DispatcherTimer timer = new global::System.Windows.Threading.DispatcherTimer();
@@ -185,7 +185,7 @@ namespace App.Views
 			// First throws when no record matches. Because this runs on a pool thread, the
 			// exception resurfaces at the await in Timer_Tick. A match that is not an
 			// ActiveProfile leaves item null.
-			ActiveProfile item = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.dqd == StringLookup.elq(1163925504))) as ActiveProfile;
+			ActiveProfile item = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.Name == StringLookup.elq(1163925504))) as ActiveProfile;
 			// StatusLabel belongs to the UI thread, so the update is marshalled there. Invoke
 			// blocks this worker until the label is set.
 			Dispatcher.Invoke(() =>
@@ -221,7 +221,7 @@ namespace App.Views
 		/// </summary>
 		private void Initialize()
 		{
-			Source = global::obvanex.Properties.Weather.xly();
+			Source = global::obvanex.Properties.Weather.Default;
 			Mode = global::System.Windows.Data.BindingMode.TwoWay;
 		}
 	}
@@ -242,10 +242,10 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e)
 		{
-			// If AppHost.ysj() returns something other than a ChannelViewModel, viewModel keeps
+			// If ServiceLocator.GetAircraftData() returns something other than a ChannelViewModel, viewModel keeps
 			// its previous value. On the first load that value is null, and SubscribeToViewModel
 			// then dereferences it.
-			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
 			if (model != null)
 			{
 				viewModel = model;
@@ -386,7 +386,7 @@ namespace App.Views
 
 		private void Initialize()
 		{
-			Source = global::obvanex.Properties.pmdg737_offsets.xma();
+			Source = global::obvanex.Properties.pmdg737_offsets.Default;
 			Mode = global::System.Windows.Data.BindingMode.TwoWay;
 		}
 	}
@@ -450,7 +450,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e)
 		{
-			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
 			if (model != null)
 			{
 				viewModel = model;

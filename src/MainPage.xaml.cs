@@ -14,7 +14,7 @@ public partial class MainPage : UserControl
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
+        if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
         {
             viewModel = panelViewModel;
         }

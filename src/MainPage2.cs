@@ -13,7 +13,7 @@ public sealed partial class MainPage2 : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
+		if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
 		{
 			viewModel = panelViewModel;
 		}

@@ -88,16 +88,16 @@ namespace App.Views
 			if (Settings.Default.SettingsRequiresUpgrade)
 			{
 				Settings.Default.Upgrade();
-				pmdg737_offsets.GetDefault().Upgrade();
-				pmdg747_offsets.GetDefault().Upgrade();
-				Weather.GetDefault().Upgrade();
-				NavlogColumns.GetDefault().Upgrade();
+				pmdg737_offsets.Default.Upgrade();
+				pmdg747_offsets.Default.Upgrade();
+				Weather.Default.Upgrade();
+				NavlogColumns.Default.Upgrade();
 				Settings.Default.SettingsRequiresUpgrade = false;
 				Settings.Default.VatsimMode = false;
 				Settings.Default.Save();
-				pmdg737_offsets.GetDefault().Save();
-				pmdg747_offsets.GetDefault().Save();
-				Weather.GetDefault().Save();
+				pmdg737_offsets.Default.Save();
+				pmdg747_offsets.Default.Save();
+				Weather.Default.Save();
 			}
 			if (Settings.Default.AutoConnect)
 			{

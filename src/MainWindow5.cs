@@ -22,16 +22,16 @@ public sealed partial class MainWindow5 : System.Windows.Window
     {
         // Each lookup rereads GetAll and takes the first ActiveProfile with that key. First throws
         // InvalidOperationException when there is none, so every key listed here must exist.
-        ActiveProfile periodicWeather = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PeriodicWeather).First() as ActiveProfile;
-        ActiveProfile positionConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PositionConfirmation).First() as ActiveProfile;
-        ActiveProfile parkingBrakeSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.ParkingBrakeSafeMode).First() as ActiveProfile;
-        ActiveProfile departureFlightPlanSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.DepartureFlightPlanSafeMode).First() as ActiveProfile;
-        ActiveProfile landingRateConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.LandingRateConfirmation).First() as ActiveProfile;
-        ActiveProfile transponderSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.TransponderSafeMode).First() as ActiveProfile;
-        ActiveProfile calloutConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.CalloutConfirmation).First() as ActiveProfile;
-        ActiveProfile onGroundSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.OnGroundSafeMode).First() as ActiveProfile;
-        ActiveProfile secondAction = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.SecondAction).First() as ActiveProfile;
-        ActiveProfile ppsSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PpsSafeMode).First() as ActiveProfile;
+        ActiveProfile periodicWeather = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PeriodicWeather).First() as ActiveProfile;
+        ActiveProfile positionConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PositionConfirmation).First() as ActiveProfile;
+        ActiveProfile parkingBrakeSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.ParkingBrakeSafeMode).First() as ActiveProfile;
+        ActiveProfile departureFlightPlanSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.DepartureFlightPlanSafeMode).First() as ActiveProfile;
+        ActiveProfile landingRateConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.LandingRateConfirmation).First() as ActiveProfile;
+        ActiveProfile transponderSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.TransponderSafeMode).First() as ActiveProfile;
+        ActiveProfile calloutConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.CalloutConfirmation).First() as ActiveProfile;
+        ActiveProfile onGroundSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.OnGroundSafeMode).First() as ActiveProfile;
+        ActiveProfile secondAction = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.SecondAction).First() as ActiveProfile;
+        ActiveProfile ppsSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PpsSafeMode).First() as ActiveProfile;
         // Control names don't follow the setting order: FifthToggle is the parking brake,
         // ThirdToggle the landing rate and FourthToggle the callout. The click handlers and
         // RefreshSettings use the same pairing, so change all three together. This first bind
@@ -215,16 +215,16 @@ public sealed partial class MainWindow5 : System.Windows.Window
     /// </summary>
     private void RefreshSettings()
     {
-        ActiveProfile periodicWeather = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PeriodicWeather).First() as ActiveProfile;
-        ActiveProfile positionConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PositionConfirmation).First() as ActiveProfile;
-        ActiveProfile parkingBrakeSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.ParkingBrakeSafeMode).First() as ActiveProfile;
-        ActiveProfile departureFlightPlanSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.DepartureFlightPlanSafeMode).First() as ActiveProfile;
-        ActiveProfile landingRateConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.LandingRateConfirmation).First() as ActiveProfile;
-        ActiveProfile transponderSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.TransponderSafeMode).First() as ActiveProfile;
-        ActiveProfile calloutConfirmation = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.CalloutConfirmation).First() as ActiveProfile;
-        ActiveProfile onGroundSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.OnGroundSafeMode).First() as ActiveProfile;
-        ActiveProfile secondAction = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.SecondAction).First() as ActiveProfile;
-        ActiveProfile ppsSafeMode = SettingsService.GetAll().Where((SettingRecord record) => record is ActiveProfile profile && profile.Key == SettingKeys.PpsSafeMode).First() as ActiveProfile;
+        ActiveProfile periodicWeather = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PeriodicWeather).First() as ActiveProfile;
+        ActiveProfile positionConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PositionConfirmation).First() as ActiveProfile;
+        ActiveProfile parkingBrakeSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.ParkingBrakeSafeMode).First() as ActiveProfile;
+        ActiveProfile departureFlightPlanSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.DepartureFlightPlanSafeMode).First() as ActiveProfile;
+        ActiveProfile landingRateConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.LandingRateConfirmation).First() as ActiveProfile;
+        ActiveProfile transponderSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.TransponderSafeMode).First() as ActiveProfile;
+        ActiveProfile calloutConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.CalloutConfirmation).First() as ActiveProfile;
+        ActiveProfile onGroundSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.OnGroundSafeMode).First() as ActiveProfile;
+        ActiveProfile secondAction = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.SecondAction).First() as ActiveProfile;
+        ActiveProfile ppsSafeMode = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PpsSafeMode).First() as ActiveProfile;
         // BindSetting touches controls, so it has to run on the UI thread. Invoke blocks the pool
         // thread until all binds are done.
         base.Dispatcher.Invoke(delegate

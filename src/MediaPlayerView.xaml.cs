@@ -79,7 +79,7 @@ namespace App.Views
         {
             // A context that is not a PanelViewModel leaves ViewModel unchanged, and the lines
             // below expect it to be set.
-            var viewModel = ServiceLocator.get_dataContext() as PanelViewModel;
+            var viewModel = ServiceLocator.GetAircraftData() as PanelViewModel;
             if (viewModel != null)
             {
                 this.ViewModel = viewModel;

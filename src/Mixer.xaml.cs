@@ -38,7 +38,7 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (ServiceLocator.Resolve() is ActivationModel model)
+		if (ServiceLocator.GetAircraftData() is ActivationModel model)
 		{
 			activationModel = model;
 		}

@@ -21,7 +21,7 @@ public sealed partial class ModeSelectorView : UserControl
   /// </summary>
   async void OnLoaded(object sender, RoutedEventArgs e)
   {
-    if (AppHost.ysj() is ChannelViewModel model)
+    if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
     {
       viewModel = model;
     }

@@ -14,7 +14,7 @@ public sealed partial class ModeSwitchPanel : UserControl
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        if (AppHost.GetViewModel() is ChannelViewModel channelViewModel)
+        if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
         {
             viewModel = channelViewModel;
         }

@@ -14,7 +14,7 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (ServiceLocator.ysj() is PanelViewModel found)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel found)
             {
                 viewModel = found;
             }

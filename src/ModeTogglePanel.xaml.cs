@@ -20,8 +20,8 @@ public sealed partial class ModeTogglePanel : UserControl
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
-        // If ysj() returns something other than a ChannelViewModel, the field keeps its previous
+        ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
+        // If GetAircraftData() returns something other than a ChannelViewModel, the field keeps its previous
         // value.
         if (model != null)
         {

@@ -58,8 +58,8 @@ namespace App.Views
         {
             FuelTextBox.Text = $@"{displaySetting!.zhg()} pt";
 
-            LauncherApp.zka().dbm(FuelToggle, boundSetting, "Value", false);
-            LauncherApp.zka().dbm(UnitTextBox, boundSetting, "Value");
+            LauncherApp.GetInstance().BindSetting(FuelToggle, boundSetting, "Value", false);
+            LauncherApp.GetInstance().BindSetting(UnitTextBox, boundSetting, "Value");
         }
 
         private void OnFuelToggleClick(object sender, RoutedEventArgs e)

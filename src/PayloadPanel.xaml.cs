@@ -56,9 +56,9 @@ namespace App.Views
 
     private void UpdateBoxes()
     {
-      LauncherApp.zka().dbm(this.FirstBox, this.firstProfile, StringLookup.elq(1164415827));
-      LauncherApp.zka().dbm(this.SecondBox, this.secondProfile, StringLookup.elq(1164415853));
-      LauncherApp.zka().dbm(this.ThirdBox, this.thirdProfile, StringLookup.elq(1164415751));
+      LauncherApp.GetInstance().BindSetting(this.FirstBox, this.firstProfile, StringLookup.elq(1164415827));
+      LauncherApp.GetInstance().BindSetting(this.SecondBox, this.secondProfile, StringLookup.elq(1164415853));
+      LauncherApp.GetInstance().BindSetting(this.ThirdBox, this.thirdProfile, StringLookup.elq(1164415751));
     }
 
     [Serializable]

@@ -33,8 +33,8 @@ namespace App.Views
       ActiveProfile firstItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.StartupFirstFilter ?? (PromptWindow.PredicateCache.StartupFirstFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupFirst))).ToArray()[0] as ActiveProfile;
       ActiveProfile secondItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.StartupSecondFilter ?? (PromptWindow.PredicateCache.StartupSecondFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupSecond))).ToArray()[0] as ActiveProfile;
       this.InputBox.Text = SimVariables.DisplayResources.MCP_Heading.Value.ToString();
-      LauncherApp.zka().dbm(this.PrimaryToggle, firstItem, StringLookup.elq(1164330413), false);
-      LauncherApp.zka().dbm(this.SecondaryToggle, secondItem, StringLookup.elq(1164330357), false);
+      LauncherApp.GetInstance().BindSetting(this.PrimaryToggle, firstItem, StringLookup.elq(1164330413), false);
+      LauncherApp.GetInstance().BindSetting(this.SecondaryToggle, secondItem, StringLookup.elq(1164330357), false);
       DispatcherTimer dispatcherTimer = new DispatcherTimer()
       {
         Interval = TimeSpan.FromMilliseconds(300.0)

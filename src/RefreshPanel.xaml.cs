@@ -17,7 +17,7 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.GetActiveModel() is ToolbarViewModel model)
+            if (ServiceLocator.GetAircraftData() is ToolbarViewModel model)
             {
                 toolbarModel = model;
             }

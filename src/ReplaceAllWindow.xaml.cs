@@ -76,7 +76,7 @@ namespace App.Views
 
         private void OnLoaded(object n, RoutedEventArgs p)
         {
-            if (ServiceLocator.ysj() is PanelViewModel model)
+            if (ServiceLocator.GetAircraftData() is PanelViewModel model)
             {
                 this.model = model;
             }

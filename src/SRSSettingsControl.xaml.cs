@@ -19,7 +19,7 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            ChannelViewModel? model = AppHost.ysj() as ChannelViewModel;
+            ChannelViewModel? model = ServiceLocator.GetAircraftData() as ChannelViewModel;
             if (model != null)
             {
                 viewModel = model;

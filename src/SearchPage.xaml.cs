@@ -27,7 +27,7 @@ public partial class SearchPage : UserControl
 		{
 			window.Title = StringLookup.elq(1164369489);
 		}
-		if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
+		if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
 		{
 			viewModel = panelViewModel;
 		}

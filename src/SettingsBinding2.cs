@@ -32,7 +32,7 @@ public sealed class SettingsBinding2 : Binding
 	{
 		// Both constructors share this, so every instance binds to the same settings object and
 		// writes edits back.
-		Source = obvanex.Properties.Settings.l11l1il1llii;
+		Source = obvanex.Properties.Settings.Default;
 		Mode = BindingMode.TwoWay;
 	}
 }

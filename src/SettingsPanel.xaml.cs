@@ -15,7 +15,7 @@ namespace App.Views {
 		}
 
 		private async void OnLoaded(object sender, RoutedEventArgs e) {
-			var resolved = (ServiceLocator.ysj()) as ActivationModel;
+			var resolved = (ServiceLocator.GetAircraftData()) as ActivationModel;
 			if (resolved != null) {
 				model = resolved;
 			}
@@ -138,7 +138,7 @@ namespace App.Views {
 		}
 
 		private async void OnLoaded(object sender, RoutedEventArgs e) {
-			var resolved = (ServiceLocator.ysj()) as PanelViewModel;
+			var resolved = (ServiceLocator.GetAircraftData()) as PanelViewModel;
 			if (resolved != null) {
 				model = resolved;
 			}

@@ -17,9 +17,9 @@ public sealed partial class SettingsTabsPage : UserControl
 	private void OnLoaded(object sender, RoutedEventArgs e)
 	{
 		// Without a host, no values are loaded, but the first field is still focused.
-		if (AppHost.ysj() != null)
+		if (ServiceLocator.GetAircraftData() != null)
 		{
-			_settings = AppHost.ysj().__n9e1019336ba4e929c0f8178d();
+			_settings = ServiceLocator.GetAircraftData().__n9e1019336ba4e929c0f8178d();
 			_settings.nlx += OnFirstValueChanged;
 			_settings.nlz += OnSecondValueChanged;
 			_settings.nly += OnThirdValueChanged;

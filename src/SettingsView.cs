@@ -45,7 +45,7 @@ namespace App.Views
             // The action depends on the stored value, not on IsChecked. If the option already
             // holds the matching value, frw runs; otherwise frv runs. First throws if no entry has
             // this key, and the entry must be an ActiveProfile.
-            if ((SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366059)) as ActiveProfile).yit.Value == StringLookup.elq(1164365845))
+            if ((SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366059)) as ActiveProfile).yit.Value == StringLookup.elq(1164365845))
             {
                 SettingsService.frw();
                 return;
@@ -58,7 +58,7 @@ namespace App.Views
         {
             // This follows the same rule as the enable toggle, using its own key and compared
             // value.
-            if ((SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366061)) as ActiveProfile).yit.Value == StringLookup.elq(1164365835))
+            if ((SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366061)) as ActiveProfile).yit.Value == StringLookup.elq(1164365835))
             {
                 SettingsService.fry();
                 return;
@@ -72,23 +72,23 @@ namespace App.Views
         /// </summary>
         private void LoadSettings()
         {
-            var ItemOne = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366059)) as ActiveProfile;
+            var ItemOne = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366059)) as ActiveProfile;
 
 
-            var ItemTwo = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366061)) as ActiveProfile;
+            var ItemTwo = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366061)) as ActiveProfile;
 
 
-            var ItemThree = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366063)) as ActiveProfile;
+            var ItemThree = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366063)) as ActiveProfile;
 
-            var ItemFour = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366065)) as ActiveProfile;
+            var ItemFour = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366065)) as ActiveProfile;
 
-            var ItemFive = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366067)) as ActiveProfile;
+            var ItemFive = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366067)) as ActiveProfile;
 
-            var ItemSix = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366069)) as ActiveProfile;
+            var ItemSix = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366069)) as ActiveProfile;
 
-            var ItemSeven = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366071)) as ActiveProfile;
+            var ItemSeven = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366071)) as ActiveProfile;
 
-            var ItemEight = SettingsService.yqs().First(i => i.IL1Iii == StringLookup.elq(1164366073)) as ActiveProfile;
+            var ItemEight = SettingsService.yqs().First(i => i.Name == StringLookup.elq(1164366073)) as ActiveProfile;
 
             void UpdateToggles()
             {

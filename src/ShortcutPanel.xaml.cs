@@ -137,7 +137,7 @@ namespace App.Views
         private async void OnControlLoaded(object control, RoutedEventArgs parameter)
         {
             // The model is kept only if the located interface is an ActivationModel.
-            if (ServiceLocator.GetCurrentInterface() is ActivationModel aux)
+            if (ServiceLocator.GetAircraftData() is ActivationModel aux)
             {
                 activationModel = aux;
             }

@@ -23,7 +23,7 @@ namespace App.Views
 		/// </summary>
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			AircraftData data = ServiceLocator.GetService<AircraftData>();
+			AircraftData data = ServiceLocator.GetAircraftData();
 			if (data != null)
 			{
 				aircraftData = data;

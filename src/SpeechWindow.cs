@@ -37,13 +37,13 @@ ActiveProfile fifthSetting=Enumerable.Where(SettingsService.yqs(),z=>z.Name==Str
 ActiveProfile sixthSetting=Enumerable.Where(SettingsService.yqs(),z=>z.Name==StringLookup.elq(1164344492)).First() as ActiveProfile;
 ActiveProfile detailSetting=Enumerable.Where(SettingsService.yqs(),z=>z.Name==StringLookup.elq(1164424110)).First() as ActiveProfile;
 ActiveProfile actionSetting=Enumerable.Where(SettingsService.yqs(),z=>z.Name==StringLookup.elq(1164424094)).First() as ActiveProfile;
-LauncherApp.zka().dbm(FirstActionButton,actionSetting,StringLookup.elq(1164427028));
-LauncherApp.zka().dbm(FifthToggle,fifthSetting,StringLookup.elq(1164424110),false);
-LauncherApp.zka().dbm(SixthToggle,sixthSetting,StringLookup.elq(1164424126),false);
-LauncherApp.zka().dbm(FourthToggle,fourthSetting,StringLookup.elq(1164344451),false);
-LauncherApp.zka().dbm(SecondToggle,secondSetting,null,false);
-LauncherApp.zka().dbm(ThirdToggle,thirdSetting,StringLookup.elq(1164344521),false);
-LauncherApp.zka().dbm(FirstToggle,modeSetting,null,true);
+LauncherApp.GetInstance().BindSetting(FirstActionButton,actionSetting,StringLookup.elq(1164427028));
+LauncherApp.GetInstance().BindSetting(FifthToggle,fifthSetting,StringLookup.elq(1164424110),false);
+LauncherApp.GetInstance().BindSetting(SixthToggle,sixthSetting,StringLookup.elq(1164424126),false);
+LauncherApp.GetInstance().BindSetting(FourthToggle,fourthSetting,StringLookup.elq(1164344451),false);
+LauncherApp.GetInstance().BindSetting(SecondToggle,secondSetting,null,false);
+LauncherApp.GetInstance().BindSetting(ThirdToggle,thirdSetting,StringLookup.elq(1164344521),false);
+LauncherApp.GetInstance().BindSetting(FirstToggle,modeSetting,null,true);
 if(modeSetting.yit.Value==StringLookup.elq(1164365845))
 {
 InputBox.IsEnabled=true;
@@ -339,13 +339,13 @@ ActiveProfile actionSetting=Enumerable.Where(SettingsService.yqs(),z=>z.Name==St
 // Invoke blocks this worker until the UI thread has applied the update.
 Dispatcher.Invoke(()=>
 {
-LauncherApp.zka().dbm(FirstActionButton,actionSetting,StringLookup.elq(1164427028));
-LauncherApp.zka().dbm(FifthToggle,fifthSetting,StringLookup.elq(1164424110),false);
-LauncherApp.zka().dbm(SixthToggle,sixthSetting,StringLookup.elq(1164424126),false);
-LauncherApp.zka().dbm(FourthToggle,fourthSetting,StringLookup.elq(1164344451),false);
-LauncherApp.zka().dbm(SecondToggle,secondSetting,null,false);
-LauncherApp.zka().dbm(ThirdToggle,thirdSetting,StringLookup.elq(1164344521),false);
-LauncherApp.zka().dbm(FirstToggle,modeSetting,null,true);
+LauncherApp.GetInstance().BindSetting(FirstActionButton,actionSetting,StringLookup.elq(1164427028));
+LauncherApp.GetInstance().BindSetting(FifthToggle,fifthSetting,StringLookup.elq(1164424110),false);
+LauncherApp.GetInstance().BindSetting(SixthToggle,sixthSetting,StringLookup.elq(1164424126),false);
+LauncherApp.GetInstance().BindSetting(FourthToggle,fourthSetting,StringLookup.elq(1164344451),false);
+LauncherApp.GetInstance().BindSetting(SecondToggle,secondSetting,null,false);
+LauncherApp.GetInstance().BindSetting(ThirdToggle,thirdSetting,StringLookup.elq(1164344521),false);
+LauncherApp.GetInstance().BindSetting(FirstToggle,modeSetting,null,true);
 // The input box is editable only in this one mode, and then shows MCP_IASMach; any other mode
 // clears and disables it.
 if(modeSetting.yit.Value==StringLookup.elq(1164365845))

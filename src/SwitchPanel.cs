@@ -8,7 +8,7 @@ namespace App.Views;
 public sealed partial class SwitchPanel : UserControl
 {
 	/// <summary>
-	/// Set only in OnLoaded, and only when AppHost.ysj() returns a ChannelViewModel; every handler
+	/// Set only in OnLoaded, and only when ServiceLocator.GetAircraftData() returns a ChannelViewModel; every handler
 	/// below reads it.
 	/// </summary>
 	private ChannelViewModel viewModel;
@@ -20,7 +20,7 @@ public sealed partial class SwitchPanel : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (AppHost.ysj() is ChannelViewModel channelViewModel)
+		if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
 		{
 			viewModel = channelViewModel;
 		}

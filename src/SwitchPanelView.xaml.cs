@@ -7,7 +7,7 @@ namespace App.Views;
 public sealed partial class SwitchPanelView : UserControl
 {
     /// <summary>
-    /// Set only in OnLoaded, from AppHost.ysj() when that returns a ChannelViewModel; every handler
+    /// Set only in OnLoaded, from ServiceLocator.GetAircraftData() when that returns a ChannelViewModel; every handler
     /// below reads it.
     /// </summary>
     private ChannelViewModel viewModel;
@@ -18,13 +18,13 @@ public sealed partial class SwitchPanelView : UserControl
     }
 
     /// <summary>
-    /// A result from AppHost.ysj() that is not a ChannelViewModel leaves the field unchanged.
+    /// A result from ServiceLocator.GetAircraftData() that is not a ChannelViewModel leaves the field unchanged.
     /// Attachment is queued on the dispatcher rather than run inline, so it runs after this handler
     /// returns.
     /// </summary>
     private async void OnLoaded(object n, RoutedEventArgs p)
     {
-        ChannelViewModel value = AppHost.ysj() as ChannelViewModel;
+        ChannelViewModel value = ServiceLocator.GetAircraftData() as ChannelViewModel;
         if (value != null)
         {
             viewModel = value;

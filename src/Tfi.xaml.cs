@@ -18,25 +18,25 @@ namespace App.Views;
 ///</summary>
 public sealed class SectionPage15 : UserControl, IComponentConnector
 {
-	private ActiveProfile firstInputProfile = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 910124194).First() as ActiveProfile;
+	private ActiveProfile firstInputProfile = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 910124194).First() as ActiveProfile;
 
-	private ActiveProfile firstOutputProfile = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1713366151).First() as ActiveProfile;
+	private ActiveProfile firstOutputProfile = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1713366151).First() as ActiveProfile;
 
-	private ActiveProfile secondInputProfile = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1435296730).First() as ActiveProfile;
+	private ActiveProfile secondInputProfile = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1435296730).First() as ActiveProfile;
 
-	private ActiveProfile secondOutputProfile = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 870802480).First() as ActiveProfile;
+	private ActiveProfile secondOutputProfile = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 870802480).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile1 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 919287190).First() as ActiveProfile;
+	private ActiveProfile valueProfile1 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 919287190).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile2 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 2211070562).First() as ActiveProfile;
+	private ActiveProfile valueProfile2 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 2211070562).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile3 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1292580158).First() as ActiveProfile;
+	private ActiveProfile valueProfile3 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1292580158).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile4 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1264124986).First() as ActiveProfile;
+	private ActiveProfile valueProfile4 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1264124986).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile5 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1630021201).First() as ActiveProfile;
+	private ActiveProfile valueProfile5 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1630021201).First() as ActiveProfile;
 
-	private ActiveProfile valueProfile6 = SettingsService.GetRecords().Where((SettingRecord n) => n.GetId() == 1663262972).First() as ActiveProfile;
+	private ActiveProfile valueProfile6 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1663262972).First() as ActiveProfile;
 
 	internal TabControl tabControl;
 
@@ -229,15 +229,15 @@ public sealed class SectionPage15 : UserControl, IComponentConnector
 
 	private void RefreshValues()
 	{
-		LauncherApp.Instance().Bind(firstInputToggle, firstInputProfile, "Generic Analog Left In", false);
-		LauncherApp.Instance().Bind(firstOutputToggle, firstOutputProfile, "Generic Analog Left Out", false);
-		LauncherApp.Instance().Bind(secondInputToggle, secondInputProfile, "Generic Analog Left In", false);
-		LauncherApp.Instance().Bind(secondOutputToggle, secondOutputProfile, "Generic Analog Left Out", false);
-		LauncherApp.Instance().Bind(valueTextBox1, valueProfile1, StringLookup.elq(1164415725));
-		LauncherApp.Instance().Bind(valueTextBox2, valueProfile2, StringLookup.elq(1164415645));
-		LauncherApp.Instance().Bind(valueTextBox3, valueProfile3, StringLookup.elq(1164415565));
-		LauncherApp.Instance().Bind(valueTextBox4, valueProfile4, StringLookup.elq(1164415609));
-		LauncherApp.Instance().Bind(valueTextBox5, valueProfile5, StringLookup.elq(1164415525));
-		LauncherApp.Instance().Bind(valueTextBox6, valueProfile6, StringLookup.elq(1164416458));
+		LauncherApp.GetInstance().BindSetting(firstInputToggle, firstInputProfile, "Generic Analog Left In", false);
+		LauncherApp.GetInstance().BindSetting(firstOutputToggle, firstOutputProfile, "Generic Analog Left Out", false);
+		LauncherApp.GetInstance().BindSetting(secondInputToggle, secondInputProfile, "Generic Analog Left In", false);
+		LauncherApp.GetInstance().BindSetting(secondOutputToggle, secondOutputProfile, "Generic Analog Left Out", false);
+		LauncherApp.GetInstance().BindSetting(valueTextBox1, valueProfile1, StringLookup.elq(1164415725));
+		LauncherApp.GetInstance().BindSetting(valueTextBox2, valueProfile2, StringLookup.elq(1164415645));
+		LauncherApp.GetInstance().BindSetting(valueTextBox3, valueProfile3, StringLookup.elq(1164415565));
+		LauncherApp.GetInstance().BindSetting(valueTextBox4, valueProfile4, StringLookup.elq(1164415609));
+		LauncherApp.GetInstance().BindSetting(valueTextBox5, valueProfile5, StringLookup.elq(1164415525));
+		LauncherApp.GetInstance().BindSetting(valueTextBox6, valueProfile6, StringLookup.elq(1164416458));
 	}
 }

@@ -16,7 +16,7 @@ public sealed partial class ToggleActionPanel : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (AppHost.ysj() is ChannelViewModel viewModel)
+		if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
 		{
 			_viewModel = viewModel;
 		}

@@ -15,7 +15,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (AppHost.ysj() is ChannelViewModel loadedViewModel)
+			if (ServiceLocator.GetAircraftData() is ChannelViewModel loadedViewModel)
 			{
 				viewModel = loadedViewModel;
 			}

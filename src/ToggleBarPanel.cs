@@ -20,7 +20,7 @@ public sealed partial class ToggleBarPanel : UserControl
     /// </summary>
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
+        if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
         {
             viewModel = panelViewModel;
         }

@@ -17,12 +17,12 @@ namespace App.Views
 		}
 
 		/// <summary>
-		/// Same load step as the other views: take the shared ChannelViewModel if AppHost.ysj()
+		/// Same load step as the other views: take the shared ChannelViewModel if ServiceLocator.GetAircraftData()
 		/// returns one, then queue AttachViewModel on the dispatcher.
 		/// </summary>
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+			ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
 			if (model != null)
 			{
 				viewModel = model;

@@ -21,7 +21,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (AppHost.GetCurrentViewModel() is ChannelViewModel data)
+			if (ServiceLocator.GetAircraftData() is ChannelViewModel data)
 			{
 				viewModel = data;
 			}
@@ -204,7 +204,7 @@ namespace App.Views
 		/// </summary>
 		private void Configure()
 		{
-			base.Source = obvanex.Properties.pmdg777_offsets.GetInstance();
+			base.Source = obvanex.Properties.pmdg777_offsets.Default;
 			base.Mode = System.Windows.Data.BindingMode.TwoWay;
 		}
 	}
@@ -228,7 +228,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (AppHost.GetCurrentViewModel() is ChannelViewModel data)
+			if (ServiceLocator.GetAircraftData() is ChannelViewModel data)
 			{
 				viewModel = data;
 			}

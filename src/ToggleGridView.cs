@@ -7,7 +7,7 @@ namespace App.Views
 	public sealed partial class ToggleGridView : UserControl
 	{
 		/// <summary>
-		/// Set only in OnLoaded, and only when AppHost.ysj() returns a ChannelViewModel. Every
+		/// Set only in OnLoaded, and only when ServiceLocator.GetAircraftData() returns a ChannelViewModel. Every
 		/// method below dereferences it, so each expects that assignment to have happened first.
 		/// </summary>
 		private ChannelViewModel viewModel;
@@ -19,7 +19,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (AppHost.ysj() is ChannelViewModel loadedViewModel)
+			if (ServiceLocator.GetAircraftData() is ChannelViewModel loadedViewModel)
 			{
 				viewModel = loadedViewModel;
 			}

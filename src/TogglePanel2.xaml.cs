@@ -18,7 +18,7 @@ namespace App.Views
         {
             {
                 // _viewModel is set only when the locator returns a PanelViewModel.
-                if (ServiceLocator.GetViewModel() is PanelViewModel viewModel)
+                if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                     _viewModel = viewModel;
             }
 

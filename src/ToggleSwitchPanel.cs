@@ -6,7 +6,7 @@ namespace App.Views;
 public sealed partial class ToggleSwitchPanel : UserControl
 {
     /// <summary>
-    /// Assigned in OnLoaded, and only when AppHost returns a ChannelViewModel.
+    /// Assigned in OnLoaded, and only when ServiceLocator returns a ChannelViewModel.
     /// </summary>
     private ChannelViewModel viewModel;
 
@@ -20,7 +20,7 @@ public sealed partial class ToggleSwitchPanel : UserControl
     /// </summary>
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        if (AppHost.GetViewModel() is ChannelViewModel channelViewModel)
+        if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
         {
             viewModel = channelViewModel;
         }

@@ -13,11 +13,11 @@ public sealed partial class ToggleView : UserControl
 	}
 
 	/// <summary>
-	/// Takes the shared view model only if AppHost.ysj() returns a ChannelViewModel.
+	/// Takes the shared view model only if ServiceLocator.GetAircraftData() returns a ChannelViewModel.
 	/// </summary>
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		object current = AppHost.ysj();
+		object current = ServiceLocator.GetAircraftData();
 		if (current is ChannelViewModel viewModel)
 		{
 			_viewModel = viewModel;

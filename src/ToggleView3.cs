@@ -18,7 +18,7 @@ namespace App.Views
 		/// </summary>
 		private void OnLoaded(object n, RoutedEventArgs p)
 		{
-			if (ServiceLocator.ysj() is PanelViewModel model)
+			if (ServiceLocator.GetAircraftData() is PanelViewModel model)
 			{
 				viewModel = model;
 			}

@@ -36,7 +36,7 @@ namespace App.Views
         }
         private async void OnLoaded(object n, System.Windows.RoutedEventArgs p)
         {
-            if(AppHost.ysj() is ToolbarViewModel i) viewModel = i;
+            if(ServiceLocator.GetAircraftData() is ToolbarViewModel i) viewModel = i;
             // Subscribe before the seeding calls below so that they reach these handlers.
             viewModel.cax += OnFirstToggleFlagChanged;
             viewModel.cay += OnSecondToggleFlagChanged;

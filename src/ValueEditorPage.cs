@@ -19,7 +19,7 @@ public sealed partial class ValueEditorPage : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		if (ServiceLocator.Resolve() is PanelViewModel panelViewModel)
+		if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
 		{
 			viewModel = panelViewModel;
 		}

@@ -21,9 +21,9 @@ namespace App.Views
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
             // Subscribing and the initial raise happen only when there is an active model.
-            if (AppHost.GetActiveModel() != null)
+            if (ServiceLocator.GetAircraftData() != null)
             {
-                settings = AppHost.GetActiveModel().GetServerSettings();
+                settings = ServiceLocator.GetAircraftData().GetServerSettings();
                 settings.PrimaryStatusChanged += new EventHandler<StatusEventArgs>(OnPrimaryStatusChanged);
                 settings.PrimaryInfoChanged += new EventHandler<InfoEventArgs>(OnPrimaryInfoChanged);
                 settings.SecondaryStatusChanged += new EventHandler<StatusEventArgs>(OnSecondaryStatusChanged);

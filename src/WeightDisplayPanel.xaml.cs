@@ -23,7 +23,7 @@ namespace App.Views
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
       // Only a ChannelViewModel is kept; any other result leaves viewModel unchanged.
-      ChannelViewModel model = AppHost.ysj() as ChannelViewModel;
+      ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
       if (model != null)
         this.viewModel = model;
       Window window = Window.GetWindow((DependencyObject) this);

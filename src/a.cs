@@ -20,7 +20,7 @@ public sealed partial class ValidatedInputPanel : UserControl
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		object service = ServiceLocator.ysj();
+		object service = ServiceLocator.GetAircraftData();
 		if (service is PanelViewModel model)
 		{
 			// viewModel stays null if the service is not a PanelViewModel, and every handler below

@@ -41,7 +41,7 @@ namespace App.Views {
             foreach (var voice in ErrorReporter.xsz.GetInstalledVoices()) {
                 VoiceComboBox.Items.Add(voice.VoiceInfo.Name); 
             }
-            if (string.IsNullOrEmpty(obvanex.Properties.Settings.l11l1il1llii.SapiVoice)) {
+            if (string.IsNullOrEmpty(obvanex.Properties.Settings.Default.SapiVoice)) {
                 VoiceComboBox.SelectedIndex = 0; 
             }
         }

@@ -44,7 +44,7 @@ namespace App.Views {
         }
         
         private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e) {
-            if ((AppHost.ysj() as ChannelViewModel) is ChannelViewModel model) {
+            if ((ServiceLocator.GetAircraftData() as ChannelViewModel) is ChannelViewModel model) {
             viewModel = model;
              }
             await this.Dispatcher.InvokeAsync(this.SubscribeToViewModel); 

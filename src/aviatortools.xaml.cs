@@ -20,7 +20,7 @@ namespace App.Views
 
         private async void winLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.ysj() is ChannelViewModel viewModel)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
             {
                 _view_model_ = viewModel;
             }

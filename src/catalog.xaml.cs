@@ -68,15 +68,15 @@ namespace App.Views;
 		// The stored key is used directly as the item index. Changing SelectedIndex here also
 		// raises OnModeSelectionChanged.
 		ModeCombo.SelectedIndex = (int)modeSetting.yit.Key;
-		LauncherApp.zka().dbm(FirstToggle, firstToggleSetting, StringLookup.elq(1164416255), false);
-		LauncherApp.zka().dbm(SecondToggle, secondToggleSetting, StringLookup.elq(1164416146), false);
-		LauncherApp.zka().dbm(ThirdToggle, thirdToggleSetting, StringLookup.elq(1164416168), false);
+		LauncherApp.GetInstance().BindSetting(FirstToggle, firstToggleSetting, StringLookup.elq(1164416255), false);
+		LauncherApp.GetInstance().BindSetting(SecondToggle, secondToggleSetting, StringLookup.elq(1164416146), false);
+		LauncherApp.GetInstance().BindSetting(ThirdToggle, thirdToggleSetting, StringLookup.elq(1164416168), false);
 		LevelCombo.SelectedIndex = (int)levelSetting.yit.Key;
-		LauncherApp.zka().dbm(FirstTextBox, firstTextSetting, StringLookup.elq(1164416183));
-		LauncherApp.zka().dbm(SecondTextBox, secondTextSetting, StringLookup.elq(1164416097));
-		LauncherApp.zka().dbm(ThirdTextBox, thirdTextSetting, StringLookup.elq(1164416126));
-		LauncherApp.zka().dbm(FourthTextBox, fourthTextSetting, StringLookup.elq(1164416030));
-		LauncherApp.zka().dbm(FifthTextBox, fifthTextSetting, StringLookup.elq(1164416053));
+		LauncherApp.GetInstance().BindSetting(FirstTextBox, firstTextSetting, StringLookup.elq(1164416183));
+		LauncherApp.GetInstance().BindSetting(SecondTextBox, secondTextSetting, StringLookup.elq(1164416097));
+		LauncherApp.GetInstance().BindSetting(ThirdTextBox, thirdTextSetting, StringLookup.elq(1164416126));
+		LauncherApp.GetInstance().BindSetting(FourthTextBox, fourthTextSetting, StringLookup.elq(1164416030));
+		LauncherApp.GetInstance().BindSetting(FifthTextBox, fifthTextSetting, StringLookup.elq(1164416053));
 	}
 
 	private void OnFirstValueKeyDown(object sender, KeyEventArgs e)

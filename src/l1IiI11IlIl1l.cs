@@ -28,15 +28,15 @@ namespace App.Views
         {
             // First throws when nothing matches, so each of the three OSD names needs an element
             // with yda set. The message box lookup ignores yda.
-            adw northEast = jv.yqs().Where(element => element.xrh == "OSD_NORTHEAST" && element.yda).First() as adw;
-            adw southEast = jv.yqs().Where(element => element.xrh == "OSD_SOUTHEAST" && element.yda).First() as adw;
-            adw southWest = jv.yqs().Where(element => element.xrh == "OSD_SOUTHWEST" && element.yda).First() as adw;
-            adw messageBox = jv.yqs().Where(element => element.xrh == "CWYK_MESSAGE_BOX").First() as adw;
+            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.yda).First() as ActiveProfile;
+            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.yda).First() as ActiveProfile;
+            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.yda).First() as ActiveProfile;
+            ActiveProfile messageBox = SettingsService.yqs().Where(element => element.Name == "CWYK_MESSAGE_BOX").First() as ActiveProfile;
             // LoadRecords repeats these calls on each tick, so the names and buttons must stay in
             // step with it.
-            LauncherApp.zka().dbm(FirstButton, northEast, "north_east");
-            LauncherApp.zka().dbm(SecondButton, southEast, "south_east");
-            LauncherApp.zka().dbm(ThirdButton, southWest, "south_west");
+            LauncherApp.GetInstance().BindSetting(FirstButton, northEast, "north_east");
+            LauncherApp.GetInstance().BindSetting(SecondButton, southEast, "south_east");
+            LauncherApp.GetInstance().BindSetting(ThirdButton, southWest, "south_west");
             InputTextBox.Text = LauncherApp.zjw().xsp.ToString();
             ResultTextBox.Text = messageBox.yit.Value;
             // DispatcherTimer ticks on the UI thread, giving the 300 ms refresh.
@@ -59,7 +59,7 @@ namespace App.Views
         {
             if (e.Key == Key.Enter)
             {
-                jv.fqy(InputTextBox.Text);
+                SettingsService.fqy(InputTextBox.Text);
             }
         }
 
@@ -71,27 +71,27 @@ namespace App.Views
 
         private void FirstButton_Click(object sender, RoutedEventArgs e)
         {
-            jv.fzb();
+            SettingsService.fzb();
         }
 
         private void SecondButton_Click(object sender, RoutedEventArgs e)
         {
-            jv.fzc();
+            SettingsService.fzc();
         }
 
         private void ThirdButton_Click(object sender, RoutedEventArgs e)
         {
-            jv.fzd();
+            SettingsService.fzd();
         }
 
         private void FourthButton_Click(object sender, RoutedEventArgs e)
         {
-            jv.fze();
+            SettingsService.fze();
         }
 
         private void FifthButton_Click(object sender, RoutedEventArgs e)
         {
-            jv.fzf();
+            SettingsService.fzf();
         }
 
         private void FocusInput_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -146,17 +146,17 @@ namespace App.Views
 
 		private void LoadRecords()
 		{
-            adw northEast = jv.yqs().Where(element => element.xrh == "OSD_NORTHEAST" && element.yda).First() as adw;
-            adw southEast = jv.yqs().Where(element => element.xrh == "OSD_SOUTHEAST" && element.yda).First() as adw;
-            adw southWest = jv.yqs().Where(element => element.xrh == "OSD_SOUTHWEST" && element.yda).First() as adw;
-            adw messageBox = jv.yqs().Where(element => element.xrh == "CWYK_MESSAGE_BOX").First() as adw;
+            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.yda).First() as ActiveProfile;
+            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.yda).First() as ActiveProfile;
+            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.yda).First() as ActiveProfile;
+            ActiveProfile messageBox = SettingsService.yqs().Where(element => element.Name == "CWYK_MESSAGE_BOX").First() as ActiveProfile;
 			// Controls may only be touched on the UI thread. Invoke waits for these updates before
 			// LoadRecords returns.
 			Dispatcher.Invoke(() =>
 			{
-				LauncherApp.zka().dbm(FirstButton, northEast, "north_east");
-				LauncherApp.zka().dbm(SecondButton, southEast, "south_east");
-				LauncherApp.zka().dbm(ThirdButton, southWest, "south_west");
+				LauncherApp.GetInstance().BindSetting(FirstButton, northEast, "north_east");
+				LauncherApp.GetInstance().BindSetting(SecondButton, southEast, "south_east");
+				LauncherApp.GetInstance().BindSetting(ThirdButton, southWest, "south_west");
 				ResultTextBox.Text = messageBox.yit.Value;
 			});
 		}

@@ -21,7 +21,7 @@ namespace App.Views
 
         async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.ysj() is ChannelViewModel model)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
             {
                 this.viewModel = model;
             }
@@ -151,7 +151,7 @@ namespace App.Views
 
         async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.ysj() is ChannelViewModel model)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
             {
                 this.viewModel = model;
             }
@@ -264,7 +264,7 @@ namespace App.Views
 
         async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            if (AppHost.ysj() is ChannelViewModel model)
+            if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
             {
                 this.viewModel = model;
             }

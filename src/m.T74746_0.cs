@@ -14,7 +14,7 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (AppHost.ysj() is ChannelViewModel channelViewModel)
+			if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
 			{
 				viewModel = channelViewModel;
 			}
