@@ -1,3 +1,5 @@
+using System;
+
 namespace App.Views
 {
 	/// <summary>
@@ -5,5 +7,13 @@ namespace App.Views
 	/// </summary>
 	public class AircraftData
 	{
+		/// <summary>
+		/// Shows a toggle state flipped and tells the views through its field.
+		/// </summary>
+		protected void Flip<T>(StateValue state, EventHandler<T> field, Func<StateValue, T> args)
+		{
+			state.Switch(!state.IsOn);
+			field?.Invoke(this, args(state));
+		}
 	}
 }

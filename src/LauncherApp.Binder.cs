@@ -37,7 +37,7 @@ namespace App.Views
 			string text = caption == null ? (showValue ? value : null) : (showValue ? $"{caption} {value}" : caption);
 			if (control is ToggleButton toggle)
 			{
-				toggle.IsChecked = setting.IsOn;
+				toggle.IsChecked = setting.yit.IsOn;
 			}
 			if (control is TextBox box)
 			{

@@ -5,13 +5,6 @@ namespace App.Views
 	/// </summary>
 	public class SettingRecord
 	{
-		/// <summary>
-		/// Names that hold the stored text of a record shown as a toggle: off and on.
-		/// </summary>
-		public static readonly string Off = StringLookup.elq(1164365835);
-
-		public static readonly string On = StringLookup.elq(1164365845);
-
 		public readonly string Name;
 
 		private readonly long id;
@@ -43,24 +36,13 @@ namespace App.Views
 	/// </summary>
 	public class ActiveProfile : SettingRecord
 	{
-		public readonly SettingValue yit = new SettingValue();
-
-		/// <summary>
-		/// The stored text that shows the toggle of this record as checked.
-		/// </summary>
-		public readonly string OnValue;
-
-		public readonly string OffValue;
+		public readonly StateValue yit;
 
 		public ActiveProfile(string name, long id = 0, string onValue = null, string offValue = null)
 			: base(name, id)
 		{
-			OnValue = onValue ?? On;
-			OffValue = offValue ?? Off;
-			yit.Value = OffValue;
+			yit = new StateValue(onValue, offValue);
 		}
-
-		public bool IsOn => yit.Value == OnValue;
 
 		public string zhg()
 		{
@@ -76,15 +58,5 @@ namespace App.Views
 		{
 			return yit.Value;
 		}
-	}
-
-	/// <summary>
-	/// The state of an <see cref="ActiveProfile"/>.
-	/// </summary>
-	public sealed class SettingValue
-	{
-		public int Key;
-
-		public string Value;
 	}
 }

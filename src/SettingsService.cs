@@ -46,14 +46,13 @@ namespace App.Views
 
 		private static void Toggle(string name)
 		{
-			ActiveProfile profile = Find(name);
-			Switch(name, !profile.IsOn);
+			Switch(name, !Find(name).yit.IsOn);
 		}
 
 		private static void Switch(string name, bool on)
 		{
 			ActiveProfile profile = Find(name);
-			Store(profile, profile.yit.Key, on ? profile.OnValue : profile.OffValue);
+			Store(profile, profile.yit.Key, on ? profile.yit.OnValue : profile.yit.OffValue);
 		}
 
 		private static void Select(string name, int key)

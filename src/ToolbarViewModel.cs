@@ -1,0 +1,11 @@
+using System;
+
+namespace App.Views
+{
+	/// <summary>
+	/// The aircraft of the MCP toolbar.
+	/// </summary>
+	public class ToolbarViewModel : AircraftData
+	{
+	}
+}
