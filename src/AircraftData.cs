@@ -8,12 +8,26 @@ namespace App.Views
 	public class AircraftData
 	{
 		/// <summary>
-		/// Shows a toggle state flipped and tells the views through its field.
+		/// Switches a toggle state over and tells the views through its field.
 		/// </summary>
-		protected void Flip<T>(StateValue state, EventHandler<T> field, Func<StateValue, T> args)
+		protected void Flip<T>(StateValue state, EventHandler<T> field) where T : StateEventArgs
 		{
 			state.Switch(!state.IsOn);
-			field?.Invoke(this, args(state));
+			Raise(state, field);
+		}
+
+		/// <summary>
+		/// Makes an item the chosen one of a state and tells the views through its field.
+		/// </summary>
+		protected void Choose<T>(StateValue state, int key, EventHandler<T> field) where T : StateEventArgs
+		{
+			state.Key = key;
+			Raise(state, field);
+		}
+
+		protected void Raise<T>(StateValue state, EventHandler<T> field) where T : StateEventArgs
+		{
+			field?.Invoke(this, (T)Activator.CreateInstance(typeof(T), state));
 		}
 	}
 }
