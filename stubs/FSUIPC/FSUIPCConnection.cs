@@ -1,0 +1,110 @@
+// Stand-in for the FSUIPC client library: the connection to the simulator. The simulator is a
+// host and is not rebuilt; this connection keeps what it is given (offsets, L:vars, controls, the
+// aircraft position) and answers from it.
+using System;
+using System.Collections.Generic;
+
+namespace FSUIPC
+{
+	public static class FSUIPCConnection
+	{
+		private static readonly Dictionary<int, object> memory = new Dictionary<int, object>();
+		private static readonly Dictionary<string, double> lvars = new Dictionary<string, double>();
+		internal static readonly List<IOffset> Offsets = new List<IOffset>();
+
+		public static bool IsOpen { get; private set; }
+
+		public static FSUIPCVersion FSUIPCVersion { get; } = new FSUIPCVersion { Major = 7 };
+
+		public static AirportsDatabase AirportsDatabase { get; } = new AirportsDatabase();
+
+		public static WeatherServices WeatherServices { get; } = new WeatherServices();
+
+		public static AITrafficServices AITrafficServices { get; } = new AITrafficServices();
+
+		public static PayloadServices PayloadServices { get; } = new PayloadServices();
+
+		/// <summary>Each control sent, with its parameter, in the order sent.</summary>
+		public static List<(int Control, int Parameter)> ControlsSent { get; } = new List<(int Control, int Parameter)>();
+
+		/// <summary>Where MoveAircraftHere last put the aircraft.</summary>
+		public static double AircraftLatitude { get; set; }
+
+		public static double AircraftLongitude { get; set; }
+
+		public static double AircraftHeading { get; set; }
+
+		public static void Open()
+		{
+			IsOpen = true;
+		}
+
+		public static void Close()
+		{
+			IsOpen = false;
+		}
+
+		/// <summary>
+		/// Writes the offsets given a value since the last call, then reads every offset back from
+		/// the stored memory, so that two offsets at one address share the value.
+		/// </summary>
+		public static void Process()
+		{
+			lock (Offsets)
+			{
+				foreach (IOffset offset in Offsets)
+				{
+					offset.Write(memory);
+				}
+				foreach (IOffset offset in Offsets)
+				{
+					offset.Read(memory);
+				}
+			}
+		}
+
+		public static double ReadLVar(string name)
+		{
+			lock (lvars)
+			{
+				return lvars.TryGetValue(name, out double value) ? value : 0;
+			}
+		}
+
+		public static void WriteLVar(string name, double value)
+		{
+			lock (lvars)
+			{
+				lvars[name] = value;
+			}
+		}
+
+		public static void SendControlToFS(int control, int parameterValue)
+		{
+			lock (ControlsSent)
+			{
+				ControlsSent.Add((control, parameterValue));
+			}
+		}
+
+		public static void SendControlToFS(PMDG_737_NGX_Control control, int parameterValue)
+		{
+			SendControlToFS((int)control, parameterValue);
+		}
+	}
+
+	public sealed class FSUIPCVersion
+	{
+		public int Major { get; set; }
+	}
+
+	/// <summary>Control numbers of the PMDG 737 NGX, sent through SendControlToFS.</summary>
+	public enum PMDG_737_NGX_Control
+	{
+	}
+
+	public enum PMDG_FLAPS
+	{
+		TRAILING_EDGE
+	}
+}
