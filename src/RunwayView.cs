@@ -129,7 +129,7 @@ public sealed partial class RunwayView : UserControl
             {
                 foreach (FSUIPC.FsRunway r in twoWayRunways)
                 {
-                    Dialogs.Speak($"({r.ID}), Type: {r.RunwayType}, Surface: {r.SurfaceType}, RVR: {r.MinimumRVR}, Traffic: {r.Traffic.TrafficDirection}", false, false, false, false, true);
+                    Dialogs.ShowNotice($"({r.ID}), Type: {r.RunwayType}, Surface: {r.SurfaceType}, RVR: {r.MinimumRVR}, Traffic: {r.Traffic.TrafficDirection}", false, false);
                 }
             };
             runwayMenu.Items.Add(item);
@@ -149,7 +149,7 @@ public sealed partial class RunwayView : UserControl
             {
                 foreach (FSUIPC.FsRunway r in oneWayRunways)
                 {
-                    Dialogs.Speak($"({r.ID}), Type: {r.RunwayType}, Surface: {r.SurfaceType}, RVR: {r.MinimumRVR}, Traffic: {r.Traffic.TrafficDirection}", false, false, false, false, true);
+                    Dialogs.ShowNotice($"({r.ID}), Type: {r.RunwayType}, Surface: {r.SurfaceType}, RVR: {r.MinimumRVR}, Traffic: {r.Traffic.TrafficDirection}", false, false);
                 }
             };
             runwayMenu.Items.Add(item);

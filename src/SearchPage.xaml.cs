@@ -94,7 +94,7 @@ public partial class SearchPage : UserControl
 				SearchTextBox.SelectAll();
 				// The notice appears 1.8 seconds after the text is restored.
 				await Task.Delay(1800);
-				Dialogs.ShowNotice(ex2.Message, debugOnly: false, callerLogOnlyProperties: false);
+				Dialogs.ShowNotice(ex2.Message, false, false);
 			}
 		}
 	}

@@ -65,7 +65,7 @@ namespace App.Views {
         private void OnVoiceChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e) {
             if (isReady) {
                 ErrorReporter.xsz.SelectVoice(VoiceComboBox.SelectedItem.ToString()); 
-                ErrorReporter.dyx($"{(global::App.Views.StringLookup.elq(1164213651))}{VoiceComboBox.SelectedItem}", true, false); 
+                Dialogs.ShowNotice($"{(global::App.Views.StringLookup.elq(1164213651))}{VoiceComboBox.SelectedItem}", true, false); 
             }
         }
         
