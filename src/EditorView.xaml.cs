@@ -41,7 +41,7 @@ namespace App.Views {
 				if (viewModel.yet.Value == StringLookup.elq(1164364844)) viewModel.jme(InputTextBox.Text);
 				else viewModel.jmf(InputTextBox.Text);
 			} catch (AppException ex) {
-				log.Warn(ex.mdf() + StringLookup.elq(1164368624) + ex.Message);
+				log.Warn(ex.GetTitle() + StringLookup.elq(1164368624) + ex.Message);
 				// Puts back the key the view model still holds, so rejected input does not stay on
 				// screen.
 				InputTextBox.Text = viewModel.yet.Key.ToString();
@@ -49,7 +49,7 @@ namespace App.Views {
 				// The failed text is restored and selected first, then the notice appears 1.8
 				// seconds later, after the text box has already reset.
 				await Task.Delay(1800);
-				Dialogs.ShowNotice(ex.mdf() + StringLookup.elq(1164368624) + ex.Message, true, false);
+				Dialogs.ShowNotice(ex.GetTitle() + StringLookup.elq(1164368624) + ex.Message, true, false);
 			}
 		}
 

@@ -86,11 +86,11 @@ namespace App.Views
                     // A rejected entry is logged, reset to yex and selected for retyping. The same
                     // message is then shown as a notice after a 1.8 s pause. The pause is awaited,
                     // so the UI thread stays free.
-                    logger.Warn(error.nhc() + StringLookup.elq(1164368624) + error.Message);
+                    logger.Warn(error.GetTitle() + StringLookup.elq(1164368624) + error.Message);
                     inputBox.Text = viewModel.yex.Value;
                     inputBox.SelectAll();
                     await Task.Delay(1800);
-                    Dialogs.ShowNotice(error.nhc() + StringLookup.elq(1164368624) + error.Message, false, false);
+                    Dialogs.ShowNotice(error.GetTitle() + StringLookup.elq(1164368624) + error.Message, false, false);
                 }
             }
             else if (viewModel.yfh.Value == StringLookup.elq(1164373119))
@@ -101,11 +101,11 @@ namespace App.Views
                 }
                 catch (ActivationException error)
                 {
-                    logger.Warn(error.nhc() + StringLookup.elq(1164368624) + error.Message);
+                    logger.Warn(error.GetTitle() + StringLookup.elq(1164368624) + error.Message);
                     inputBox.Text = viewModel.yex.Value;
                     inputBox.SelectAll();
                     await Task.Delay(1800);
-                    Dialogs.ShowNotice(error.nhc() + StringLookup.elq(1164368624) + error.Message, false, false);
+                    Dialogs.ShowNotice(error.GetTitle() + StringLookup.elq(1164368624) + error.Message, false, false);
                 }
             }
         }

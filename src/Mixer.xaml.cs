@@ -92,11 +92,11 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 			}
 			catch (ActivationException ex)
 			{
-				logger.Warn(ex.GetCode() + ": " + ex.Message);
+				logger.Warn(ex.GetTitle() + ": " + ex.Message);
 				keyTextBox.Text = activationModel.Key.Value;
 				keyTextBox.SelectAll();
 				await Task.Delay(1800);
-				Dialogs.ShowNotice(ex.GetCode() + ": " + ex.Message, false, false);
+				Dialogs.ShowNotice(ex.GetTitle() + ": " + ex.Message, false, false);
 			}
 		}
 	}

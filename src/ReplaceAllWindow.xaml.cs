@@ -65,12 +65,12 @@ namespace App.Views
 
             if (exception != null)
             {
-                logger.Warn($"{exception.nhc()}: {exception.Message}");
+                logger.Warn($"{exception.GetTitle()}: {exception.Message}");
                 // The model's value is restored and selected so the user can retype at once.
                 InputBox.Text = model.yew.Value;
                 InputBox.SelectAll();
                 await Task.Delay(1800);
-                Dialogs.ShowNotice(exception.nhc() + ": " + exception.Message, false, false);
+                Dialogs.ShowNotice(exception.GetTitle() + ": " + exception.Message, false, false);
             }
         }
 

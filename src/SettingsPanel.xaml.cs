@@ -75,13 +75,13 @@ namespace App.Views {
 				// for retyping. Return is not marked handled here, so the TextBox still receives
 				// it.
 				try { this.model.cbq(this.ValueBox.Text); } catch (UserMessageException it) {
-					this.logger.Warn(it.Heading + " - " + it.Message);
+					this.logger.Warn(it.GetTitle() + " - " + it.Message);
 					this.ValueBox.Text = this.model.xqy.Value;
 					this.ValueBox.SelectAll();
 					// The await frees the UI thread, so the restored text shows for 1.8 s before
 					// the notice appears.
 					await System.Threading.Tasks.Task.Delay(1800);
-					Dialogs.ShowNotice(it.Heading + " - " + it.Message, false, false);
+					Dialogs.ShowNotice(it.GetTitle() + " - " + it.Message, false, false);
 				}
 			}
 		}

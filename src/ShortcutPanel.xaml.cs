@@ -320,7 +320,7 @@ namespace App.Views
             }
             catch (AppException e)
             {
-                logger.Warn(e.GetTypeName() + StringLookup.elq(1164368624) + e.Message);
+                logger.Warn(e.GetTitle() + StringLookup.elq(1164368624) + e.Message);
                 // The TextBox is set back to the model's key and fully selected, so the user can
                 // retype at once.
                 keyTextBox.Text = activationModel.KeyEntry.Key.ToString();
@@ -328,7 +328,7 @@ namespace App.Views
                 // The notice appears 1800 ms (1.8 s) after the text is restored. The same message
                 // is first written to the log as a warning.
                 await Task.Delay(1800);
-                Dialogs.ShowNotice(e.GetTypeName() + StringLookup.elq(1164368624) + e.Message, true, false);
+                Dialogs.ShowNotice(e.GetTitle() + StringLookup.elq(1164368624) + e.Message, true, false);
             }
         }
 
