@@ -21,21 +21,19 @@ namespace OBVANEX
 
 		IInverterConnectionManager manager = new InverterConnectionManager();
 
-		private void OnRead(object sender, EventArgs e)
+		private async void OnRead(object sender, EventArgs e)
 		{
-			// The indicator is set and reset around a call that is not awaited, so it does not
-			// span the transfer.
 			parameterViewModel.IsIndicatorVisible = true;
-			manager.ReadParameterValue(parameterViewModel.Model);
-			parameterViewModel.isIndicatorVisible = false;
+			await manager.ReadParameterValue(parameterViewModel.Model);
+			parameterViewModel.IsIndicatorVisible = false;
 		}
 
-		private void OnWrite(object sender, EventArgs e)
+		private async void OnWrite(object sender, EventArgs e)
 		{
 			parameterViewModel.IsIndicatorVisible = true;
 			// Sends the value currently held in the model, as last set through ParameterValue.
-			manager.WriteParameterValue(parameterViewModel.Model);
-			parameterViewModel.isIndicatorVisible = false;
+			await manager.WriteParameterValue(parameterViewModel.Model);
+			parameterViewModel.IsIndicatorVisible = false;
 		}
 	}
 }
