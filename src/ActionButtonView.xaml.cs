@@ -117,6 +117,15 @@ namespace App.Views
 			public ActionButtonView Owner;
 			public SelectionEventArgs Args;
 			public Action Callback;
+
+			public void Run()
+			{
+				Callback = delegate
+				{
+					Owner.InputBox.Text = Args.Value;
+				};
+				Owner.Dispatcher.InvokeAsync(Callback);
+			}
 		}
 
 		private sealed partial class ToggleCaptureTwo
@@ -124,6 +133,15 @@ namespace App.Views
 			public ActionButtonView Owner;
 			public SelectionEventArgs Args;
 			public Action Callback;
+
+			public void Run()
+			{
+				Callback = delegate
+				{
+					Owner.ModeToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+				};
+				Owner.Dispatcher.InvokeAsync(Callback);
+			}
 		}
 
 		private sealed partial class ToggleCaptureFour
@@ -131,6 +149,15 @@ namespace App.Views
 			public ActionButtonView Owner;
 			public SelectionEventArgs Args;
 			public Action Callback;
+
+			public void Run()
+			{
+				Callback = delegate
+				{
+					Owner.ModeToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+				};
+				Owner.Dispatcher.InvokeAsync(Callback);
+			}
 		}
 
 		private sealed partial class ToggleCaptureFive
@@ -138,6 +165,15 @@ namespace App.Views
 			public ActionButtonView Owner;
 			public SelectionEventArgs Args;
 			public Action Callback;
+
+			public void Run()
+			{
+				Callback = delegate
+				{
+					Owner.ModeToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+				};
+				Owner.Dispatcher.InvokeAsync(Callback);
+			}
 		}
 	}
 }

@@ -58,5 +58,10 @@ namespace App.Views
         {
             viewModel.zex();
         }
+
+        private void ApplyDataChange(SelectionEventArgs e)
+        {
+            InputTextBox.Text = e.Value;
+        }
     }
 }

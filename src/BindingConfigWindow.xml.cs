@@ -57,6 +57,11 @@ namespace App.Views
             public PanelView Owner;
 
             public SelectionEventArgs Args;
+
+            public void ptt()
+            {
+                Owner.inputBox.Text = Args.Value;
+            }
         }
     }
 }

@@ -228,5 +228,79 @@ namespace App.Views
             _viewModel.ToggleChannel13();
             ChannelSevenToggle.IsChecked = _viewModel.Channel13.Value == StringLookup.elq(1164364822);
         }
+
+        /// <summary>
+        /// Each toggle follows two channels, in the pairs of the subscription order (1 and 4, 3 and
+        /// 6, 2 and 5, 7 and 10, 9 and 12, 8 and 11, 13 and 14), and shows the one that came last.
+        /// </summary>
+        private void UpdateChannel1(SelectionEventArgs e)
+        {
+            ChannelOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel2(SelectionEventArgs e)
+        {
+            ChannelThreeToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel3(SelectionEventArgs e)
+        {
+            ChannelTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel4(SelectionEventArgs e)
+        {
+            ChannelOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel5(SelectionEventArgs e)
+        {
+            ChannelThreeToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel6(SelectionEventArgs e)
+        {
+            ChannelTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel7(SelectionEventArgs e)
+        {
+            ChannelFourToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel8(SelectionEventArgs e)
+        {
+            ChannelSixToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel9(SelectionEventArgs e)
+        {
+            ChannelFiveToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel10(SelectionEventArgs e)
+        {
+            ChannelFourToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel11(SelectionEventArgs e)
+        {
+            ChannelSixToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel12(SelectionEventArgs e)
+        {
+            ChannelFiveToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateChannel13(SelectionEventArgs e)
+        {
+            ChannelSevenToggle.IsChecked = e.Value == StringLookup.elq(1164364822);
+        }
+
+        private void UpdateChannel14(SelectionEventArgs e)
+        {
+            ChannelSevenToggle.IsChecked = e.Value == StringLookup.elq(1164364822);
+        }
     }
 }

@@ -99,5 +99,15 @@ namespace App.Views
                     break;
             }
         }
+
+        private void UpdateFirstComboBox(SelectionEventArgs e)
+        {
+            FirstComboBox.SelectedIndex = e.llIllIi1III;
+        }
+
+        private void UpdateSecondComboBox(SelectionEventArgs e)
+        {
+            SecondComboBox.SelectedIndex = e.llIllIi1III;
+        }
     }
 }

@@ -91,7 +91,7 @@ namespace App.Views
                     _viewModel.SelectTripleFirstOption2();
                     break;
                 case 2:
-                    _viewModel.SelectTripleFirstOption1();
+                    _viewModel.SelectTripleFirstOption3();
                     break;
             }
         }
@@ -132,6 +132,21 @@ namespace App.Views
                     _viewModel.SelectTripleThirdOption3();
                     break;
             }
+        }
+
+        private void UpdateFirstComboBox(SelectionEventArgs e)
+        {
+            FirstComboBox.SelectedIndex = e.llIllIi1III;
+        }
+
+        private void UpdateSecondComboBox(SelectionEventArgs e)
+        {
+            SecondComboBox.SelectedIndex = e.llIllIi1III;
+        }
+
+        private void UpdateThirdComboBox(SelectionEventArgs e)
+        {
+            ThirdComboBox.SelectedIndex = e.llIllIi1III;
         }
     }
 }

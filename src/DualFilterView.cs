@@ -123,13 +123,13 @@ public sealed partial class DualFilterView : UserControl
 	private void ToggleAll()
 	{
 		_viewModel.zfu();
-		// AllToggle is read back from yho after zfu rather than flipped locally.
-		AllToggle.IsChecked = new bool?(_viewModel.yho.Value == StringLookup.elq(1164364822));
+		// AllToggle is read back from yhr after zfu rather than flipped locally.
+		AllToggle.IsChecked = new bool?(_viewModel.yhr.Value == StringLookup.elq(1164364822));
 	}
 
 	private void ApplyCategory()
 	{
-		// Index 2 calls zgb here and in ApplyRegion. Any other index, including -1 when nothing is
+		// Index 2 calls zfy. Any other index, including -1 when nothing is
 		// selected, makes no call.
 		switch (CategoryBox.SelectedIndex)
 		{
@@ -142,7 +142,7 @@ public sealed partial class DualFilterView : UserControl
 			_viewModel.zfx();
 			return;
 		case 2:
-			_viewModel.zgb();
+			_viewModel.zfy();
 			break;
 		}
 	}
@@ -180,6 +180,11 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void omt()
+		{
+			Owner.AllToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class CategoryContext
@@ -187,6 +192,11 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void omw()
+		{
+			Owner.CategoryBox.SelectedIndex = Args.llIllIi1III;
+		}
 	}
 
 	private sealed partial class StatusToggleContext
@@ -194,6 +204,11 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void onc()
+		{
+			Owner.StatusToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class RegionContext
@@ -201,6 +216,11 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void onf()
+		{
+			Owner.RegionBox.SelectedIndex = Args.llIllIi1III;
+		}
 	}
 
 	private sealed partial class StatusSelectionContext
@@ -208,6 +228,11 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void oni()
+		{
+			Owner.StatusToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class RegionSelectionContext
@@ -215,5 +240,10 @@ public sealed partial class DualFilterView : UserControl
 		public DualFilterView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void onl()
+		{
+			Owner.RegionBox.SelectedIndex = Args.llIllIi1III;
+		}
 	}
 }

@@ -115,12 +115,22 @@ namespace App.Views
 		{
 			public DualSelectorView Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.SourceSelector.SelectedIndex = Args.llIllIi1III;
+			}
 		}
 
 		private sealed partial class TargetChangeState
 		{
 			public DualSelectorView Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.TargetSelector.SelectedIndex = Args.llIllIi1III;
+			}
 		}
 	}
 }

@@ -98,6 +98,18 @@ public sealed partial class EditorPanel : UserControl
 		public EditorPanel Owner;
 		public SelectionEventArgs Args;
 		public Action Action;
+
+		/// <summary>
+		/// Runs on the thread pool, so the control is set through the owner's dispatcher.
+		/// </summary>
+		public void qnc()
+		{
+			Action = delegate
+			{
+				Owner.inputBox.Text = Args.llIllIi1III.ToString();
+			};
+			Owner.Dispatcher.InvokeAsync(Action);
+		}
 	}
 
 	private sealed partial class SecondaryTaskScope
@@ -105,5 +117,17 @@ public sealed partial class EditorPanel : UserControl
 		public EditorPanel Owner;
 		public SelectionEventArgs Args;
 		public Action Action;
+
+		/// <summary>
+		/// Runs on the thread pool, so the control is set through the owner's dispatcher.
+		/// </summary>
+		public void qnr()
+		{
+			Action = delegate
+			{
+				Owner.submitButton.Content = Args.Value;
+			};
+			Owner.Dispatcher.InvokeAsync(Action);
+		}
 	}
 }

@@ -186,6 +186,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rjl()
+			{
+				Owner.FilterToggleFive.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterRefreshContext
@@ -193,6 +198,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rjo()
+			{
+				Owner.FilterToggleSix.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterResetContext
@@ -200,6 +210,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rju()
+			{
+				Owner.FilterToggleThree.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterToggleContext
@@ -207,6 +222,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rjx()
+			{
+				Owner.FilterToggleOne.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterApplyContext
@@ -214,6 +234,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rka()
+			{
+				Owner.FilterToggleFour.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterSortContext
@@ -221,6 +246,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rkd()
+			{
+				Owner.FilterToggleTwo.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FilterCountContext
@@ -228,6 +258,11 @@ namespace App.Views
 			public FilterPanel2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void rkg()
+			{
+				Owner.FilterToggleSeven.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 }

@@ -52,7 +52,7 @@ public sealed partial class ModeSelectorView : UserControl
     {
       viewModel.zeo();
     }
-    else if (ModeSelector.SelectedIndex == 10)
+    else if (ModeSelector.SelectedIndex == 1)
     {
       viewModel.zep();
     }
@@ -66,5 +66,10 @@ public sealed partial class ModeSelectorView : UserControl
   {
     public ModeSelectorView Owner;
     public SelectionEventArgs Args;
+
+    public void Apply()
+    {
+      Owner.ModeSelector.SelectedIndex = Args.llIllIi1III;
+    }
   }
 }

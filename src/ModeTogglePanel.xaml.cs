@@ -102,4 +102,27 @@ public sealed partial class ModeTogglePanel : UserControl
     {
         viewModel.zft();
     }
+
+    /// <summary>
+    /// The first toggle follows both the status (yhk) and the flag (yhn), whichever came last.
+    /// </summary>
+    private void ApplyStatusChange(SelectionEventArgs e)
+    {
+        firstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+    }
+
+    private void ApplyFlagChange(SelectionEventArgs e)
+    {
+        firstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+    }
+
+    private void ApplyToggleChange(SelectionEventArgs e)
+    {
+        secondToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+    }
+
+    private void ApplyAltitudeChange(SelectionEventArgs e)
+    {
+        thirdToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+    }
 }

@@ -67,6 +67,11 @@ namespace App.Views
 			public ToggleActionView2 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void txr()
+			{
+				Owner.ToggleButton.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 }

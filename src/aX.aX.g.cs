@@ -6,37 +6,10 @@ namespace App.Views {
     /// <summary>
     /// PlayerControlsView
     /// </summary>
-    public sealed class PlayerControlsView : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Primitives.ToggleButton FirstToggleButton;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Primitives.ToggleButton SecondToggleButton;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Primitives.ToggleButton ThirdToggleButton;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Primitives.ToggleButton FourthToggleButton;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Primitives.ToggleButton FifthToggleButton;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.Button ActionButton;
-        #pragma warning restore 169
+    public sealed partial class PlayerControlsView : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
         
         #pragma warning disable 169
         private ChannelViewModel viewModel;
-        #pragma warning restore 169
-        #pragma warning disable 169
-        private bool contentLoaded;
         #pragma warning restore 169
         
         public PlayerControlsView() {
@@ -64,37 +37,37 @@ namespace App.Views {
         
         private void OnThirdStateChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FifthToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
+                ThirdToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
             });
         }
         
         private void OnThirdTextChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FourthToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
+                ThirdToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
             });
         }
         
         private void OnSecondStateChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FifthToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
+                SecondToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
             });
         }
         
         private void OnSecondTextChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FourthToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
+                SecondToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
             });
         }
         
         private void OnFirstStateChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FifthToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
+                FirstToggleButton.IsChecked = e.Value == global::App.Views.StringLookup.elq(1164372934);
             });
         }
         
         private void OnFirstTextChanged(object sender, SelectionEventArgs e) {
             Dispatcher.InvokeAsync(() => {
-                FourthToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
+                FirstToggleButton.Content = global::App.Views.StringLookup.elq(1164225643) + e.Value;
             });
         }
         
@@ -122,18 +95,6 @@ namespace App.Views {
             Dispatcher.InvokeAsync(ToggleFourth);
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "9.0.3.0")]
-        public void InitializeComponent() {
-            if (contentLoaded) {
-                return;
-            }
-            contentLoaded = true;
-            global::System.Uri resourceLocater = new System.Uri(global::App.Views.StringLookup.elq(1164225575), global::System.UriKind.Relative);
-            
-            global::System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-
         private void SubscribeToViewModel() {
             viewModel.jaf += OnFirstStateChanged;
             viewModel.jai += OnFirstTextChanged;
@@ -153,43 +114,6 @@ namespace App.Views {
             viewModel.jal?.Invoke(this, new SelectionEventArgs(viewModel.xxs));
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "9.0.3.0")]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            ((global::App.Views.PlayerControlsView)(target)).Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
-            return;
-            case 2:
-            this.FirstToggleButton = ((System.Windows.Controls.Primitives.ToggleButton)(target));
-            this.FirstToggleButton.Click += new System.Windows.RoutedEventHandler(this.OnFirstToggleClick);
-            return;
-            case 3:
-            this.SecondToggleButton = ((System.Windows.Controls.Primitives.ToggleButton)(target));
-            this.SecondToggleButton.Click += new System.Windows.RoutedEventHandler(this.OnSecondToggleClick);
-            return;
-            case 4:
-            this.ThirdToggleButton = ((System.Windows.Controls.Primitives.ToggleButton)(target));
-            this.ThirdToggleButton.Click += new System.Windows.RoutedEventHandler(this.OnThirdToggleClick);
-            return;
-            case 5:
-            this.FourthToggleButton = ((System.Windows.Controls.Primitives.ToggleButton)(target));
-            this.FourthToggleButton.Click += new System.Windows.RoutedEventHandler(this.OnFourthToggleClick);
-            return;
-            case 6:
-            this.FifthToggleButton = ((System.Windows.Controls.Primitives.ToggleButton)(target));
-            this.FifthToggleButton.Click += new System.Windows.RoutedEventHandler(this.OnFifthToggleClick);
-            return;
-            case 7:
-            this.ActionButton = ((System.Windows.Controls.Button)(target));
-            this.ActionButton.Click += new System.Windows.RoutedEventHandler(this.OnActionClick);
-            return;
-            }
-            this.contentLoaded = true;
-        }
-
         private void ToggleFirst() {
              viewModel.yvx(); 
         }
@@ -208,7 +132,7 @@ namespace App.Views {
         
         private void ToggleFifth() {
             viewModel.ywd(); 
-            FifthToggleButton.IsChecked = viewModel.xxy.Value != global::App.Views.StringLookup.elq(1164372934); 
+            FifthToggleButton.IsChecked = viewModel.xxy.Value == global::App.Views.StringLookup.elq(1164372934); 
         }
         
         private void ToggleFourth() {
