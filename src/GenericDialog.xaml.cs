@@ -338,7 +338,7 @@ namespace App.Views
 
         private void ApplyOption10()
         {
-            _viewModel.SelectOption2();
+            _viewModel.SelectOption10();
         }
 
         private void ApplyOption3()
@@ -406,6 +406,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton14.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option2ChangedContext
@@ -413,6 +418,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton2.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option4ChangedContext
@@ -420,6 +430,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton4.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option3ChangedContext
@@ -427,6 +442,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton3.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option15ChangedContext
@@ -434,6 +454,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton15.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option7ChangedContext
@@ -441,6 +466,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton7.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option10ChangedContext
@@ -448,6 +478,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton10.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option5ChangedContext
@@ -455,6 +490,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton5.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class ModelChangedContext
@@ -466,6 +506,14 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            /// <summary>
+            /// ModelChanged carries the state of the sixteenth button, which has no OptionChanged event.
+            /// </summary>
+            public void Apply()
+            {
+                Owner.OptionButton16.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option6ChangedContext
@@ -473,6 +521,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton6.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option9ChangedContext
@@ -480,6 +533,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton9.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option13ChangedContext
@@ -487,6 +545,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton13.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option1ChangedContext
@@ -494,6 +557,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton1.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option12ChangedContext
@@ -501,6 +569,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton12.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option11ChangedContext
@@ -508,6 +581,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton11.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
 
         private sealed partial class Option8ChangedContext
@@ -515,6 +593,11 @@ namespace App.Views
             public ModeSelectorPanel Owner;
 
             public SelectionEventArgs Args;
+
+            public void Apply()
+            {
+                Owner.OptionButton8.IsChecked = Args.Value == StringLookup.elq(1164365845);
+            }
         }
     }
 }

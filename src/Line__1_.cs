@@ -7,16 +7,8 @@ namespace App.Views
 	/// Search window whose status label is refreshed from the settings service every 300 ms once
 	/// loaded.
 	/// </summary>
-	public sealed class SearchWindow : global::System.Windows.Window, global::System.Windows.Markup.IComponentConnector
+	public sealed partial class SearchWindow : global::System.Windows.Window, global::System.Windows.Markup.IComponentConnector
 	{
-		internal global::System.Windows.Controls.Label StatusLabel;
-
-		internal global::System.Windows.Controls.TextBox SearchBox;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton VisibilityToggle;
-
-		private bool contentLoaded;
-
 		public SearchWindow()
 		{
 			InitializeComponent();
@@ -44,10 +36,9 @@ namespace App.Views
 
 		private async void Window_Loaded(object sender, global::System.Windows.RoutedEventArgs e)
 		{
-			// The filter keeps records whose Name differs from the looked-up key. First throws if
-			// every record matches that key. A first match that is not an ActiveProfile yields
-			// null.
-			ActiveProfile profile = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.Name != StringLookup.elq(1163925565))) as ActiveProfile;
+			// The filter keeps the record whose Name is the looked-up key. A first match that is not
+			// an ActiveProfile yields null.
+			ActiveProfile profile = global::System.Linq.Enumerable.First<SettingRecord>(global::System.Linq.Enumerable.Where<SettingRecord>(SettingsService.yqs(), (SettingRecord record) => record.Name == StringLookup.elq(1163925565))) as ActiveProfile;
 			LauncherApp.GetInstance().BindSetting(VisibilityToggle, profile, StringLookup.elq(1164369786), true);
 			// The DispatcherTimer ticks on the UI thread. Ticks do not wait for the previous async
 			// load to finish, so a load taking over 300 ms overlaps the next one.
@@ -118,59 +109,6 @@ namespace App.Views
 			shortcutsWindow.Show();
 		}
 
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		public void InitializeComponent()
-		{
-			if (!contentLoaded)
-			{
-				contentLoaded = true;
-				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164423874), global::System.UriKind.Relative);
-				global::System.Windows.Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			// Connection ids come from element order in the compiled markup. Cases 1 to 4 wire the
-			// window and its three command bindings; cases 5 to 7 capture named controls.
-			switch (connectionId)
-			{
-			case 1:
-				((SearchWindow)target).Loaded += new global::System.Windows.RoutedEventHandler(Window_Loaded);
-				((SearchWindow)target).Closing += new global::System.ComponentModel.CancelEventHandler(Window_Closing);
-				((SearchWindow)target).KeyDown += new global::System.Windows.Input.KeyEventHandler(Window_KeyDown);
-				break;
-			case 2:
-				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(FocusSearchCommand_Executed);
-				break;
-			case 3:
-				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(ToggleCommand_Executed);
-				break;
-			case 4:
-				((global::System.Windows.Input.CommandBinding)target).Executed += new global::System.Windows.Input.ExecutedRoutedEventHandler(ShowShortcutsCommand_Executed);
-				break;
-			case 5:
-				StatusLabel = (global::System.Windows.Controls.Label)target;
-				break;
-			case 6:
-				SearchBox = (global::System.Windows.Controls.TextBox)target;
-				SearchBox.KeyDown += new global::System.Windows.Input.KeyEventHandler(SearchBox_KeyDown);
-				SearchBox.GotKeyboardFocus += new global::System.Windows.Input.KeyboardFocusChangedEventHandler(SearchBox_GotKeyboardFocus);
-				break;
-			case 7:
-				VisibilityToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				VisibilityToggle.Click += new global::System.Windows.RoutedEventHandler(VisibilityToggle_Click);
-				break;
-			default:
-				contentLoaded = true;
-				break;
-			}
-		}
-
 		/// <summary>
 		/// async void means the await only sequences this tick. Any exception from the load is
 		/// raised on the dispatcher.
@@ -229,12 +167,6 @@ namespace App.Views
 	{
 		private ChannelViewModel viewModel;
 
-		internal global::System.Windows.Controls.ComboBox FirstCombo;
-
-		internal global::System.Windows.Controls.ComboBox SecondCombo;
-
-		private bool contentLoaded;
-
 		public SelectionPanel()
 		{
 			InitializeComponent();
@@ -277,42 +209,6 @@ namespace App.Views
 		private void SecondCombo_SelectionChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e)
 		{
 			Dispatcher.InvokeAsync(ApplySecondSelection);
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		public void InitializeComponent()
-		{
-			if (!contentLoaded)
-			{
-				contentLoaded = true;
-				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164202437), global::System.UriKind.Relative);
-				global::System.Windows.Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				((SelectionPanel)target).Loaded += new global::System.Windows.RoutedEventHandler(OnLoaded);
-				break;
-			case 2:
-				FirstCombo = (global::System.Windows.Controls.ComboBox)target;
-				FirstCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(FirstCombo_SelectionChanged);
-				break;
-			case 3:
-				SecondCombo = (global::System.Windows.Controls.ComboBox)target;
-				SecondCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(SecondCombo_SelectionChanged);
-				break;
-			default:
-				contentLoaded = true;
-				break;
-			}
 		}
 
 		private void SubscribeToViewModel()
@@ -367,6 +263,20 @@ namespace App.Views
 				break;
 			}
 		}
+
+		/// <summary>
+		/// Selects the item of the chosen key. Selecting the item that is already selected raises no
+		/// SelectionChanged, so the model's answer to a pick does not loop back.
+		/// </summary>
+		private void ShowFirstValue(SelectionEventArgs e)
+		{
+			FirstCombo.SelectedIndex = e.llIllIi1III;
+		}
+
+		private void ShowSecondValue(SelectionEventArgs e)
+		{
+			SecondCombo.SelectedIndex = e.llIllIi1III;
+		}
 	}
 	/// <summary>
 	/// Same pattern as WeatherBinding, bound two-way to the pmdg737_offsets settings object.
@@ -391,57 +301,18 @@ namespace App.Views
 		}
 	}
 	/// <summary>
-	/// The markup declares no named elements or events, so Connect only marks the content as
-	/// loaded.
+	/// The markup declares no named elements or events.
 	/// </summary>
-	public sealed class PlaceholderControl : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
+	public sealed partial class PlaceholderControl : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
 	{
-		private bool contentLoaded;
-
 		public PlaceholderControl()
 		{
 			InitializeComponent();
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		public void InitializeComponent()
-		{
-			if (!contentLoaded)
-			{
-				contentLoaded = true;
-				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164210509), global::System.UriKind.Relative);
-				global::System.Windows.Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			contentLoaded = true;
 		}
 	}
 	public sealed partial class ToggleButtonPanel2 : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector
 	{
 		private ChannelViewModel viewModel;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton FirstToggle;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton SecondToggle;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton ThirdToggle;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton FourthToggle;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton FifthToggle;
-
-		internal global::System.Windows.Controls.Primitives.ToggleButton SixthToggle;
-
-		internal global::System.Windows.Controls.ComboBox ModeCombo;
-
-		private bool contentLoaded;
 
 		public ToggleButtonPanel2()
 		{
@@ -531,62 +402,6 @@ namespace App.Views
 			Dispatcher.InvokeAsync(ApplyMode);
 		}
 
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		public void InitializeComponent()
-		{
-			if (!contentLoaded)
-			{
-				contentLoaded = true;
-				global::System.Uri resourceLocator = new global::System.Uri(StringLookup.elq(1164225048), global::System.UriKind.Relative);
-				global::System.Windows.Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[global::System.Diagnostics.DebuggerNonUserCode]
-		[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				((ToggleButtonPanel2)target).Loaded += new global::System.Windows.RoutedEventHandler(OnLoaded);
-				break;
-			case 2:
-				FirstToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				FirstToggle.Click += new global::System.Windows.RoutedEventHandler(FirstToggle_Click);
-				break;
-			case 3:
-				SecondToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				SecondToggle.Click += new global::System.Windows.RoutedEventHandler(SecondToggle_Click);
-				break;
-			case 4:
-				ThirdToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				ThirdToggle.Click += new global::System.Windows.RoutedEventHandler(ThirdToggle_Click);
-				break;
-			case 5:
-				FourthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				FourthToggle.Click += new global::System.Windows.RoutedEventHandler(FourthToggle_Click);
-				break;
-			case 6:
-				FifthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				FifthToggle.Click += new global::System.Windows.RoutedEventHandler(FifthToggle_Click);
-				break;
-			case 7:
-				SixthToggle = (global::System.Windows.Controls.Primitives.ToggleButton)target;
-				SixthToggle.Click += new global::System.Windows.RoutedEventHandler(SixthToggle_Click);
-				break;
-			case 8:
-				ModeCombo = (global::System.Windows.Controls.ComboBox)target;
-				ModeCombo.SelectionChanged += new global::System.Windows.Controls.SelectionChangedEventHandler(ModeCombo_SelectionChanged);
-				break;
-			default:
-				contentLoaded = true;
-				break;
-			}
-		}
-
 		private void SubscribeToViewModel()
 		{
 			viewModel.jhd += new global::System.EventHandler<SelectionEventArgs>(OnFirstStateChanged);
@@ -653,6 +468,41 @@ namespace App.Views
 				viewModel.zbc();
 				break;
 			}
+		}
+
+		private void ShowFirstState(SelectionEventArgs e)
+		{
+			FirstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowSecondState(SelectionEventArgs e)
+		{
+			SecondToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowThirdState(SelectionEventArgs e)
+		{
+			ThirdToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowFourthState(SelectionEventArgs e)
+		{
+			FourthToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowFifthState(SelectionEventArgs e)
+		{
+			FifthToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowSixthState(SelectionEventArgs e)
+		{
+			SixthToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+		}
+
+		private void ShowSeventhState(SelectionEventArgs e)
+		{
+			ModeCombo.SelectedIndex = e.llIllIi1III;
 		}
 	}
 }

@@ -86,5 +86,28 @@ namespace App.Views
         {
             viewModel!.yxv();
         }
+
+        /// <summary>
+        /// The four events take the two toggles in turn, in the order they are raised above.
+        /// </summary>
+        private void ApplyUpdate(SelectionEventArgs e)
+        {
+            FirstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void ApplyReset(SelectionEventArgs e)
+        {
+            SecondToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void ApplyToggle(SelectionEventArgs e)
+        {
+            FirstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void ApplyRefresh(SelectionEventArgs e)
+        {
+            SecondToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
     }
 }

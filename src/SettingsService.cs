@@ -13,6 +13,8 @@ namespace App.Views
 	{
 		private static readonly List<SettingRecord> records = new List<SettingRecord>
 		{
+			new ActiveProfile(StringLookup.elq(1163925565)),
+			new ActiveProfile(StringLookup.elq(1163925504)),
 		};
 
 		static SettingsService()
@@ -37,6 +39,16 @@ namespace App.Views
 		public static IEnumerable<SettingRecord> yqs()
 		{
 			return records;
+		}
+
+		public static void fqw(string text)
+		{
+			Enter(StringLookup.elq(1163925504), text);
+		}
+
+		public static void yrj()
+		{
+			Toggle(StringLookup.elq(1163925565));
 		}
 
 		private static ActiveProfile Find(string name)

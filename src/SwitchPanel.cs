@@ -252,59 +252,111 @@ public sealed partial class SwitchPanel : UserControl
 		/// </summary>
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qlm()
+		{
+			Owner.OptionOneToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+			Owner.OptionOneToggle.Content = StringLookup.elq(1164223381) + Args.Value;
+		}
 	}
 
 	private sealed partial class SeptenaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qlp()
+		{
+			Owner.OptionFourToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class QuaternaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qls()
+		{
+			Owner.OptionThreeToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class TertiaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qlv()
+		{
+			Owner.OptionTwoToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+			Owner.OptionTwoToggle.Content = StringLookup.elq(1164223399) + Args.Value;
+		}
 	}
 
 	private sealed partial class NonaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qly()
+		{
+			Owner.OptionFiveToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class SenaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qmb()
+		{
+			Owner.OptionFourToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class UndenaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qme()
+		{
+			Owner.OptionSixToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class DenaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qmh()
+		{
+			Owner.OptionSixToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class OctonaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qmn()
+		{
+			Owner.OptionFiveToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 
 	private sealed partial class QuinaryScope
 	{
 		public SwitchPanel Owner;
 		public SelectionEventArgs Args;
+
+		public void qmq()
+		{
+			Owner.OptionThreeToggle.IsChecked = Args.Value == StringLookup.elq(1164364822);
+		}
 	}
 }

@@ -217,60 +217,114 @@ namespace App.Views
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			/// <summary>
+			/// Sets the toggle of the handler that made this scope. Handlers Seven to Ten set toggles One
+			/// to Four again, after handlers One to Four.
+			/// </summary>
+			public void Apply()
+			{
+				Owner.ToggleThree.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeTwo
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleTwo.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeThree
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleFive.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeFour
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleFour.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeFive
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleFour.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeSix
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleOne.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeSeven
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleTwo.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeEight
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleOne.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeNine
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleThree.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class StateScopeTen
 		{
 			public ToggleButtonPanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ToggleSix.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 }

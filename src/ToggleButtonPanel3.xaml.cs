@@ -150,36 +150,70 @@ namespace App.Views
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			/// <summary>
+			/// The six events (Updated, then First to Fifth) go to the four toggles in turn, so
+			/// FourthChanged and FifthChanged set the first two toggles again.
+			/// </summary>
+			public void Apply()
+			{
+				Owner.SecondToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class ViewModelUpdateClosure
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.FirstToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class SecondChangeClosure
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.ThirdToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FourthChangeClosure
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.FirstToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class ThirdChangeClosure
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.FourthToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class FirstChangeClosure
 		{
 			public ToggleButtonPanel3 Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.SecondToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 
@@ -276,12 +310,22 @@ namespace App.Views
 		{
 			public SingleTogglePanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.Toggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 
 		private sealed partial class ToggleClickClosure
 		{
 			public SingleTogglePanel Owner;
 			public SelectionEventArgs Args;
+
+			public void Apply()
+			{
+				Owner.Toggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 }

@@ -323,6 +323,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void tvz()
+			{
+				Owner.ToggleTwo.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleOneClosure
@@ -330,6 +335,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twc()
+			{
+				Owner.ToggleEight.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleTwoClosure
@@ -337,6 +347,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twf()
+			{
+				Owner.ToggleFour.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleThreeClosure
@@ -344,6 +359,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twi()
+			{
+				Owner.ToggleThree.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleFourClosure
@@ -351,6 +371,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twl()
+			{
+				Owner.ToggleTen.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleFiveClosure
@@ -358,6 +383,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void two()
+			{
+				Owner.ToggleSix.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class LoadedClosure
@@ -365,6 +395,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twr()
+			{
+				Owner.ToggleOne.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleSixClosure
@@ -372,6 +407,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void twx()
+			{
+				Owner.ToggleEleven.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleSevenClosure
@@ -379,6 +419,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void txa()
+			{
+				Owner.ToggleSeven.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ToggleEightClosure
@@ -386,6 +431,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void txd()
+			{
+				Owner.ToggleNine.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 
 		private sealed partial class ClearClosure
@@ -393,6 +443,11 @@ namespace App.Views
 			public ToggleGridView Owner;
 
 			public SelectionEventArgs Args;
+
+			public void txg()
+			{
+				Owner.ToggleFive.IsChecked = (Args.Value == StringLookup.elq(1164365845));
+			}
 		}
 	}
 }

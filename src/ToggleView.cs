@@ -69,6 +69,11 @@ public sealed partial class ToggleView : UserControl
 		public ToggleView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void oly()
+		{
+			Owner.PinToggle.Content = Args.Value;
+		}
 	}
 
 	private sealed partial class ToggleContext
@@ -76,5 +81,10 @@ public sealed partial class ToggleView : UserControl
 		public ToggleView Owner;
 
 		public SelectionEventArgs Args;
+
+		public void ome()
+		{
+			Owner.PinToggle.IsChecked = new bool?(Args.Value == StringLookup.elq(1164364822));
+		}
 	}
 }

@@ -252,6 +252,50 @@ namespace App.Views
         {
             Dispatcher.InvokeAsync(ToggleFourth);
         }
+
+        /// <summary>
+        /// The events come in pairs per toggle, as subscribed above: the first of a pair checks the
+        /// toggle and the second gives its caption.
+        /// </summary>
+        private void UpdateFirstValue(SelectionEventArgs e)
+        {
+            FirstToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateSecondValue(SelectionEventArgs e)
+        {
+            FirstToggle.Content = e.Value;
+        }
+
+        private void UpdateThirdValue(SelectionEventArgs e)
+        {
+            SecondToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateFourthValue(SelectionEventArgs e)
+        {
+            SecondToggle.Content = e.Value;
+        }
+
+        private void UpdateFifthValue(SelectionEventArgs e)
+        {
+            ThirdToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateSixthValue(SelectionEventArgs e)
+        {
+            ThirdToggle.Content = e.Value;
+        }
+
+        private void UpdateSeventhValue(SelectionEventArgs e)
+        {
+            FourthToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateEighthValue(SelectionEventArgs e)
+        {
+            FourthToggle.Content = e.Value;
+        }
     }
     public sealed partial class ToggleStatusView : UserControl
     {
@@ -359,6 +403,31 @@ namespace App.Views
         private void OnArchivedToggleClick(object sender, RoutedEventArgs e)
         {
             Dispatcher.InvokeAsync(ToggleArchived);
+        }
+
+        private void UpdateFirstStatus(SelectionEventArgs e)
+        {
+            EnableToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateSecondStatus(SelectionEventArgs e)
+        {
+            ActiveToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateThirdStatus(SelectionEventArgs e)
+        {
+            PinnedToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
+        }
+
+        private void UpdateFourthStatus(SelectionEventArgs e)
+        {
+            HiddenToggle.IsChecked = e.Value == "North";
+        }
+
+        private void UpdateFifthStatus(SelectionEventArgs e)
+        {
+            ArchivedToggle.IsChecked = e.Value == "South";
         }
     }
     public sealed partial class IdleView : UserControl

@@ -90,6 +90,11 @@ namespace App.Views
 			public StatusPanel3 Owner;
 
 			public SelectionEventArgs Args;
+
+			public void ril()
+			{
+				Owner.StatusToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+			}
 		}
 	}
 }
