@@ -789,8 +789,9 @@ namespace App.Views
 		public void zes()
 		{
 			LastCommand.Value = nameof(zes);
-		// ToggleActionPanel
+		}
 
+		// ToggleActionPanel
 		public EventHandler<SelectionEventArgs> jcf;
 
 		public EventHandler<SelectionEventArgs> jcg;
@@ -820,6 +821,7 @@ namespace App.Views
 		// A push button: no view shows a state for it.
 		public void yxq()
 		{
+			LastCommand.Value = nameof(yxq);
 		}
 
 		// ToggleButtonPanel: toggles one to four show two states each; their commands flip the later one.
@@ -1002,9 +1004,9 @@ namespace App.Views
 
 		public readonly StateValue yay = new StateValue();
 
-		// A push button: no view shows a state for it.
 		public void yym()
 		{
+			SwitchGridOff();
 		}
 
 		public void yyn()
@@ -1025,6 +1027,19 @@ namespace App.Views
 		// A push button: no view shows a state for it.
 		public void yyq()
 		{
+			SwitchGridOff();
+		}
+
+		/// <summary>
+		/// Reset and Clear of the toggle grid: every toggle of the grid goes off.
+		/// </summary>
+		private void SwitchGridOff()
+		{
+			foreach ((StateValue state, EventHandler<SelectionEventArgs> field) in new[] { (yao, jdi), (yap, jdj), (yaq, jdk), (yav, jdp), (yaw, jdq), (yar, jdl), (yas, jdm), (yat, jdn), (yau, jdo), (yax, jdr), (yay, jds) })
+			{
+				state.Switch(false);
+				Raise(state, field);
+			}
 		}
 
 		public void yyr()
