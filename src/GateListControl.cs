@@ -83,32 +83,32 @@ public sealed partial class GateListControl : UserControl
       if (e.Key == Key.A)
       {
         e.Handled = true;
-        DataGridHelper.dwt(grid, column, System.ComponentModel.ListSortDirection.Ascending);
+        DataGridHelper.SortByColumn(grid, column, System.ComponentModel.ListSortDirection.Ascending);
         Dialogs.ShowNotice(String.Concat(column.Header, ".Упорядочено по возрастанию."), true, false);
-        DataGridHelper.dwt(grid, GridSortOptions.eqa());
+        DataGridHelper.SaveLayout(grid, GridSortOptions.eqa());
       }
       if (e.Key == Key.D)
       {
         e.Handled = true;
-        DataGridHelper.dwt(grid, column, System.ComponentModel.ListSortDirection.Descending);
+        DataGridHelper.SortByColumn(grid, column, System.ComponentModel.ListSortDirection.Descending);
         Dialogs.ShowNotice(String.Concat(column.Header, ".Упорядочено по убыванию."), true, false);
-        DataGridHelper.dwt(grid, GridSortOptions.eqa());
+        DataGridHelper.SaveLayout(grid, GridSortOptions.eqa());
       }
       if (e.Key == Key.L && columnIndex > 0)
       {
-        DataGridHelper.dwt(grid, column, columnIndex - 1);
+        DataGridHelper.MoveColumn(grid, column, columnIndex - 1);
         // The grid uses 0-based indexes, but the spoken number is 1-based. Moving left from index
         // 2 puts the column at index 1, and it is announced as column 2, which equals columnIndex.
         Dialogs.ShowNotice(String.Concat(column.Header, ". Столбец номер ", columnIndex), true, false);
-        DataGridHelper.dwt(grid, GridSortOptions.eqa());
+        DataGridHelper.SaveLayout(grid, GridSortOptions.eqa());
       }
       if (e.Key == Key.R && columnIndex < grid.Columns.Count - 1)
       {
-        DataGridHelper.dwt(grid, column, columnIndex + 1);
+        DataGridHelper.MoveColumn(grid, column, columnIndex + 1);
         // Moving right from index 2 puts the column at index 3, and it is announced as column 4,
         // which is columnIndex + 2.
         Dialogs.ShowNotice(String.Concat(column.Header, ". Столбец номер ", columnIndex + 2), true, false);
-        DataGridHelper.dwt(grid, GridSortOptions.eqa());
+        DataGridHelper.SaveLayout(grid, GridSortOptions.eqa());
       }
       else if (e.Key == Key.Tab && e.OriginalSource is DataGridCell)
       {
@@ -434,7 +434,7 @@ public sealed partial class GateListControl : UserControl
   /// </summary>
   private void InitializeGrid()
   {
-    DataGridHelper.dwu(this.GatesGrid, GridSortOptions.eqa());
+    DataGridHelper.RestoreLayout(this.GatesGrid, GridSortOptions.eqa());
     // The subscription is made here, on every run of InitializeGrid.
     this.gates.CollectionChanged += this.OnGatesCollectionChanged;
     var window = Window.GetWindow(this);
@@ -455,7 +455,7 @@ public sealed partial class GateListControl : UserControl
     // Only Reset reapplies the grid setup. Single adds and removes leave it as it is.
     if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
     {
-      DataGridHelper.dwu(this.GatesGrid, GridSortOptions.eqa());
+      DataGridHelper.RestoreLayout(this.GatesGrid, GridSortOptions.eqa());
     }
   }
   /// <summary>

@@ -15,11 +15,11 @@ public partial class InfoPage : UserControl
 
     private void OnProjectLinkClick(object sender, RoutedEventArgs e)
     {
-        DataGridHelper.OpenUrl("https://code.example/obvanex");
+        DataGridHelper.OpenLink("https://code.example/obvanex");
     }
 
     private void OnLicenseLinkClick(object sender, RoutedEventArgs e)
     {
-        DataGridHelper.OpenUrl("https://code.example/obvanex/-/blob/main/LICENSE");
+        DataGridHelper.OpenLink("https://code.example/obvanex/-/blob/main/LICENSE");
     }
 }

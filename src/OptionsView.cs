@@ -8,8 +8,8 @@ public sealed partial class OptionsView : UserControl
 	{
 		InitializeComponent();
 		// Must run after InitializeComponent, which assigns PathBox, NameBox and ValueBox.
-		TextBoxHelper.mdp(PathBox);
-		TextBoxHelper.mdp(NameBox);
-		TextBoxHelper.mdp(ValueBox);
+		InputHelper.Register(PathBox);
+		InputHelper.Register(NameBox);
+		InputHelper.Register(ValueBox);
 	}
 }

@@ -13,8 +13,8 @@ namespace App.Views
         {
             InitializeComponent();
             
-            TextBoxHelper.mdp(CustomTextBox);
-            TextBoxHelper.mdp(FontPreviewText);
+            InputHelper.Register(CustomTextBox);
+            InputHelper.Register(FontPreviewText);
             
             // This runs after InitializeComponent has wired OnKeyLayoutChanged, so choosing an
             // index writes the setting back. Any value other than "Default" is saved as

@@ -71,32 +71,32 @@ public sealed partial class RunwayView : UserControl
             else if (e.Key == Key.A)
             {
                 e.Handled = true;
-                DataGridHelper.Update(dg, column, ListSortDirection.Ascending);
+                DataGridHelper.SortByColumn(dg, column, ListSortDirection.Ascending);
                 Dialogs.ShowNotice($"{column.Header} sorted ascending.", true, false);
-                DataGridHelper.Update(dg, GridSortOptions.Load());
+                DataGridHelper.SaveLayout(dg, GridSortOptions.Load());
             }
             else if (e.Key == Key.D)
             {
                 e.Handled = true;
-                DataGridHelper.Update(dg, column, ListSortDirection.Descending);
+                DataGridHelper.SortByColumn(dg, column, ListSortDirection.Descending);
                 Dialogs.ShowNotice($"{column.Header} sorted descending.", true, false);
-                DataGridHelper.Update(dg, GridSortOptions.Load());
+                DataGridHelper.SaveLayout(dg, GridSortOptions.Load());
             }
             else if (e.Key == Key.L && columnIndex > 0)
             {
                 // The spoken position is 1-based. Moving the column at index 3 to index 2
                 // announces position 3, which equals columnIndex.
-                DataGridHelper.Update(dg, column, (columnIndex - 1));
+                DataGridHelper.MoveColumn(dg, column, (columnIndex - 1));
                 Dialogs.ShowNotice($"{column.Header} moved to position {columnIndex}", true, false);
-                DataGridHelper.Update(dg, GridSortOptions.Load());
+                DataGridHelper.SaveLayout(dg, GridSortOptions.Load());
             }
             else if (e.Key == Key.R && columnIndex < dg.Columns.Count - 1)
             {
                 // For example, index 3 moves to index 4, which is announced as position 5
                 // (columnIndex + 2).
-                DataGridHelper.Update(dg, column, (columnIndex + 1));
+                DataGridHelper.MoveColumn(dg, column, (columnIndex + 1));
                 Dialogs.ShowNotice($"{column.Header} moved to position {columnIndex + 2}", true, false);
-                DataGridHelper.Update(dg, GridSortOptions.Load());
+                DataGridHelper.SaveLayout(dg, GridSortOptions.Load());
             }
             else if (e.Key == Key.Tab && e.OriginalSource is DataGridCell)
             {
@@ -186,7 +186,7 @@ public sealed partial class RunwayView : UserControl
         // runways.Clear raises Reset, which reapplies the saved column and sort layout. Add events
         // are ignored.
         runways.CollectionChanged += Runways_CollectionChanged;
-        DataGridHelper.Restore(RunwayGrid, GridSortOptions.Load());
+        DataGridHelper.RestoreLayout(RunwayGrid, GridSortOptions.Load());
         Window window = Window.GetWindow(this);
         if (window != null)
         {
@@ -201,7 +201,7 @@ public sealed partial class RunwayView : UserControl
     {
         if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
         {
-            DataGridHelper.Restore(RunwayGrid, GridSortOptions.Load());
+            DataGridHelper.RestoreLayout(RunwayGrid, GridSortOptions.Load());
         }
     }
 
@@ -228,7 +228,7 @@ public sealed partial class RunwayView : UserControl
             }
 
             RunwayGrid.ItemsSource = runways;
-            DataGridHelper.Update(RunwayGrid, runways);
+            DataGridHelper.SelectFirstRow(RunwayGrid, runways);
             // The menu is emptied first so entries from a previous airport do not pile up.
             runwayMenu.Items.Clear();
             this.AddTwoWayRunwayItem(airport);

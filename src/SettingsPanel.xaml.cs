@@ -124,7 +124,7 @@ namespace App.Views {
 			this.MeasuredBox.Focus();
 		}
 		private void OnHelpClick(object sender, RoutedEventArgs e) {
-			DataGridHelper.dwt("https://balsamiq.com/wireframes/desktop");
+			DataGridHelper.OpenLink("https://balsamiq.com/wireframes/desktop");
 		}
 		private void OnExitClick(object sender, RoutedEventArgs e) {
 			Application.Current.Shutdown();

@@ -11,7 +11,7 @@ public sealed partial class SimBriefLoginPage : UserControl
 	public SimBriefLoginPage()
 	{
 		InitializeComponent();
-		InputHelper.Attach(userIdTextBox);
+		InputHelper.Register(userIdTextBox);
 	}
 
 	private void OnValidateClick(object sender, RoutedEventArgs e)

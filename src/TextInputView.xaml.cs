@@ -10,7 +10,7 @@ namespace App.Views
 		{
 			InitializeComponent();
 			// Must follow InitializeComponent, which creates InputBox before it is passed in.
-			TextBoxHelper.mdp(InputBox);
+			InputHelper.Register(InputBox);
 		}
 	}
 }
