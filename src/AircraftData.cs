@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Threading;
+using FSUIPC;
 
 namespace App.Views
 {
@@ -28,6 +30,77 @@ namespace App.Views
 		protected void Raise<T>(StateValue state, EventHandler<T> field) where T : StateEventArgs
 		{
 			field?.Invoke(this, (T)Activator.CreateInstance(typeof(T), state));
+		}
+
+		public EventHandler<ConnectionStateArgs> ConnectionStateChanged;
+
+		public EventHandler<ErrorArgs> ErrorOccurred;
+
+		private readonly afe flightData = new afe();
+
+		private readonly ServerSettings serverSettings = new ServerSettings();
+
+		private readonly AircraftState state = new AircraftState();
+
+		private readonly TrafficSources sources = new TrafficSources();
+
+		private readonly DispatcherTimer readTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
+
+		private bool connected;
+
+		public AircraftData()
+		{
+			readTimer.Tick += ReadSimulator;
+			readTimer.Start();
+		}
+
+		public afe __n9e1019336ba4e929c0f8178d()
+		{
+			return flightData;
+		}
+
+		public ServerSettings GetServerSettings()
+		{
+			return serverSettings;
+		}
+
+		public AircraftState GetState()
+		{
+			return state;
+		}
+
+		public TrafficSources GetSources()
+		{
+			FSUIPCConnection.AITrafficServices.RefreshAITrafficInformation();
+			return sources;
+		}
+
+		/// <summary>
+		/// Tells when the simulator connection opens or closes, and reads the flight data while it
+		/// is open. An aircraft that is no longer the current one stops reading.
+		/// </summary>
+		private void ReadSimulator(object sender, EventArgs e)
+		{
+			if (connected != FSUIPCConnection.IsOpen)
+			{
+				connected = FSUIPCConnection.IsOpen;
+				ConnectionStateChanged?.Invoke(this, new ConnectionStateArgs(connected));
+			}
+			if (ServiceLocator.GetAircraftData() != this)
+			{
+				readTimer.Stop();
+			}
+			else if (connected)
+			{
+				try
+				{
+					flightData.Read();
+				}
+				catch (Exception ex)
+				{
+					ErrorOccurred?.Invoke(this, new ErrorArgs(ex));
+				}
+			}
 		}
 	}
 }

@@ -231,6 +231,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.FirstToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class EighthValueWorker
@@ -238,6 +244,15 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            /// <summary>
+            /// A value that no toggle drives is shown in NameBox.
+            /// </summary>
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class FourthValueWorker
@@ -245,6 +260,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class ThirdValueWorker
@@ -252,6 +273,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class TenthValueWorker
@@ -259,6 +286,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class SixthValueWorker
@@ -266,6 +299,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.ThirdToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class SecondValueWorker
@@ -273,6 +312,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class EleventhValueWorker
@@ -280,6 +325,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class SeventhValueWorker
@@ -287,6 +338,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.NameBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class NinthValueWorker
@@ -294,6 +351,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.FourthToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class FifthValueWorker
@@ -301,6 +364,12 @@ namespace App.Views
             public ControlPanel Owner;
             public SelectionEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.SecondToggle.IsChecked = Args.Value == StringLookup.elq(1164365845);
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
     }
 }

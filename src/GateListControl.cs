@@ -550,7 +550,7 @@ public sealed partial class GateListControl : UserControl
         Dialogs.ShowNotice("Вы не подключены к симулятору.", true, false);
         return;
       }
-      if (!this.aircraftData.yro().OnGround)
+      if (!this.aircraftData.GetState().OnGround)
       {
         Dialogs.ShowNotice("перемещение борта №1299  возможно только на земле.", true, false);
         return;

@@ -50,4 +50,45 @@ namespace App.Views
 		{
 		}
 	}
+
+	public sealed class SearchResultArgs : EventArgs
+	{
+		public readonly string Value;
+
+		public SearchResultArgs(string value)
+		{
+			Value = value;
+		}
+	}
+
+	/// <summary>
+	/// Tells whether the aircraft now sees the simulator connection open.
+	/// </summary>
+	public sealed class ConnectionStateArgs : EventArgs
+	{
+		private readonly bool connected;
+
+		public ConnectionStateArgs(bool connected)
+		{
+			this.connected = connected;
+		}
+
+		public bool IsConnected()
+		{
+			return connected;
+		}
+	}
+
+	/// <summary>
+	/// A fault met while the aircraft read the simulator.
+	/// </summary>
+	public sealed class ErrorArgs : EventArgs
+	{
+		public readonly Exception Error;
+
+		public ErrorArgs(Exception error)
+		{
+			Error = error;
+		}
+	}
 }

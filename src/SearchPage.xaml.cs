@@ -193,6 +193,11 @@ public partial class SearchPage : UserControl
 		public SearchPage Page;
 
 		public SearchResultArgs Args;
+
+		public void Apply()
+		{
+			Page.SearchTextBox.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class SettingsContext
@@ -200,6 +205,11 @@ public partial class SearchPage : UserControl
 		public SearchPage Page;
 
 		public ValueChangedEventArgs Args;
+
+		public void Apply()
+		{
+			Page.FirstToggle.IsChecked = Args.IsChecked;
+		}
 	}
 
 	private sealed partial class StatusContext
@@ -207,6 +217,11 @@ public partial class SearchPage : UserControl
 		public SearchPage Page;
 
 		public ValueChangedEventArgs Args;
+
+		public void Apply()
+		{
+			Page.SecondToggle.IsChecked = Args.IsChecked;
+		}
 	}
 
 	private sealed partial class ModeContext
@@ -214,5 +229,10 @@ public partial class SearchPage : UserControl
 		public SearchPage Page;
 
 		public ValueChangedEventArgs Args;
+
+		public void Apply()
+		{
+			Page.ModeComboBox.SelectedIndex = Args.State.Key;
+		}
 	}
 }

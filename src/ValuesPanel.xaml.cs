@@ -264,6 +264,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public RangeEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.ThirdAuxBox.Text = $"{Args.Start} {Args.End}";
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class PrimaryStatusWorker
@@ -271,6 +277,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public StatusEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.FirstTextBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class SecondaryStatusWorker
@@ -278,6 +290,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public StatusEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.SecondTextBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class DataWorker
@@ -285,6 +303,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public DataEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.ThirdTextBox.Text = Args.Value;
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class SecondaryInfoWorker
@@ -292,6 +316,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public InfoEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.SecondNumberBox.Text = Args.Value.ToString();
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
 
         private sealed partial class PrimaryInfoWorker
@@ -299,6 +329,12 @@ namespace App.Views
             public ValuesPanel Owner;
             public InfoEventArgs Args;
             public Action Callback;
+
+            public void Run()
+            {
+                Callback = () => Owner.FirstNumberBox.Text = Args.Value.ToString();
+                Owner.Dispatcher.InvokeAsync(Callback);
+            }
         }
     }
 }
