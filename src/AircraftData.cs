@@ -32,17 +32,10 @@ namespace App.Views
 			field?.Invoke(this, (T)Activator.CreateInstance(typeof(T), state));
 		}
 
+		// MainWindow4
 		public EventHandler<ConnectionStateArgs> ConnectionStateChanged;
 
 		public EventHandler<ErrorArgs> ErrorOccurred;
-
-		private readonly afe flightData = new afe();
-
-		private readonly ServerSettings serverSettings = new ServerSettings();
-
-		private readonly AircraftState state = new AircraftState();
-
-		private readonly TrafficSources sources = new TrafficSources();
 
 		private readonly DispatcherTimer readTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
 
@@ -52,27 +45,6 @@ namespace App.Views
 		{
 			readTimer.Tick += ReadSimulator;
 			readTimer.Start();
-		}
-
-		public afe __n9e1019336ba4e929c0f8178d()
-		{
-			return flightData;
-		}
-
-		public ServerSettings GetServerSettings()
-		{
-			return serverSettings;
-		}
-
-		public AircraftState GetState()
-		{
-			return state;
-		}
-
-		public TrafficSources GetSources()
-		{
-			FSUIPCConnection.AITrafficServices.RefreshAITrafficInformation();
-			return sources;
 		}
 
 		/// <summary>
@@ -101,6 +73,38 @@ namespace App.Views
 					ErrorOccurred?.Invoke(this, new ErrorArgs(ex));
 				}
 			}
+		}
+
+		// FlightDataPanel, SettingsTabsPage, WeightDisplayPanel
+		private readonly afe flightData = new afe();
+
+		public afe __n9e1019336ba4e929c0f8178d()
+		{
+			return flightData;
+		}
+
+		// ValuesPanel
+		private readonly ServerSettings serverSettings = new ServerSettings();
+
+		public ServerSettings GetServerSettings()
+		{
+			return serverSettings;
+		}
+
+		// SortableGridView, RunwayView, GateListControl
+		private readonly AircraftState state = new AircraftState();
+
+		private readonly TrafficSources sources = new TrafficSources();
+
+		public AircraftState GetState()
+		{
+			return state;
+		}
+
+		public TrafficSources GetSources()
+		{
+			FSUIPCConnection.AITrafficServices.RefreshAITrafficInformation();
+			return sources;
 		}
 	}
 }

@@ -8,6 +8,7 @@ namespace App.Views
 	/// </summary>
 	public class ChannelViewModel : AircraftData
 	{
+		// ControlPanel
 		public EventHandler<SelectionEventArgs> FirstValueChanged;
 
 		public EventHandler<SelectionEventArgs> SecondValueChanged;
@@ -84,6 +85,7 @@ namespace App.Views
 			Raise(APURunning, ApuRunningChanged);
 		}
 
+		// WeightDisplayPanel
 		public readonly StateValue yhy = new StateValue(StringLookup.elq(1164363040));
 	}
 }

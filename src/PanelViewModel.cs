@@ -7,6 +7,7 @@ namespace App.Views
 	/// </summary>
 	public class PanelViewModel : ChannelViewModel
 	{
+		// SearchPage
 		public EventHandler<SearchResultArgs> SearchResultChanged;
 
 		public EventHandler<ValueChangedEventArgs> ModeChanged;
@@ -76,21 +77,13 @@ namespace App.Views
 			Flip(Status, StatusChanged);
 		}
 
-		/// <summary>
-		/// Searches again for the text held.
-		/// </summary>
+		// Push buttons: no view shows a state for them.
 		public void RunThirdAction()
 		{
-			SearchResultChanged?.Invoke(this, new SearchResultArgs(searchText));
 		}
 
-		/// <summary>
-		/// Clears the search.
-		/// </summary>
 		public void RunFourthAction()
 		{
-			searchText = string.Empty;
-			SearchResultChanged?.Invoke(this, new SearchResultArgs(searchText));
 		}
 	}
 }
