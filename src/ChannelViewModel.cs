@@ -1789,5 +1789,73 @@ namespace App.Views
 		{
 			Choose(ydv, 2, jhj);
 		}
+
+		// ControlPanel
+		public EventHandler<SelectionEventArgs> FirstValueChanged;
+
+		public EventHandler<SelectionEventArgs> SecondValueChanged;
+
+		public EventHandler<SelectionEventArgs> ThirdValueChanged;
+
+		public EventHandler<SelectionEventArgs> FourthValueChanged;
+
+		public EventHandler<SelectionEventArgs> FifthValueChanged;
+
+		public EventHandler<SelectionEventArgs> SixthValueChanged;
+
+		public EventHandler<SelectionEventArgs> SeventhValueChanged;
+
+		public EventHandler<SelectionEventArgs> EighthValueChanged;
+
+		public EventHandler<SelectionEventArgs> NinthValueChanged;
+
+		public EventHandler<SelectionEventArgs> TenthValueChanged;
+
+		public EventHandler<SelectionEventArgs> ApuRunningChanged;
+
+		public readonly StateValue SixthValue = new StateValue();
+
+		public readonly StateValue SeventhValue = new StateValue();
+
+		public readonly StateValue EighthValue = new StateValue();
+
+		public readonly StateValue NinthValue = new StateValue();
+
+		public readonly StateValue TenthValue = new StateValue();
+
+		public void ToggleFirstValue()
+		{
+			Flip(FirstValue, FirstValueChanged);
+		}
+
+		public void ToggleFifthValue()
+		{
+			Flip(FifthValue, FifthValueChanged);
+		}
+
+		public void ToggleSixthValue()
+		{
+			Flip(SixthValue, SixthValueChanged);
+		}
+
+		public void ToggleNinthValue()
+		{
+			Flip(NinthValue, NinthValueChanged);
+		}
+
+		public void Start()
+		{
+			APURunning.Switch(true);
+			Raise(APURunning, ApuRunningChanged);
+		}
+
+		public void Stop()
+		{
+			APURunning.Switch(false);
+			Raise(APURunning, ApuRunningChanged);
+		}
+
+		// WeightDisplayPanel
+		public readonly StateValue yhy = new StateValue(StringLookup.elq(1164363040));
 	}
 }
