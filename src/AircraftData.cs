@@ -29,5 +29,24 @@ namespace App.Views
 		{
 			field?.Invoke(this, (T)Activator.CreateInstance(typeof(T), state));
 		}
+
+		protected const string EntryRefused = "Entry refused";
+
+		protected static string NotWholeNumber(string text)
+		{
+			return "\"" + text + "\" is not a whole number";
+		}
+
+		/// <summary>
+		/// Reads an entry that must be a whole number; any other entry is refused.
+		/// </summary>
+		protected static int ReadWholeNumber(string text)
+		{
+			if (!int.TryParse(text, out int number))
+			{
+				throw new ActivationException(EntryRefused, NotWholeNumber(text));
+			}
+			return number;
+		}
 	}
 }

@@ -35,9 +35,9 @@ public sealed partial class CduKeyboardControl : UserControl
 		{
 			model = activationModel;
 		}
-		// Any stored value other than "primary" selects the secondary layout. Removing the other
+		// Any stored value other than the primary layout's selects the secondary layout. Removing the other
 		// layout first is a no-op here but keeps the add/remove pairing used by OnSwitchLayout.
-		if (Settings.Default.PMDGCDUKeyLayout == "primary")
+		if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
 			RemoveSecondaryBindings();
 			AddPrimaryBindings();
@@ -101,84 +101,84 @@ public sealed partial class CduKeyboardControl : UserControl
 
 	private void OnLskButton1Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().ytf();
+		model.yks().PressLeft1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton2Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().ytg();
+		model.yks().PressLeft2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton3Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().yth();
+		model.yks().PressLeft3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton4Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hnv();
+		model.yks().PressLeft4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton5Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hnw();
+		model.yks().PressLeft5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton6Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hnx();
+		model.yks().PressLeft6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton7Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hny();
+		model.yks().PressRight1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton8Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hnz();
+		model.yks().PressRight2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton9Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hoa();
+		model.yks().PressRight3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton10Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hob();
+		model.yks().PressRight4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton11Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hoc();
+		model.yks().PressRight5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton12Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hod();
+		model.yks().PressRight6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
@@ -188,13 +188,13 @@ public sealed partial class CduKeyboardControl : UserControl
 	/// </summary>
 	private void OnLskButton13Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hoe();
+		model.yks().PressFunction1();
 		RefreshDisplay();
 	}
 
 	private void OnLskButton14Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hof();
+		model.yks().PressFunction2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
@@ -207,7 +207,7 @@ public sealed partial class CduKeyboardControl : UserControl
 	{
 		if (e.Key == Key.Return)
 		{
-			await model.yks().hns(inputBox.Text);
+			await model.yks().SendScratchpadAsync(inputBox.Text);
 			inputBox.Clear();
 			if (Settings.Default.AnnounceCDU2Ready)
 			{
@@ -224,14 +224,14 @@ public sealed partial class CduKeyboardControl : UserControl
 
 	private void OnLskButton15Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hog();
+		model.yks().PressPage1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnLskButton16Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hoh();
+		model.yks().PressPage2();
 		RefreshDisplay();
 	}
 
@@ -242,7 +242,7 @@ public sealed partial class CduKeyboardControl : UserControl
 
 	private void OnLskButton18Click(object sender, RoutedEventArgs e)
 	{
-		model.yks().hoi();
+		model.yks().PressPage4();
 		RefreshDisplay();
 	}
 
@@ -332,23 +332,23 @@ public sealed partial class CduKeyboardControl : UserControl
 		int caretIndex = scratchpadBox.CaretIndex;
 		// This title is read right after the key action and before the pause. AnnouncePageChange
 		// compares against it, so it must run after RefreshDisplay.
-		previousPageTitle = model.yks().hns();
+		previousPageTitle = model.yks().GetPageTitle();
 		scratchpadBox.Clear();
 		// Blocks the UI thread for 500 ms after each key press before the new text is read.
 		Thread.Sleep(500);
-		string text = model.yks().hnu();
-		if (model.yks().hnr.Powered)
+		string text = model.yks().GetScreenText();
+		if (model.yks().Display.Powered)
 		{
 			// hostWindow stays null until OnLoadedIdle runs, so early refreshes leave the title
 			// alone.
 			if (hostWindow != null)
 			{
-				hostWindow.Title = "PMDG Integration for OBVANEX (639000) - Airbus EFB - Used - " + model.yks().hns();
+				hostWindow.Title = "PMDG Integration for OBVANEX (639000) - Airbus EFB - Used - " + model.yks().GetPageTitle();
 			}
 			scratchpadBox.Text = text;
 			// A new page puts the caret at the start. On the same page, the old position is
 			// clamped to the new text, so caret 120 with 80 characters gives 80.
-			if (previousPageTitle != model.yks().hns())
+			if (previousPageTitle != model.yks().GetPageTitle())
 			{
 				scratchpadBox.CaretIndex = 0;
 			}
@@ -372,9 +372,9 @@ public sealed partial class CduKeyboardControl : UserControl
 	{
 		// Speaks the new title only if it differs from the one captured in the last
 		// RefreshDisplay. Calling this on its own compares against a stale value.
-		if (previousPageTitle != model.yks().hns())
+		if (previousPageTitle != model.yks().GetPageTitle())
 		{
-			Dialogs.ShowNotice(model.yks().hns(), interrupt: false, forceToStart: false);
+			Dialogs.ShowNotice(model.yks().GetPageTitle(), interrupt: false, forceToStart: false);
 		}
 	}
 
@@ -487,9 +487,9 @@ public sealed partial class CduKeyboardControl : UserControl
 	{
 		// The setting is saved before rebinding, so the choice survives a restart. The layout box
 		// always names the layout you would switch to, not the current one.
-		if (Settings.Default.PMDGCDUKeyLayout == "primary")
+		if (Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
 		{
-			Settings.Default.PMDGCDUKeyLayout = "secondary";
+			Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
 			Settings.Default.Save();
 			RemovePrimaryBindings();
 			AddSecondaryBindings();
@@ -498,7 +498,7 @@ public sealed partial class CduKeyboardControl : UserControl
 		}
 		else
 		{
-			Settings.Default.PMDGCDUKeyLayout = "primary";
+			Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
 			Settings.Default.Save();
 			RemoveSecondaryBindings();
 			AddPrimaryBindings();
@@ -509,84 +509,84 @@ public sealed partial class CduKeyboardControl : UserControl
 
 	private void OnCduKey1(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hoj();
+		model.yks().SelectLeft1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey2(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hok();
+		model.yks().SelectLeft2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey3(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hol();
+		model.yks().SelectLeft3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey4(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hom();
+		model.yks().SelectLeft4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey5(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hon();
+		model.yks().SelectLeft5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey6(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hoo();
+		model.yks().SelectLeft6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey7(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hop();
+		model.yks().SelectRight1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey8(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hoq();
+		model.yks().SelectRight2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey9(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hor();
+		model.yks().SelectRight3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey10(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hos();
+		model.yks().SelectRight4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey11(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hot();
+		model.yks().SelectRight5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void OnCduKey12(object sender, ExecutedRoutedEventArgs e)
 	{
-		model.yks().hou();
+		model.yks().SelectRight6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
@@ -596,11 +596,11 @@ public sealed partial class CduKeyboardControl : UserControl
 		hostWindow = Window.GetWindow(this);
 		if (hostWindow != null)
 		{
-			hostWindow.Title = "PMDG Integration for OBVANEX (639000) - Airbus EFB - " + model.yks().hns();
+			hostWindow.Title = "PMDG Integration for OBVANEX (639000) - Airbus EFB - " + model.yks().GetPageTitle();
 		}
 		RefreshDisplay();
 		// Uses the same wording as OnSwitchLayout and OnPollTick; all three must stay in step.
-		layoutNameBox.Text = ((Settings.Default.PMDGCDUKeyLayout == "primary") ? "Switch to secondary layout" : "Switch to primary layout");
+		layoutNameBox.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? "Switch to secondary layout" : "Switch to primary layout");
 		// The scratchpad gets initial focus so the screen reader starts on the display text.
 		scratchpadBox.Focus();
 	}
@@ -612,7 +612,7 @@ public sealed partial class CduKeyboardControl : UserControl
 		// setting at least once.
 		if (lastLayoutText != layoutNameBox.Text)
 		{
-			layoutNameBox.Text = ((Settings.Default.PMDGCDUKeyLayout == "primary") ? "Switch to secondary layout" : "Switch to primary layout");
+			layoutNameBox.Text = ((Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973)) ? "Switch to secondary layout" : "Switch to primary layout");
 		}
 		lastLayoutText = layoutNameBox.Text;
 		lastScratchpadText = scratchpadBox.Text;

@@ -108,63 +108,63 @@ namespace App.Views
             // Each key handler calls the key's action first, then RefreshDisplay, then
             // AnnouncePageChange. This order is needed because the announcement compares against
             // the page that the refresh recorded.
-            viewModel.yut().zhm();
+            viewModel.yut().PressLeft3();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton01_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().zhn();
+            viewModel.yut().PressLeft1();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton02_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().zhp();
+            viewModel.yut().PressLeft2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton04_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().zhq();
+            viewModel.yut().PressLeft4();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton05_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().mye();
+            viewModel.yut().PressLeft5();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton06_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myf();
+            viewModel.yut().PressLeft6();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton07_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myg();
+            viewModel.yut().PressRight1();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton08_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myh();
+            viewModel.yut().PressRight2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton09_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myi();
+            viewModel.yut().PressRight3();
             RefreshDisplay();
             AnnouncePageChange();
         }
@@ -174,20 +174,20 @@ namespace App.Views
         /// </summary>
         private void KeyButton10_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myj();
+            viewModel.yut().PressRight4();
             RefreshDisplay();
         }
 
         private void KeyButton11_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myk();
+            viewModel.yut().PressRight5();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton12_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myl();
+            viewModel.yut().PressRight6();
             RefreshDisplay();
             AnnouncePageChange();
         }
@@ -196,7 +196,7 @@ namespace App.Views
         {
             // The local entry is cleared before mym is called, and a fixed notice follows.
             ScratchpadBox.Clear();
-            viewModel.yut().mym();
+            viewModel.yut().PressFunction1();
             RefreshDisplay();
             Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
         }
@@ -211,28 +211,28 @@ namespace App.Views
 
         private void KeyButton15_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myn();
+            viewModel.yut().PressFunction2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton16_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myo();
+            viewModel.yut().PressPage1();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton17_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myp();
+            viewModel.yut().PressPage2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void KeyButton18_Click(object? sender, RoutedEventArgs e)
         {
-            viewModel.yut().myq();
+            viewModel.yut().PressPage4();
             RefreshDisplay();
         }
 
@@ -243,7 +243,7 @@ namespace App.Views
             {
                 // The text is taken when Enter is pressed, and the box is cleared only after the
                 // submission completes.
-                await viewModel.yut().zho(ScratchpadBox.Text);
+                await viewModel.yut().SendScratchpadAsync(ScratchpadBox.Text);
                 ScratchpadBox.Clear();
                 // The ready notice is spoken only when the AnnounceCDU2Ready setting is on.
                 if (Settings.Default.AnnounceCDU2Ready)
@@ -404,84 +404,84 @@ namespace App.Views
         /// </summary>
         private void LineSelectKey01_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myr();
+            viewModel.yut().SelectLeft1();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey02_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().mys();
+            viewModel.yut().SelectLeft2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey03_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myt();
+            viewModel.yut().SelectLeft3();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey04_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myu();
+            viewModel.yut().SelectLeft4();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey05_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myv();
+            viewModel.yut().SelectLeft5();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey06_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myw();
+            viewModel.yut().SelectLeft6();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey07_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myx();
+            viewModel.yut().SelectRight1();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey08_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myy();
+            viewModel.yut().SelectRight2();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey09_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().myz();
+            viewModel.yut().SelectRight3();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey10_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().mza();
+            viewModel.yut().SelectRight4();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey11_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().mzb();
+            viewModel.yut().SelectRight5();
             RefreshDisplay();
             AnnouncePageChange();
         }
 
         private void LineSelectKey12_Executed(object? sender, ExecutedRoutedEventArgs e)
         {
-            viewModel.yut().mzc();
+            viewModel.yut().SelectRight6();
             RefreshDisplay();
             AnnouncePageChange();
         }
@@ -577,23 +577,23 @@ namespace App.Views
             // The page is read once before the pause and again afterwards. A page change that
             // lands during the pause therefore shows up as a difference, which AnnouncePageChange
             // relies on.
-            previousPage = viewModel.yut().mya();
+            previousPage = viewModel.yut().GetPageTitle();
             InputBox.Clear();
             // This runs on the UI thread, so every key press and every poll holds the panel for
             // half a second before the display text is read.
             Thread.Sleep(500);
-            string text = viewModel.yut().myd();
-            if (viewModel.yut().mxy.Powered)
+            string text = viewModel.yut().GetScreenText();
+            if (viewModel.yut().Display.Powered)
             {
                 // hostWindow stays null until OnLoaded has run, or when the control is not hosted
                 // in a window.
                 if (hostWindow != null)
                 {
-                    hostWindow.Title = StringLookup.elq(1164228028) + viewModel.yut().mya();
+                    hostWindow.Title = StringLookup.elq(1164228028) + viewModel.yut().GetPageTitle();
                 }
 
                 InputBox.Text = text;
-                if (previousPage != viewModel.yut().mya())
+                if (previousPage != viewModel.yut().GetPageTitle())
                 {
                     // A different page starts reading from the top instead of at the old offset.
                     InputBox.CaretIndex = 0;
@@ -621,9 +621,9 @@ namespace App.Views
             // Compares against the page stored by the most recent RefreshDisplay, so it must be
             // called right after one. Polling refreshes also overwrite previousPage, so a change
             // first seen by a poll is never announced here.
-            if (previousPage != viewModel.yut().mya())
+            if (previousPage != viewModel.yut().GetPageTitle())
             {
-                Dialogs.ShowNotice(viewModel.yut().mya(), false, false);
+                Dialogs.ShowNotice(viewModel.yut().GetPageTitle(), false, false);
             }
         }
 

@@ -92,84 +92,84 @@ public sealed partial class CduKeyboardPanel : UserControl
 
 	private void LskButton3_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().ysd();
+		viewModel.yuu().PressLeft3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton1_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().yse();
+		viewModel.yuu().PressLeft1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton2_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().ysg();
+		viewModel.yuu().PressLeft2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton4_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().ysh();
+		viewModel.yuu().PressLeft4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton5_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gie();
+		viewModel.yuu().PressLeft5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton6_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gif();
+		viewModel.yuu().PressLeft6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton7_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gig();
+		viewModel.yuu().PressRight1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton8_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gih();
+		viewModel.yuu().PressRight2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton9_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gii();
+		viewModel.yuu().PressRight3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton10_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gij();
+		viewModel.yuu().PressRight4();
 		// No page-change announcement follows this key.
 		RefreshDisplay();
 	}
 
 	private void LskButton11_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gik();
+		viewModel.yuu().PressRight5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton12_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gil();
+		viewModel.yuu().PressRight6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
@@ -179,7 +179,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 		// The input box is cleared before the key is sent. A fixed notice replaces the page-change
 		// announcement.
 		inputBox.Clear();
-		viewModel.yuu().gim();
+		viewModel.yuu().PressFunction1();
 		RefreshDisplay();
 		Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
 	}
@@ -194,28 +194,28 @@ public sealed partial class CduKeyboardPanel : UserControl
 
 	private void LskButton15_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gin();
+		viewModel.yuu().PressFunction2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton16_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gio();
+		viewModel.yuu().PressPage1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton17_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().gip();
+		viewModel.yuu().PressPage2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void LskButton18_Click(object sender, RoutedEventArgs e)
 	{
-		viewModel.yuu().giq();
+		viewModel.yuu().PressPage4();
 		// No page-change announcement follows this key.
 		RefreshDisplay();
 	}
@@ -228,7 +228,7 @@ public sealed partial class CduKeyboardPanel : UserControl
 	{
 		if (e.Key == Key.Enter)
 		{
-			await viewModel.yuu().ysf(inputBox.Text);
+			await viewModel.yuu().SendScratchpadAsync(inputBox.Text);
 			inputBox.Clear();
 			if (Settings.Default.AnnounceCDU3Ready)
 			{
@@ -388,84 +388,84 @@ public sealed partial class CduKeyboardPanel : UserControl
 	/// </summary>
 	private void SideKey1_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gir();
+		viewModel.yuu().SelectLeft1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey2_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gis();
+		viewModel.yuu().SelectLeft2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey3_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().git();
+		viewModel.yuu().SelectLeft3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey4_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().giu();
+		viewModel.yuu().SelectLeft4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey5_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().giv();
+		viewModel.yuu().SelectLeft5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey6_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().giw();
+		viewModel.yuu().SelectLeft6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey7_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gix();
+		viewModel.yuu().SelectRight1();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey8_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().giy();
+		viewModel.yuu().SelectRight2();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey9_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().giz();
+		viewModel.yuu().SelectRight3();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey10_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gja();
+		viewModel.yuu().SelectRight4();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey11_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gjb();
+		viewModel.yuu().SelectRight5();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
 
 	private void SideKey12_Executed(object sender, ExecutedRoutedEventArgs e)
 	{
-		viewModel.yuu().gjc();
+		viewModel.yuu().SelectRight6();
 		RefreshDisplay();
 		AnnouncePageChange();
 	}
@@ -552,24 +552,24 @@ public sealed partial class CduKeyboardPanel : UserControl
 		// The title is captured before the refresh. AnnouncePageChange compares against it, so
 		// callers must run RefreshDisplay first, or the comparison uses the title from an earlier
 		// refresh.
-		previousTitle = viewModel.yuu().gia();
+		previousTitle = viewModel.yuu().GetPageTitle();
 		scratchpad.Clear();
 		// Blocks the calling thread for 500 ms before the display text is read. Every caller here
 		// runs on the UI thread, so each key press and each timer tick holds the panel that long.
 		Thread.Sleep(500);
-		string text = viewModel.yuu().gid();
+		string text = viewModel.yuu().GetScreenText();
 		// When unpowered, both the window title and the text come from fixed strings, and the
 		// caret is not restored.
-		if (viewModel.yuu().ghy.Powered)
+		if (viewModel.yuu().Display.Powered)
 		{
 			if (hostWindow != null)
 			{
-				hostWindow.Title = StringLookup.elq(1164227858) + viewModel.yuu().gia();
+				hostWindow.Title = StringLookup.elq(1164227858) + viewModel.yuu().GetPageTitle();
 			}
 			scratchpad.Text = text;
 			// A new page title puts the caret at the top. On the same page the old position is
 			// kept but clamped: caret 120 with 80 characters of new text gives 80.
-			if (previousTitle != viewModel.yuu().gia())
+			if (previousTitle != viewModel.yuu().GetPageTitle())
 			{
 				scratchpad.CaretIndex = 0;
 			}
@@ -593,9 +593,9 @@ public sealed partial class CduKeyboardPanel : UserControl
 	/// </summary>
 	private void AnnouncePageChange()
 	{
-		if (previousTitle != viewModel.yuu().gia())
+		if (previousTitle != viewModel.yuu().GetPageTitle())
 		{
-			Dialogs.ShowNotice(viewModel.yuu().gia(), false, false);
+			Dialogs.ShowNotice(viewModel.yuu().GetPageTitle(), false, false);
 		}
 	}
 

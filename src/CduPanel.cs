@@ -13,36 +13,13 @@ namespace App.Views {
     /// bound at a time, and which one is chosen by the saved key-layout setting. A timer refreshes
     /// the screen text every ten seconds, and page changes are spoken through the screen reader.
     /// </summary>
-    public sealed class CduPanel : UserControl, System.Windows.Markup.IComponentConnector {
+    public sealed partial class CduPanel : UserControl {
         CancellationTokenSource refreshCancellation;
         string lastLayoutName;
         string lastScreenText;
         string previousTitle;
         PanelViewModel viewModel;
         Window hostWindow;
-        internal TextBox ScreenBox;
-        internal StackPanel ButtonPanel;
-        internal Button LineSelect1Button;
-        internal Button LineSelect2Button;
-        internal Button LineSelect3Button;
-        internal Button LineSelect4Button;
-        internal Button LineSelect5Button;
-        internal Button LineSelect6Button;
-        internal Button LineSelect7Button;
-        internal Button LineSelect8Button;
-        internal Button LineSelect9Button;
-        internal Button LineSelect10Button;
-        internal Button LineSelect11Button;
-        internal TextBox ScratchpadBox;
-        internal TextBox LayoutNameBox;
-        internal Button LineSelect12Button;
-        internal Button LineSelect13Button;
-        internal Button LineSelect14Button;
-        internal Button LineSelect15Button;
-        internal Button LineSelect16Button;
-        internal Button LineSelect17Button;
-        internal Button LineSelect18Button;
-        bool contentLoaded;
         public CduPanel() {
             InitializeComponent();
             if (ServiceLocator.GetAircraftData() is PanelViewModel) {
@@ -94,62 +71,62 @@ namespace App.Views {
             refreshCancellation.Cancel();
         }
         void LineSelect3Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().yoh();
+            viewModel.yus().PressLeft3();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect1Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().yoi();
+            viewModel.yus().PressLeft1();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect2Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().yok();
+            viewModel.yus().PressLeft2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect4Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().yol();
+            viewModel.yus().PressLeft4();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect5Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dlx();
+            viewModel.yus().PressLeft5();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect6Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dly();
+            viewModel.yus().PressLeft6();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect7Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dlz();
+            viewModel.yus().PressRight1();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect8Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dma();
+            viewModel.yus().PressRight2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect9Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmb();
+            viewModel.yus().PressRight3();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect10Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmc();
+            viewModel.yus().PressRight4();
             // No page-change announcement follows this key.
             RefreshScreen();
         }
         void LineSelect11Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmd();
+            viewModel.yus().PressRight5();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect12Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dme();
+            viewModel.yus().PressRight6();
             RefreshScreen();
             AnnouncePageChange();
         }
@@ -157,7 +134,7 @@ namespace App.Views {
             // The scratchpad is cleared before the action runs, and a fixed notice follows instead
             // of the page-change announcement.
             ScratchpadBox.Clear();
-            viewModel.yus().dmf();
+            viewModel.yus().PressFunction1();
             RefreshScreen();
             Dialogs.ShowNotice(StringLookup.elq(1164412452), false, false);
         }
@@ -166,22 +143,22 @@ namespace App.Views {
             RefreshScreen();
         }
         void LineSelect15Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmg();
+            viewModel.yus().PressFunction2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect16Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmh();
+            viewModel.yus().PressPage1();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect17Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmi();
+            viewModel.yus().PressPage2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void LineSelect18Button_Click(object sender, RoutedEventArgs e) {
-            viewModel.yus().dmj();
+            viewModel.yus().PressPage4();
             // No page-change announcement follows this key.
             RefreshScreen();
         }
@@ -189,7 +166,7 @@ namespace App.Views {
             switch (e.Key) {
             // The text is read when the call is made and cleared only after the send completes.
             // Any key other than Enter falls through unhandled here.
-            case Key.Enter: await viewModel.yus().yoj(ScratchpadBox.Text);
+            case Key.Enter: await viewModel.yus().SendScratchpadAsync(ScratchpadBox.Text);
                 ScratchpadBox.Clear();
                 // The spoken ready notice depends on the user setting. The scratchpad is cleared
                 // either way.
@@ -294,62 +271,62 @@ namespace App.Views {
             }
         }
         void PanelKey1_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmk();
+            viewModel.yus().SelectLeft1();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey2_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dml();
+            viewModel.yus().SelectLeft2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey3_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmm();
+            viewModel.yus().SelectLeft3();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey4_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmn();
+            viewModel.yus().SelectLeft4();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey5_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmo();
+            viewModel.yus().SelectLeft5();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey6_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmp();
+            viewModel.yus().SelectLeft6();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey7_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmq();
+            viewModel.yus().SelectRight1();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey8_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmr();
+            viewModel.yus().SelectRight2();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey9_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dms();
+            viewModel.yus().SelectRight3();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey10_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmt();
+            viewModel.yus().SelectRight4();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey11_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmu();
+            viewModel.yus().SelectRight5();
             RefreshScreen();
             AnnouncePageChange();
         }
         void PanelKey12_Executed(object sender, ExecutedRoutedEventArgs e) {
-            viewModel.yus().dmv();
+            viewModel.yus().SelectRight6();
             RefreshScreen();
             AnnouncePageChange();
         }
@@ -422,187 +399,12 @@ namespace App.Views {
                 bindings.Remove(existing);
             }
         }
-        [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-        public void InitializeComponent() {
-            if (contentLoaded) {
-                return;
-            }
-            contentLoaded = true;
-            System.Uri resourceLocator = new System.Uri(StringLookup.elq(1164228091), System.UriKind.Relative);
-            Application.LoadComponent(this, resourceLocator);
-        }
-        [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.3.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            // These ids follow the order of elements in the loaded XAML, not the button numbers.
-            // For example, id 6 wires line select 4 and id 17 wires line select 3. Any pairing
-            // change must match that markup.
-            switch (connectionId) {
-            case 1:
-                ((CduPanel)target).Unloaded += new RoutedEventHandler(CduPanel_Unloaded);
-                return;
-            case 2:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(FocusScreen_Executed);
-                return;
-            case 3:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(FocusScratchpad_Executed);
-                return;
-            case 4:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect1_Executed);
-                return;
-            case 5:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect2_Executed);
-                return;
-            case 6:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect4_Executed);
-                return;
-            case 7:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect5_Executed);
-                return;
-            case 8:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect6_Executed);
-                return;
-            case 9:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect7_Executed);
-                return;
-            case 10:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect8_Executed);
-                return;
-            case 11:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect11_Executed);
-                return;
-            case 12:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect12_Executed);
-                return;
-            case 13:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect9_Executed);
-                return;
-            case 14:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect16_Executed);
-                return;
-            case 15:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect17_Executed);
-                return;
-            case 16:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect15_Executed);
-                return;
-            case 17:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect3_Executed);
-                return;
-            case 18:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect10_Executed);
-                return;
-            case 19:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect13_Executed);
-                return;
-            case 20:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect14_Executed);
-                return;
-            case 21:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(PressLineSelect18_Executed);
-                return;
-            case 22:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(FocusLayoutName_Executed);
-                return;
-            case 23:
-                ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(ToggleKeyLayout_Executed);
-                return;
-            case 24:
-                ScreenBox = (TextBox)target;
-                return;
-            case 25:
-                ButtonPanel = (StackPanel)target;
-                return;
-            case 26:
-                LineSelect1Button = (Button)target;
-                LineSelect1Button.Click += new RoutedEventHandler(LineSelect1Button_Click);
-                return;
-            case 27:
-                LineSelect2Button = (Button)target;
-                LineSelect2Button.Click += new RoutedEventHandler(LineSelect2Button_Click);
-                return;
-            case 28:
-                LineSelect3Button = (Button)target;
-                LineSelect3Button.Click += new RoutedEventHandler(LineSelect3Button_Click);
-                return;
-            case 29:
-                LineSelect4Button = (Button)target;
-                LineSelect4Button.Click += new RoutedEventHandler(LineSelect4Button_Click);
-                return;
-            case 30:
-                LineSelect5Button = (Button)target;
-                LineSelect5Button.Click += new RoutedEventHandler(LineSelect5Button_Click);
-                return;
-            case 31:
-                LineSelect6Button = (Button)target;
-                LineSelect6Button.Click += new RoutedEventHandler(LineSelect6Button_Click);
-                return;
-            case 32:
-                LineSelect7Button = (Button)target;
-                LineSelect7Button.Click += new RoutedEventHandler(LineSelect7Button_Click);
-                return;
-            case 33:
-                LineSelect8Button = (Button)target;
-                LineSelect8Button.Click += new RoutedEventHandler(LineSelect8Button_Click);
-                return;
-            case 34:
-                LineSelect9Button = (Button)target;
-                LineSelect9Button.Click += new RoutedEventHandler(LineSelect9Button_Click);
-                return;
-            case 35:
-                LineSelect10Button = (Button)target;
-                LineSelect10Button.Click += new RoutedEventHandler(LineSelect10Button_Click);
-                return;
-            case 36:
-                LineSelect11Button = (Button)target;
-                LineSelect11Button.Click += new RoutedEventHandler(LineSelect11Button_Click);
-                return;
-            case 37:
-                ScratchpadBox = (TextBox)target;
-                ScratchpadBox.KeyDown += new KeyEventHandler(ScratchpadBox_KeyDown);
-                ScratchpadBox.GotKeyboardFocus += new KeyboardFocusChangedEventHandler(ScratchpadBox_GotKeyboardFocus);
-                return;
-            case 38:
-                LayoutNameBox = (TextBox)target;
-                return;
-            case 39:
-                LineSelect12Button = (Button)target;
-                LineSelect12Button.Click += new RoutedEventHandler(LineSelect12Button_Click);
-                return;
-            case 40:
-                LineSelect13Button = (Button)target;
-                LineSelect13Button.Click += new RoutedEventHandler(LineSelect13Button_Click);
-                return;
-            case 41:
-                LineSelect14Button = (Button)target;
-                LineSelect14Button.Click += new RoutedEventHandler(LineSelect14Button_Click);
-                return;
-            case 42:
-                LineSelect15Button = (Button)target;
-                LineSelect15Button.Click += new RoutedEventHandler(LineSelect15Button_Click);
-                return;
-            case 43:
-                LineSelect16Button = (Button)target;
-                LineSelect16Button.Click += new RoutedEventHandler(LineSelect16Button_Click);
-                return;
-            case 44:
-                LineSelect17Button = (Button)target;
-                LineSelect17Button.Click += new RoutedEventHandler(LineSelect17Button_Click);
-                return;
-            case 45:
-                LineSelect18Button = (Button)target;
-                LineSelect18Button.Click += new RoutedEventHandler(LineSelect18Button_Click);
-                return;
-            default:
-                contentLoaded = true;
-                return;
-            }
-        }
         void InitializeView() {
             hostWindow = Window.GetWindow(this);
             if (hostWindow != null) {
                 // RefreshScreen, called next, overwrites this title on both the powered and
                 // unpowered paths.
-                hostWindow.Title = StringLookup.elq(1164226771) + viewModel.yus().dlt();
+                hostWindow.Title = StringLookup.elq(1164226771) + viewModel.yus().GetPageTitle();
             }
             RefreshScreen();
             // Uses the same layout-to-name mapping as ToggleKeyLayout and RefreshFromTimer. Change
@@ -629,21 +431,21 @@ namespace App.Views {
             // The title is read before the wait and compared after it, both below and in
             // AnnouncePageChange. A differing title sends the caret to the start and triggers the
             // spoken page name.
-            previousTitle = viewModel.yus().dlt();
+            previousTitle = viewModel.yus().GetPageTitle();
             ScreenBox.Clear();
             // Blocks the calling thread for 500 ms between clearing the box and reading the new
             // screen text. Every caller here runs on the UI thread, so each key press, shortcut
             // and timer tick keeps the panel unresponsive for at least half a second.
             System.Threading.Thread.Sleep(500);
-            string screenText = viewModel.yus().dlw();
+            string screenText = viewModel.yus().GetScreenText();
             // When unpowered, the box shows a fixed message instead of the screen text, and the
             // caret is not restored.
-            if (viewModel.yus().dlr.Powered) {
+            if (viewModel.yus().Display.Powered) {
                 if (hostWindow != null) {
-                    hostWindow.Title = StringLookup.elq(1164226921) + viewModel.yus().dlt();
+                    hostWindow.Title = StringLookup.elq(1164226921) + viewModel.yus().GetPageTitle();
                 }
                 ScreenBox.Text = screenText;
-                if (previousTitle != viewModel.yus().dlt()) {
+                if (previousTitle != viewModel.yus().GetPageTitle()) {
                     ScreenBox.CaretIndex = 0;
                 } else {
                     // Keeps the caret where it was on the same page, clamped to the new text. For
@@ -661,8 +463,8 @@ namespace App.Views {
         void AnnouncePageChange() {
             // A spoken notice is given only when the page title changed across the refresh.
             // Repeated presses on the same page stay silent.
-            if (previousTitle != viewModel.yus().dlt()) {
-                Dialogs.ShowNotice(viewModel.yus().dlt(), false, false);
+            if (previousTitle != viewModel.yus().GetPageTitle()) {
+                Dialogs.ShowNotice(viewModel.yus().GetPageTitle(), false, false);
             }
         }
     }

@@ -28,10 +28,10 @@ public sealed partial class CduScratchpadControl : UserControl
         {
             model = ServiceLocator.GetAircraftData() as ActivationModel;
         }
-        // Only the exact value "NGX" selects Ctrl/Alt digit shortcuts. Any other value, including
+        // Only the digit layout's value selects Ctrl/Alt digit shortcuts. Any other value, including
         // an unset one, selects F1 to F12. The other set is removed first so that only one layout
         // is ever bound.
-        if(obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == "NGX")
+        if(obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
         {
             RemoveFunctionKeyBindings();
             AddDigitBindings();
@@ -483,11 +483,11 @@ public sealed partial class CduScratchpadControl : UserControl
 
     private void ToggleLayout_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        // Any value other than "NGX" switches to NGX. The setting is saved before the bindings
+        // Any value other than the digit layout's switches to it. The setting is saved before the bindings
         // change, so a restart comes back in the same layout.
-        if(obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == "NGX")
+        if(obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973))
         {
-            obvanex.Properties.Settings.Default.PMDGCDUKeyLayout = "FCU";
+            obvanex.Properties.Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364981);
             obvanex.Properties.Settings.Default.Save();
             RemoveDigitBindings();
             AddFunctionKeyBindings();
@@ -498,7 +498,7 @@ public sealed partial class CduScratchpadControl : UserControl
         }
         else
         {
-            obvanex.Properties.Settings.Default.PMDGCDUKeyLayout = "NGX";
+            obvanex.Properties.Settings.Default.PMDGCDUKeyLayout = StringLookup.elq(1164364973);
             obvanex.Properties.Settings.Default.Save();
             RemoveFunctionKeyBindings();
             AddDigitBindings();
@@ -614,7 +614,7 @@ public sealed partial class CduScratchpadControl : UserControl
             hostWindow.Title = "Manipulate CDU1: " + model.GetCdu().GetPageTitle();
         }
         RefreshScreen();
-        layoutBox.Text = obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == "NGX" ? "Press Letter to enter and Control+Shift+Letter to switch modes" : "Press Control+Shift+Letter to switch modes";
+        layoutBox.Text = obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973) ? "Press Letter to enter and Control+Shift+Letter to switch modes" : "Press Control+Shift+Letter to switch modes";
         // Focus starts on the screen text so it can be read right away.
         scratchpadBox.Focus();
     }
@@ -630,7 +630,7 @@ public sealed partial class CduScratchpadControl : UserControl
         // actually bound.
         if(lastLayoutText != layoutBox.Text)
         {
-            layoutBox.Text = obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == "NGX" ? "Press Letter to enter and Control+Shift+Letter to switch modes" : "Press Control+Shift+Letter to switch modes";
+            layoutBox.Text = obvanex.Properties.Settings.Default.PMDGCDUKeyLayout == StringLookup.elq(1164364973) ? "Press Letter to enter and Control+Shift+Letter to switch modes" : "Press Control+Shift+Letter to switch modes";
         }
         lastLayoutText = layoutBox.Text;
         lastScreenText = scratchpadBox.Text;

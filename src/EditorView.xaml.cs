@@ -222,5 +222,30 @@ namespace App.Views {
 		void runSixthCommand() {
 			viewModel.yws();
 		}
+
+		async void primaryValueChanged(object sender, ValueChangedEventArgs e) {
+			await Task.Run(refreshInput);
+		}
+
+		async void thirdValueChanged(object sender, ValueChangedEventArgs e) {
+			await Task.Run(() => Dispatcher.InvokeAsync(() => ThirdToggle.IsChecked = e.IsChecked));
+		}
+
+		async void fourthValueChanged(object sender, ValueChangedEventArgs e) {
+			await Task.Run(() => Dispatcher.InvokeAsync(() => FourthToggle.IsChecked = e.IsChecked));
+		}
+
+		async void fifthValueChanged(object sender, ValueChangedEventArgs e) {
+			await Task.Run(() => Dispatcher.InvokeAsync(() => FifthToggle.IsChecked = e.IsChecked));
+		}
+
+		async void keyValueChanged(object sender, ValueChangedEventArgs e) {
+			// The mode's key is the chosen item of the combo.
+			await Task.Run(() => Dispatcher.InvokeAsync(() => ModeComboBox.SelectedIndex = e.State.Key));
+		}
+
+		async void valueChanged(object sender, ValueChangedEventArgs e) {
+			await Task.Run(() => Dispatcher.InvokeAsync(() => SecondaryTextBox.Text = e.Value));
+		}
 	}
 }

@@ -143,6 +143,11 @@ namespace App.Views
             public EntryEditorView View;
             public ValueChangedEventArgs Args;
             public Action Action;
+
+            internal void nvq()
+            {
+                View.Dispatcher.InvokeAsync(() => View.inputBox.Text = Args.Value);
+            }
         }
 
         private sealed partial class ValueChangedClosure
@@ -150,6 +155,14 @@ namespace App.Views
             public EntryEditorView View;
             public ValueChangedEventArgs Args;
             public Action Action;
+
+            /// <summary>
+            /// The apply button names the entry that the value box takes.
+            /// </summary>
+            internal void nwf()
+            {
+                View.Dispatcher.InvokeAsync(() => View.applyButton.Content = Args.Value);
+            }
         }
 
         private sealed partial class StatusChangedClosure
@@ -157,6 +170,11 @@ namespace App.Views
             public EntryEditorView View;
             public ValueChangedEventArgs Args;
             public Action Action;
+
+            internal void nwu()
+            {
+                View.Dispatcher.InvokeAsync(() => View.toggleButton.IsChecked = Args.IsChecked);
+            }
         }
     }
 }

@@ -17,8 +17,8 @@ namespace App.Views
         /// Each gesture travels with its command, so a shortcut only fires when the key event
         /// passes through this control, where the XAML binds that command field to a handler.
         /// </summary>
-        public static readonly RoutedUICommand CtrlShiftLCommand = new RoutedUICommand("Play", "Play", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift) });
-        public static readonly RoutedUICommand CtrlShiftRCommand = new RoutedUICommand("Previous", "Previous", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control | ModifierKeys.Shift) });
+        public static readonly RoutedUICommand CtrlShiftLCommand = new RoutedUICommand("Stop", "Stop", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift) });
+        public static readonly RoutedUICommand CtrlShiftRCommand = new RoutedUICommand("Pause", "Pause", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control | ModifierKeys.Shift) });
         public static readonly RoutedUICommand CtrlLCommand = new RoutedUICommand("PlayPause", "PlayPause", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control) });
         public static readonly RoutedUICommand CtrlRCommand = new RoutedUICommand("Next", "Next", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control) });
         public MediaPlayerView()
@@ -182,6 +182,49 @@ namespace App.Views
         private void OpenMenu()
         {
             ViewModel.Menu_Pressed();
+        }
+
+        /// <summary>
+        /// Each Show call comes from a pool thread and sets its toggle on the UI thread.
+        /// </summary>
+        private void ShowPlay(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => PlayToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowPause(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => PauseToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowStop(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => StopToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowNext(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => NextToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowPrevious(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => PreviousToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowRepeat(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => RepeatToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowMute(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => MuteToggle.IsChecked = e.IsChecked);
+        }
+
+        private void ShowShuffle(ValueChangedEventArgs e)
+        {
+            Dispatcher.InvokeAsync(() => ShuffleToggle.IsChecked = e.IsChecked);
         }
     }
 }

@@ -16,19 +16,11 @@ namespace App.Views;
 ///<summary>
 ///Interaction logic for Mixer.xaml
 ///</summary>
-public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
+public sealed partial class Pmdg737PanelFour : UserControl
 {
 	private readonly NLog.Logger logger;
 
 	private ActivationModel activationModel;
-
-	internal Label keyLabel;
-
-	internal TextBox keyTextBox;
-
-	internal ToggleButton activationToggle;
-
-	private bool contentLoaded;
 
 	public Pmdg737PanelFour()
 	{
@@ -88,7 +80,7 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 		{
 			try
 			{
-				activationModel.Activate(keyTextBox.Text);
+				activationModel.SetKey(keyTextBox.Text);
 			}
 			catch (ActivationException ex)
 			{
@@ -127,52 +119,6 @@ public sealed class Pmdg737PanelFour : UserControl, IComponentConnector
 		if (activationModel.Status.Value == StringLookup.elq(1164365835))
 		{
 			keyTextBox.SelectAll();
-		}
-	}
-
-	/// <summary>
-	/// InitializeComponent
-	/// </summary>
-	[DebuggerNonUserCode]
-	[CompilerGenerated]
-	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-	public void InitializeComponent()
-	{
-		if (contentLoaded)
-		{
-			return;
-		}
-		contentLoaded = true;
-		Uri resourceLocator = new Uri("/obvanex;component/audio/mixer.xaml", UriKind.Relative);
-		Application.LoadComponent(this, resourceLocator);
-	}
-
-	[DebuggerNonUserCode]
-	[CompilerGenerated]
-	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-	[EditorBrowsable(EditorBrowsableState.Never)]
-	void IComponentConnector.Connect(int connectionId, object target)
-	{
-		switch (connectionId)
-		{
-		case 1:
-			((Pmdg737PanelFour)target).Loaded += OnLoaded;
-			break;
-		case 2:
-			keyLabel = (Label)target;
-			break;
-		case 3:
-			keyTextBox = (TextBox)target;
-			keyTextBox.PreviewKeyDown += OnKeyTextBoxPreviewKeyDown;
-			keyTextBox.GotFocus += OnKeyTextBoxGotFocus;
-			break;
-		case 4:
-			activationToggle = (ToggleButton)target;
-			activationToggle.Click += OnActivationToggleClick;
-			break;
-		default:
-			contentLoaded = true;
-			break;
 		}
 	}
 }

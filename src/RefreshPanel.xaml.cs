@@ -52,6 +52,14 @@ namespace App.Views
             public static Action CachedAction;
 
             public static readonly ActionCache Instance = new ActionCache();
+
+            /// <summary>
+            /// Reads the simulator's offsets again.
+            /// </summary>
+            public void Refresh()
+            {
+                FSUIPC.FSUIPCConnection.Process();
+            }
         }
     }
 }

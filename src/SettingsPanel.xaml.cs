@@ -129,6 +129,12 @@ namespace App.Views {
 		private void OnExitClick(object sender, RoutedEventArgs e) {
 			Application.Current.Shutdown();
 		}
+		/// <summary>
+		/// Puts the typed text into the measured box, to see whether it fits.
+		/// </summary>
+		private void OnFetchClick(object sender, RoutedEventArgs e) {
+			this.MeasuredBox.Text = this.InputBox.Text;
+		}
 	}
 	public sealed partial class ConfigurationPanel: UserControl {
 		private PanelViewModel model;
@@ -227,6 +233,24 @@ namespace App.Views {
 			default:
 				return;
 			}
+		}
+		private void ShowFirstValue(ValueChangedEventArgs e) {
+			this.PrimaryCombo.SelectedIndex = e.State.Key;
+		}
+		private void ShowSecondValue(ValueChangedEventArgs e) {
+			this.SecondaryCombo.SelectedIndex = e.State.Key;
+		}
+		private void ShowThirdValue(ValueChangedEventArgs e) {
+			this.NumberBox.Text = e.Value;
+		}
+		private void ShowFourthValue(ValueChangedEventArgs e) {
+			this.DetailBoxOne.Text = e.Value;
+		}
+		private void ShowFifthValue(ValueChangedEventArgs e) {
+			this.DetailBoxTwo.Text = e.Value;
+		}
+		private void ShowSixthValue(ValueChangedEventArgs e) {
+			this.DetailBoxThree.Text = e.Value;
 		}
 	}
 }

@@ -84,5 +84,13 @@ namespace App.Views
 				obvanex.Properties.Settings.Default.SettingRecords = stored;
 			}
 		}
+
+		/// <summary>
+		/// The aircraft of the 737 MCP, whose V/S panel takes from it the status of its mode on.
+		/// </summary>
+		public static ActivationModel Activation()
+		{
+			return ServiceLocator.GetAircraftData() as ActivationModel;
+		}
 	}
 }

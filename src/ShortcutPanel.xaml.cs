@@ -485,5 +485,19 @@ namespace App.Views
         {
             activationModel.Help();
         }
+
+        /// <summary>
+        /// The key box shows the key only while the first option is on, so it is redrawn the
+        /// same way.
+        /// </summary>
+        private void KeyEntryChangedDispatched(FlagChangedEventArgs parameter) => FirstOptionChangedDispatched();
+        private void ValueEntryChangedDispatched(FlagChangedEventArgs parameter) => thirdTextBox.Text = parameter.Value;
+        private void ThirdOptionChangedDispatched(FlagChangedEventArgs parameter) => thirdToggle.IsChecked = parameter.Value == StringLookup.elq(1164365845);
+        private void FourthOptionChangedDispatched(FlagChangedEventArgs parameter) => fourthToggle.IsChecked = parameter.Value == StringLookup.elq(1164365845);
+        private void FifthOptionChangedDispatched(FlagChangedEventArgs parameter) => fifthToggle.IsChecked = parameter.Value == StringLookup.elq(1164365845);
+        private void SixthOptionChangedDispatched(FlagChangedEventArgs parameter) => sixthToggle.IsChecked = parameter.Value == StringLookup.elq(1164365845);
+        private void TitleEntryChangedDispatched(FlagChangedEventArgs parameter) => titleLabel.Content = parameter.Value;
+        private void FilterEntryChangedDispatched(FlagChangedEventArgs parameter) => fourthTextBox.Text = parameter.Value;
+        private void CurrentKeyChangedDispatched(FlagChangedEventArgs parameter) => thirdLabel.Content = parameter.Value;
     }
 }

@@ -63,6 +63,15 @@ namespace FSUIPC
 			}
 		}
 
+		/// <summary>The value kept at an address, or null where nothing is kept.</summary>
+		internal static object Read(int address)
+		{
+			lock (Offsets)
+			{
+				return memory.TryGetValue(address, out object value) ? value : null;
+			}
+		}
+
 		public static double ReadLVar(string name)
 		{
 			lock (lvars)
