@@ -7,9 +7,9 @@ namespace App.Views
     public sealed partial class LoginView : UserControl
     {
         /// <summary>
-        /// Taken from SessionManager.yqe() once, when each LoginView is constructed.
+        /// Taken from SessionManager.GetInstance() once, when each LoginView is constructed.
         /// </summary>
-        private readonly SessionManager session = SessionManager.yqe();
+        private readonly SessionManager session = SessionManager.GetInstance();
         public LoginView()
         {
             InitializeComponent();

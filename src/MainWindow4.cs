@@ -636,5 +636,73 @@ namespace App.Views
 		{
 			contentHost.Content = new CduKeyboardControl();
 		}
+
+		private void UpdateCheckMenuItem_Click(object sender, RoutedEventArgs e)
+		{
+			CheckUpdatesMenuItem_Click(sender, e);
+		}
+
+		/// <summary>
+		/// The entry shown while connected: it closes the connection.
+		/// </summary>
+		private void ConnectedItem_Click(object sender, RoutedEventArgs e)
+		{
+			FSUIPCConnection.Close();
+		}
+
+		/// <summary>
+		/// The entry shown while disconnected: it connects again.
+		/// </summary>
+		private void DisconnectedItem_Click(object sender, RoutedEventArgs e)
+		{
+			ConnectionActions.StartSimulator();
+		}
+
+		/// <summary>
+		/// Reads the screens of the aircraft's CDUs again as their submenu opens, so that each
+		/// screen opens on what the CDU shows now.
+		/// </summary>
+		private void CduMenu_Click(object sender, RoutedEventArgs e)
+		{
+			if (ServiceLocator.GetAircraftData() is PanelViewModel aircraft)
+			{
+				aircraft.yus().Display.RefreshData();
+				aircraft.yut().Display.RefreshData();
+				aircraft.yuu().Display.RefreshData();
+			}
+		}
+
+		private void Cdu737Menu_Click(object sender, RoutedEventArgs e)
+		{
+			if (ServiceLocator.GetAircraftData() is ActivationModel aircraft)
+			{
+				aircraft.GetCdu().Display.RefreshData();
+				aircraft.yks().Display.RefreshData();
+			}
+		}
+
+		/// <summary>
+		/// Logs an error of the aircraft and tells the user.
+		/// </summary>
+		private void ReportError(ErrorArgs e)
+		{
+			logger.Error(e.Error);
+			Dialogs.ShowNotice(e.Error.Message, true, false);
+		}
+
+		private MessageBoxResult ConfirmExit()
+		{
+			return MessageBox.Show(StringLookup.elq(1164332527), StringLookup.elq(1164332451), MessageBoxButton.YesNo);
+		}
+
+		/// <summary>
+		/// Ends the airport database's process that keeps the program from closing.
+		/// </summary>
+		private void StopSimulator()
+		{
+			Process process = AirportLabels.GetProcess();
+			process.Kill();
+			process.WaitForExit();
+		}
 	}
 }
