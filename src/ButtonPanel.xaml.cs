@@ -79,5 +79,25 @@ namespace App.Views
                 _viewModel.PressSecondButton();
             });
         }
+
+        private void ShowFirstState(ValueChangedEventArgs e)
+        {
+            FirstButton.IsChecked = e.IsChecked;
+        }
+
+        private void ShowSecondState(ValueChangedEventArgs e)
+        {
+            SecondButton.IsChecked = e.IsChecked;
+        }
+
+        private void ShowThirdState(ValueChangedEventArgs e)
+        {
+            ThirdStateToggle.IsChecked = e.IsChecked;
+        }
+
+        private void ShowFourthState(ValueChangedEventArgs e)
+        {
+            FourthStateToggle.IsChecked = e.IsChecked;
+        }
     }
 }

@@ -43,5 +43,10 @@ namespace App.Views
                 this.ToggleControl.IsChecked = _viewModel.CheckState.Value == "On";
             });
         }
+
+        private void ShowCheckState(ValueChangedEventArgs e)
+        {
+            this.ToggleControl.IsChecked = e.Value == "On";
+        }
     }
 }

@@ -191,7 +191,7 @@ namespace App.Views
 				viewModel.zca();
 				break;
 			case 2:
-				viewModel.zbz();
+				viewModel.zcb();
 				break;
 			}
 		}
@@ -207,7 +207,7 @@ namespace App.Views
 				viewModel.zcd();
 				break;
 			case 2:
-				viewModel.zcc();
+				viewModel.zce();
 				break;
 			}
 		}
@@ -220,6 +220,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vmr()
+			{
+				owner.thirdFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class SortUpdateRequest
@@ -227,6 +232,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vmu()
+			{
+				owner.fourthFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class FilterUpdateRequest
@@ -234,6 +244,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vmx()
+			{
+				owner.fourthFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class GroupUpdateRequest
@@ -241,6 +256,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vna()
+			{
+				owner.thirdFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class SourceUpdateRequest
@@ -248,6 +268,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vnd()
+			{
+				owner.firstFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class RangeUpdateRequest
@@ -255,6 +280,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vng()
+			{
+				owner.secondFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class OrderUpdateRequest
@@ -262,6 +292,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vnj()
+			{
+				owner.secondFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 
 		private sealed partial class LimitUpdateRequest
@@ -269,6 +304,11 @@ namespace App.Views
 			public ComboFilterView owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vnm()
+			{
+				owner.firstFilterBox.SelectedIndex = args.State.Key;
+			}
 		}
 	}
 }

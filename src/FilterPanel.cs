@@ -90,16 +90,28 @@ namespace App.Views {
 		private sealed partial class ValueChangedContext {
 			public FilterPanel Owner;
 			public ValueChangedEventArgs Args;
+
+			public void Apply() {
+				Owner.FirstToggle.IsChecked = Args.IsChecked;
+			}
 		}
 
 		private sealed partial class FilterChangedContext {
 			public FilterPanel Owner;
 			public ValueChangedEventArgs Args;
+
+			public void Apply() {
+				Owner.ThirdToggle.IsChecked = Args.IsChecked;
+			}
 		}
 
 		private sealed partial class ToggleContext {
 			public FilterPanel Owner;
 			public ValueChangedEventArgs Args;
+
+			public void Apply() {
+				Owner.SecondToggle.IsChecked = Args.IsChecked;
+			}
 		}
 	}
 }

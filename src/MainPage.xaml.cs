@@ -65,5 +65,10 @@ public partial class MainPage : UserControl
         public MainPage Page;
 
         public ValueChangedEventArgs Args;
+
+        public void Apply()
+        {
+            Page.PathTextBox.Text = Args.Value;
+        }
     }
 }

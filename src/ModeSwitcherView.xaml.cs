@@ -64,6 +64,11 @@ namespace App.Views
         {
             public ModeSwitcherView View;
             public ValueChangedEventArgs Args;
+
+            public void nuu()
+            {
+                View.modeSelector.SelectedIndex = Args.State.Key;
+            }
         }
     }
 }

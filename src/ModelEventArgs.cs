@@ -40,7 +40,21 @@ namespace App.Views
 
 		public bool? IsChecked => State.IsOn;
 
-		public Visibility Visibility => State.IsOn ? Visibility.Visible : Visibility.Collapsed;
+		/// <summary>
+		/// A state holding the text Collapsed hides its control; any other shows it.
+		/// </summary>
+		public Visibility Visibility => State.Value == nameof(Visibility.Collapsed) ? Visibility.Collapsed : Visibility.Visible;
+
+		/// <summary>
+		/// The notice that tells of the change, and how it is spoken (Dialogs.ShowNotice).
+		/// </summary>
+		public string Text => State.Value;
+
+		public bool Interrupt;
+
+		public bool Queue;
+
+		public bool Silent;
 	}
 
 	public sealed class FlagChangedEventArgs : StateEventArgs

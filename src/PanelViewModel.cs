@@ -471,5 +471,408 @@ namespace App.Views
 		{
 			Choose(yfx, 2, jjl);
 		}
+
+		// ButtonPanel: its first two states are SearchPage's Settings and Status, and its third is
+		// FilterPanel's, each with the field that tells of it.
+		public EventHandler<ValueChangedEventArgs> FirstStateChanged { get => SettingsChanged; set => SettingsChanged = value; }
+
+		public EventHandler<ValueChangedEventArgs> SecondStateChanged { get => StatusChanged; set => StatusChanged = value; }
+
+		public EventHandler<ValueChangedEventArgs> ThirdStateChanged { get => ThirdChanged; set => ThirdChanged = value; }
+
+		public EventHandler<ValueChangedEventArgs> FourthStateChanged;
+
+		public StateValue FirstState => Settings;
+
+		public StateValue SecondState => Status;
+
+		public readonly StateValue FourthState = new StateValue();
+
+		public void PressFirstButton()
+		{
+			ToggleFirst();
+		}
+
+		public void PressSecondButton()
+		{
+			ToggleSecond();
+		}
+
+		// CheckPanel
+		public EventHandler<ValueChangedEventArgs> CheckStateChanged;
+
+		public readonly StateValue CheckState = new StateValue("On");
+
+		public void ChangeCheckState()
+		{
+			Flip(CheckState, CheckStateChanged);
+		}
+
+		// ComboFilterView: each combo follows two fields, which carry the same choice.
+		public EventHandler<ValueChangedEventArgs> jhv;
+
+		public EventHandler<ValueChangedEventArgs> jid;
+
+		public EventHandler<ValueChangedEventArgs> jhw;
+
+		public EventHandler<ValueChangedEventArgs> jie;
+
+		public EventHandler<ValueChangedEventArgs> jhx;
+
+		public EventHandler<ValueChangedEventArgs> jif;
+
+		public EventHandler<ValueChangedEventArgs> jhy;
+
+		public EventHandler<ValueChangedEventArgs> jig;
+
+		public readonly StateValue yeh = new StateValue();
+
+		public StateValue yep => yeh;
+
+		public readonly StateValue yei = new StateValue();
+
+		public StateValue yeq => yei;
+
+		public readonly StateValue yej = new StateValue();
+
+		public StateValue yer => yej;
+
+		public readonly StateValue yek = new StateValue();
+
+		public StateValue yes => yek;
+
+		public void zbt()
+		{
+			Choose(yeh, 0, jhv);
+		}
+
+		public void zbu()
+		{
+			Choose(yeh, 1, jhv);
+		}
+
+		public void zbv()
+		{
+			Choose(yeh, 2, jhv);
+		}
+
+		public void zbw()
+		{
+			Choose(yei, 0, jhw);
+		}
+
+		public void zbx()
+		{
+			Choose(yei, 1, jhw);
+		}
+
+		public void zby()
+		{
+			Choose(yei, 2, jhw);
+		}
+
+		public void zbz()
+		{
+			Choose(yej, 0, jhx);
+		}
+
+		public void zca()
+		{
+			Choose(yej, 1, jhx);
+		}
+
+		public void zcb()
+		{
+			Choose(yej, 2, jhx);
+		}
+
+		public void zcc()
+		{
+			Choose(yek, 0, jhy);
+		}
+
+		public void zcd()
+		{
+			Choose(yek, 1, jhy);
+		}
+
+		public void zce()
+		{
+			Choose(yek, 2, jhy);
+		}
+
+		// FilterPanel: ToggleFirst and ToggleSecond are SearchPage's, so its first two states are
+		// Settings and Status.
+		public new EventHandler<ValueChangedEventArgs> FirstChanged { get => SettingsChanged; set => SettingsChanged = value; }
+
+		public new EventHandler<ValueChangedEventArgs> SecondChanged { get => StatusChanged; set => StatusChanged = value; }
+
+		public new EventHandler<ValueChangedEventArgs> ThirdChanged;
+
+		public readonly StateValue ThirdState = new StateValue();
+
+		public new void ToggleThird()
+		{
+			Flip(ThirdState, ThirdChanged);
+		}
+
+		// MainPage
+		public EventHandler<ValueChangedEventArgs> PathChanged;
+
+		public readonly StateValue Path = new StateValue();
+
+		public new void RunFirstAction()
+		{
+			Path.Switch(true);
+			Raise(Path, PathChanged);
+		}
+
+		public new void RunSecondAction()
+		{
+			Path.Switch(false);
+			Raise(Path, PathChanged);
+		}
+
+		// ModeSelectorView2: the notice names the chosen mode by its number.
+		public EventHandler<ValueChangedEventArgs> ValueChanged;
+
+		public readonly StateValue Value = new StateValue();
+
+		private void SelectMode(int key)
+		{
+			Value.Value = (key + 1).ToString();
+			Choose(Value, key, ValueChanged);
+		}
+
+		public void SelectFirstMode()
+		{
+			SelectMode(0);
+		}
+
+		public void SelectSecondMode()
+		{
+			SelectMode(1);
+		}
+
+		public void SelectThirdMode()
+		{
+			SelectMode(2);
+		}
+
+		public void SelectFourthMode()
+		{
+			SelectMode(3);
+		}
+
+		public void SelectFifthMode()
+		{
+			SelectMode(4);
+		}
+
+		public void SelectSixthMode()
+		{
+			SelectMode(5);
+		}
+
+		public void SelectSeventhMode()
+		{
+			SelectMode(6);
+		}
+
+		// ModeSwitcherView
+		public EventHandler<ValueChangedEventArgs> jda;
+
+		public readonly StateValue yag = new StateValue();
+
+		public void yyc()
+		{
+			Choose(yag, 0, jda);
+		}
+
+		public void yyd()
+		{
+			Choose(yag, 1, jda);
+		}
+
+		public void yye()
+		{
+			Choose(yag, 2, jda);
+		}
+
+		// ToggleBarPanel: the same toggle as TogglePanel2's, apart from SingleTogglePanel's.
+		public EventHandler<ValueChangedEventArgs> VisibilityChanged;
+
+		public EventHandler<ValueChangedEventArgs> ToggleChanged { get => ToggleStateChanged; set => ToggleStateChanged = value; }
+
+		public readonly StateValue PanelVisibility = new StateValue();
+
+		public new readonly StateValue ToggleState = new StateValue();
+
+		public new void Toggle()
+		{
+			ChangeToggleState();
+		}
+
+		// TogglePanel2
+		public new EventHandler<ValueChangedEventArgs> ToggleStateChanged;
+
+		public void ChangeToggleState()
+		{
+			Flip(ToggleState, ToggleStateChanged);
+		}
+
+		// ToggleView3
+		public EventHandler<ValueChangedEventArgs> jji;
+
+		public EventHandler<ValueChangedEventArgs> jjj;
+
+		public readonly StateValue yfu = new StateValue();
+
+		public readonly StateValue yfv = new StateValue();
+
+		public void zdw()
+		{
+			Flip(yfu, jji);
+		}
+
+		public void zdx()
+		{
+			Flip(yfv, jjj);
+		}
+
+		// ValueEditorPage: an entry that is no whole number is refused.
+		public new EventHandler<ValueChangedEventArgs> FirstValueChanged;
+
+		public new EventHandler<ValueChangedEventArgs> SecondValueChanged;
+
+		public new readonly StateValue FirstValue = new StateValue { Value = "0" };
+
+		public new readonly StateValue SecondValue = new StateValue { Value = "0" };
+
+		private static string ReadEntry(string text)
+		{
+			if (!int.TryParse(text, out int number))
+			{
+				throw new InvalidOperationException(NotWholeNumber(text));
+			}
+			return number.ToString();
+		}
+
+		public void SetFirstValue(string text)
+		{
+			FirstValue.Value = ReadEntry(text);
+			Raise(FirstValue, FirstValueChanged);
+		}
+
+		public void SetSecondValue(string text)
+		{
+			SecondValue.Value = ReadEntry(text);
+			Raise(SecondValue, SecondValueChanged);
+		}
+
+		// ValidatedInputPanel
+		public EventHandler<ValueChangedEventArgs> jeo;
+
+		public EventHandler<ValueChangedEventArgs> jen;
+
+		public EventHandler<ValueChangedEventArgs> jer;
+
+		public EventHandler<ValueChangedEventArgs> jeq;
+
+		public EventHandler<ValueChangedEventArgs> jeu;
+
+		public EventHandler<ValueChangedEventArgs> jep;
+
+		public EventHandler<ValueChangedEventArgs> jet;
+
+		public EventHandler<ValueChangedEventArgs> jes;
+
+		public EventHandler<ValueChangedEventArgs> jev;
+
+		public readonly StateValue ybc = new StateValue { Value = "0" };
+
+		public readonly StateValue ybb = new StateValue { Value = "0" };
+
+		public readonly StateValue ybf = new StateValue { Value = "0" };
+
+		public readonly StateValue ybe = new StateValue { Value = "0" };
+
+		public readonly StateValue ybi = new StateValue { Value = "0" };
+
+		public readonly StateValue ybd = new StateValue { Value = "0" };
+
+		public readonly StateValue ybh = new StateValue("1", "0");
+
+		public readonly StateValue ybg = new StateValue("1", "0");
+
+		public readonly StateValue ybj = new StateValue();
+
+		public void jly(string text)
+		{
+			ybb.Value = ReadWholeNumber(text).ToString();
+			Raise(ybb, jen);
+		}
+
+		public void jmc(string text)
+		{
+			ybi.Value = ReadWholeNumber(text).ToString();
+			Raise(ybi, jeu);
+		}
+
+		public void jmd(string text)
+		{
+			ybd.Value = ReadWholeNumber(text).ToString();
+			Raise(ybd, jep);
+		}
+
+		public void jmb(string text)
+		{
+			ybe.Value = ReadWholeNumber(text).ToString();
+			Raise(ybe, jeq);
+		}
+
+		public void jma(string text)
+		{
+			ybf.Value = ReadWholeNumber(text).ToString();
+			Raise(ybf, jer);
+		}
+
+		public void jlz(string text)
+		{
+			ybc.Value = ReadWholeNumber(text).ToString();
+			Raise(ybc, jeo);
+		}
+
+		public void yza()
+		{
+			Flip(ybh, jet);
+		}
+
+		public void yzb()
+		{
+			Flip(ybg, jes);
+		}
+
+		public void yzc()
+		{
+			Choose(ybj, 0, jev);
+		}
+
+		public void yzd()
+		{
+			Choose(ybj, 1, jev);
+		}
+
+		public void yze()
+		{
+			Choose(ybj, 2, jev);
+		}
+
+		// MainPage2: the refresh sends ValueEditorPage's values again.
+		public void Refresh()
+		{
+			Raise(FirstValue, FirstValueChanged);
+			Raise(SecondValue, SecondValueChanged);
+		}
 	}
 }

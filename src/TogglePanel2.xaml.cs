@@ -45,5 +45,10 @@ namespace App.Views
                 _viewModel.ChangeToggleState();
             });
         }
+
+        private void ShowToggleState(ValueChangedEventArgs e)
+        {
+            this.ToggleControl.IsChecked = e.IsChecked;
+        }
     }
 }

@@ -75,6 +75,11 @@ namespace App.Views
 			public ToggleView3 owner;
 
 			public ValueChangedEventArgs args;
+
+			public void voa()
+			{
+				owner.firstToggle.IsChecked = args.IsChecked;
+			}
 		}
 
 		private sealed partial class ToggleTwoRequest
@@ -82,6 +87,11 @@ namespace App.Views
 			public ToggleView3 owner;
 
 			public ValueChangedEventArgs args;
+
+			public void vol()
+			{
+				owner.secondToggle.IsChecked = args.IsChecked;
+			}
 		}
 	}
 }

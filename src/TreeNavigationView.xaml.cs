@@ -135,7 +135,7 @@ namespace App.Views
         new TabbedPanelsView(),new[]{StringLookup.elq(1164200675), StringLookup.elq(1164200689), StringLookup.elq(1164323508), StringLookup.elq(1164322832), StringLookup.elq(1164200700), StringLookup.elq(1164200586)}
         ,null);
         pages[StringLookup.elq(1164200601)] = DataGridHelper.dwt(
-        new EditorPage(),new[]{StringLookup.elq(1164200675), StringLookup.elq(1164200627), StringLookup.elq(1164373876), StringLookup.elq(1164200636)}
+        new EditorPanel(),new[]{StringLookup.elq(1164200675), StringLookup.elq(1164200627), StringLookup.elq(1164373876), StringLookup.elq(1164200636)}
         ,null);
         pages[StringLookup.elq(1164200525)] = DataGridHelper.dwt(
         new ToggleButtonPanel2(),new[]{StringLookup.elq(1164200675), StringLookup.elq(1164214379), StringLookup.elq(1164200562), StringLookup.elq(1164373190), StringLookup.elq(1164200448), StringLookup.elq(1164200465), StringLookup.elq(1164200487)}

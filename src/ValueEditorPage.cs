@@ -135,6 +135,11 @@ public sealed partial class ValueEditorPage : UserControl
 		public ValueEditorPage owner;
 
 		public ValueChangedEventArgs changedArgs;
+
+		public void Apply()
+		{
+			owner.firstTextBox.Text = changedArgs.Value;
+		}
 	}
 
 	private sealed partial class SecondValueChangedContext
@@ -142,5 +147,10 @@ public sealed partial class ValueEditorPage : UserControl
 		public ValueEditorPage owner;
 
 		public ValueChangedEventArgs changedArgs;
+
+		public void Apply()
+		{
+			owner.secondTextBox.Text = changedArgs.Value;
+		}
 	}
 }

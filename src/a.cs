@@ -336,6 +336,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vpq()
+		{
+			Owner.FourthInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class OctonaryChangeContext
@@ -343,6 +348,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vpz()
+		{
+			Owner.SecondToggle.IsChecked = Args.Value == "1";
+		}
 	}
 
 	private sealed partial class SenaryChangeContext
@@ -350,6 +360,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vqi()
+		{
+			Owner.ThirdInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class QuinaryChangeContext
@@ -357,6 +372,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vql()
+		{
+			Owner.SecondInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class PrimaryChangeContext
@@ -364,6 +384,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vqu()
+		{
+			Owner.SixthInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class TertiaryChangeContext
@@ -371,6 +396,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vrd()
+		{
+			Owner.FifthInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class SecondaryChangeContext
@@ -378,6 +408,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vrm()
+		{
+			Owner.FirstInput.Text = Args.Value;
+		}
 	}
 
 	private sealed partial class NonaryChangeContext
@@ -385,6 +420,11 @@ public sealed partial class ValidatedInputPanel : UserControl
 		public ValidatedInputPanel Owner;
 
 		public ValueChangedEventArgs Args;
+
+		public void vrv()
+		{
+			Owner.FirstToggle.IsChecked = Args.Value == "1";
+		}
 	}
 }
 public sealed partial class StatusPanel5 : UserControl

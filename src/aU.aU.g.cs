@@ -6,55 +6,7 @@ namespace App.Views {
     /// <summary>
     /// MainTabView
     /// </summary>
-    public sealed class MainTabView : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabControl MainTabControl;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        private bool contentLoaded;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabItem FirstTabItem;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.UserControl FirstTabContent;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabItem SecondTabItem;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.UserControl SecondTabContent;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabItem ThirdTabItem;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.UserControl ThirdTabContent;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabItem FourthTabItem;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.UserControl FourthTabContent;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.TabItem FifthTabItem;
-        #pragma warning restore 169
-        
-        #pragma warning disable 169
-        internal global::System.Windows.Controls.UserControl FifthTabContent;
-        #pragma warning restore 169
+    public sealed partial class MainTabView : global::System.Windows.Controls.UserControl {
         
         public static readonly global::System.Windows.Input.RoutedUICommand SelectLastTabCommand;
         
@@ -135,81 +87,8 @@ namespace App.Views {
             FirstTabContent.Content = new global::App.Views.ToggleActionView2(); 
             SecondTabContent.Content = new global::App.Views.ActionPanel(); 
             ThirdTabContent.Content = new global::App.Views.PanelView(); 
-            FourthTabContent.Content = new global::App.Views.CommandPanelView(); 
+            FourthTabContent.Content = new global::App.Views.ActionButtonView(); 
             FifthTabContent.Content = new global::App.Views.MainPage(); 
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "9.0.3.0")]
-        public void InitializeComponent() {
-            if (contentLoaded) {
-                return;
-            }
-            contentLoaded = true;
-            global::System.Uri resourceLocater = new System.Uri(global::App.Views.StringLookup.elq(1164206021), global::System.UriKind.Relative);
-            
-            global::System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "9.0.3.0")]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            ((global::App.Views.MainTabView)(target)).Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
-            return;
-            case 2:
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.OnFirstTabExecuted);
-            return;
-            case 3:
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.OnSecondTabExecuted);
-            return;
-            case 4:
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.OnThirdTabExecuted);
-            return;
-            case 5:
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.OnFourthTabExecuted);
-            return;
-            case 6:
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.OnFifthTabExecuted);
-            return;
-            case 7:
-            this.MainTabControl = ((System.Windows.Controls.TabControl)(target));
-            return;
-            case 8:
-            this.FirstTabItem = ((System.Windows.Controls.TabItem)(target));
-            return;
-            case 9:
-            this.FirstTabContent = ((System.Windows.Controls.UserControl)(target));
-            return;
-            case 10:
-            this.SecondTabItem = ((System.Windows.Controls.TabItem)(target));
-            return;
-            case 11:
-            this.SecondTabContent = ((System.Windows.Controls.UserControl)(target));
-            return;
-            case 12:
-            this.ThirdTabItem = ((System.Windows.Controls.TabItem)(target));
-            return;
-            case 13:
-            this.ThirdTabContent = ((System.Windows.Controls.UserControl)(target));
-            return;
-            case 14:
-            this.FourthTabItem = ((System.Windows.Controls.TabItem)(target));
-            return;
-            case 15:
-            this.FourthTabContent = ((System.Windows.Controls.UserControl)(target));
-            return;
-            case 16:
-            this.FifthTabItem = ((System.Windows.Controls.TabItem)(target));
-            return;
-            case 17:
-            this.FifthTabContent = ((System.Windows.Controls.UserControl)(target));
-            return;
-            }
-            this.contentLoaded = true;
         }
     }
 }
