@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
@@ -636,14 +637,25 @@ namespace App.Views
         }
 
         /// <summary>
-        /// F6 raises Click on the UserManual menu item so the keyboard path runs the same handler
-        /// as the menu.
+        /// F6 runs the UserManual menu item's handler, so the keyboard path does what the menu does.
         /// </summary>
         private void ActivateSearchCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // UserManual is assigned only in AttachToWindow, and only when the host window has the
-            // named menu. This handler depends on that having happened.
-            UserManual.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
+            // Called directly, since UserManual stays null when the host window has no such menu.
+            UserManualMenuItem_Click(UserManual, e);
+        }
+
+        /// <summary>
+        /// Opens the user manual, the documentation file that the main window's docs item opens.
+        /// </summary>
+        private void UserManualMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            if (File.Exists(StringLookup.elq(1164329392)))
+            {
+                DataGridHelper.OpenLink(StringLookup.elq(1164329392));
+                return;
+            }
+            Tolk.Output(StringLookup.elq(1164329284), true);
         }
 
         private async void UserControl_Loaded(object sender, RoutedEventArgs e)

@@ -12,35 +12,10 @@ namespace App.Views;
 ///<summary>
 ///Interaction logic for AudioSettings.xaml
 ///</summary>
-public sealed class SettingsPage58 : UserControl, IComponentConnector
+public sealed partial class SettingsPage58 : UserControl, IComponentConnector
 {
-	private bool contentLoaded;
-
 	public SettingsPage58()
 	{
 		InitializeComponent();
-	}
-
-	[DebuggerNonUserCode]
-	[CompilerGenerated]
-	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-	public void InitializeComponent()
-	{
-		if (contentLoaded)
-		{
-			return;
-		}
-		contentLoaded = true;
-		Uri resourceLocator = new Uri("/obvanex;component/audio/audiosettings.xaml", UriKind.Relative);
-		System.Windows.Application.LoadComponent(this, resourceLocator);
-	}
-
-	[DebuggerNonUserCode]
-	[CompilerGenerated]
-	[GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-	[EditorBrowsable(EditorBrowsableState.Never)]
-	void IComponentConnector.Connect(int connectionId, object target)
-	{
-		contentLoaded = true;
 	}
 }

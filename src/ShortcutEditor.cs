@@ -60,6 +60,7 @@ namespace App.Views
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
             ShortcutService.mez();
+            ShortcutGrid.Items.Refresh();
             MessageBox.Show("当前全局快捷键配置已经恢复为默认设置！");
         }
 

@@ -21,7 +21,8 @@ public sealed partial class SimBriefLoginPage : UserControl
 			HttpClient client = new HttpClient();
 			// Any response that parses as XML counts as valid. A network or parse failure goes to
 			// the catch and leaves the setting unchanged.
-			XDocument.Parse(client.GetStringAsync(StringLookup.elq(1164354480) + userIdTextBox.Text).Result);
+			string address = string.IsNullOrEmpty(Settings.Default.SimBriefAddress) ? StringLookup.elq(1164354480) : Settings.Default.SimBriefAddress;
+			XDocument.Parse(client.GetStringAsync(address + userIdTextBox.Text).Result);
 			MessageBox.Show(StringLookup.elq(1164217966));
 			Settings.Default.IsSimBriefUserIDValid = true;
 		}

@@ -163,6 +163,18 @@ namespace obvanex.Properties
 		}
 
 		/// <summary>
+		/// The address the SimBrief page asks for a user ID (the ID is appended); empty for the
+		/// program's own address. Lets a run point it at this machine.
+		/// </summary>
+		[UserScopedSetting]
+		[DefaultSettingValue("")]
+		public string SimBriefAddress
+		{
+			get { return (string)this[nameof(SimBriefAddress)]; }
+			set { this[nameof(SimBriefAddress)] = value; }
+		}
+
+		/// <summary>
 		/// The states of the settings service's records, one "name, key, text" line each.
 		/// </summary>
 		[UserScopedSetting]

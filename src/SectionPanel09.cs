@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace App.Views;
+
+/// <summary>
+/// An empty page of the settings window.
+/// </summary>
+public sealed partial class SectionPanel09 : UserControl
+{
+	public SectionPanel09()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace App.Views;
+
+/// <summary>
+/// An empty page of the settings hub.
+/// </summary>
+public sealed partial class SettingsPage66 : UserControl
+{
+	public SettingsPage66()
+	{
+		InitializeComponent();
+	}
+}
