@@ -34,7 +34,7 @@ public sealed partial class AirportDatabaseView : UserControl
         {
             mainMenu = window.FindName(StringLookup.elq(1164201054)) as Menu;
         }
-        mainMenu.IsEnabled = false;
+        mainMenu?.IsEnabled = false;
         CheckStatusButton.IsEnabled = false;
         ReloadButton.IsEnabled = false;
         // Focus moves to the box that progress updates write into.
@@ -49,7 +49,7 @@ public sealed partial class AirportDatabaseView : UserControl
         FirstValueBox.Text = AirportLabels.GetPrimaryTotal().ToString();
         SecondValueBox.Text = AirportLabels.GetSecondaryTotal().ToString();
         DatabaseStatusBox.Text = (FSUIPCConnection.AirportsDatabase.DatabaseUpToDate ? StringLookup.elq(1164333324) : StringLookup.elq(1164333440));
-        mainMenu.IsEnabled = true;
+        mainMenu?.IsEnabled = true;
         CheckStatusButton.IsEnabled = true;
         ReloadButton.IsEnabled = true;
     }

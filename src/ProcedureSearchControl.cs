@@ -86,6 +86,22 @@ namespace App.Views
         }
         private void ProcedureComboBox_SelectionChanged(object H, SelectionChangedEventArgs P)
         {
+            // As in ProcedureView: the chosen STAR's transitions, once each, the first preselected.
+            if (ProcedureComboBox.SelectedItem != null)
+            {
+                string procedureId = ProcedureComboBox.SelectedItem.ToString();
+                string airportId = AirportInput.Text.Trim().ToUpper();
+                using (var navdata = new NavdataContext())
+                {
+                    var transitions = navdata.Stars.Where(s => s.ProcedureIdentifier == procedureId && s.AirportIdentifier == airportId).ToList().GroupBy(s => s.TransitionIdentifier).Select(s => s.First());
+                    TransitionComboBox.Items.Clear();
+                    foreach (var transition in transitions)
+                    {
+                        TransitionComboBox.Items.Add(transition.TransitionIdentifier);
+                    }
+                    TransitionComboBox.SelectedIndex = 0;
+                }
+            }
         }
         private void SearchButton_Click(object H, RoutedEventArgs P)
         {
@@ -310,7 +326,23 @@ namespace App.Views
         }
         private void ApproachComboBox_SelectionChanged(object H, System.Windows.Controls.SelectionChangedEventArgs P)
         {
-
+            // As ProcedureView lists its SIDs: the airport's STARs, once each. Selecting the first
+            // fills the transitions.
+            if (ApproachComboBox.SelectedItem != null)
+            {
+                string airportId = AirportInput.Text.Trim().ToUpper();
+                using (var navdata = new NavdataContext())
+                {
+                    var procedures = navdata.Stars.Where(s => s.AirportIdentifier == airportId).ToList().GroupBy(s => s.ProcedureIdentifier).Select(s => s.First());
+                    ProcedureComboBox.Items.Clear();
+                    TransitionComboBox.Items.Clear();
+                    foreach (var procedure in procedures)
+                    {
+                        ProcedureComboBox.Items.Add(procedure.ProcedureIdentifier);
+                    }
+                    ProcedureComboBox.SelectedIndex = 0;
+                }
+            }
         }
     }
 }

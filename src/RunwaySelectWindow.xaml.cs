@@ -44,7 +44,7 @@ namespace App.Views
                     var cbItem = new ComboBoxItem();
 
                     // A nonzero glideslope marks the runway as ILS; zero is labelled VOR.
-                    if (runway.ILSInfo.Slope != 0.0)
+                    if (runway.ILSInfo != null && runway.ILSInfo.Slope != 0.0)
                     {
                         cbItem.Content = $"ILS for {runway.ID}";
                     }
@@ -80,6 +80,12 @@ namespace App.Views
 
                 // Uppercased so that a code typed in lowercase still matches.
                 _tempport = airportsDatabase.Airports[this.IcaoTextBox.Text.ToUpper()];
+                if (_tempport == null)
+                {
+                    Tolk.Output("Airport cannot be Found!", false);
+                    this.IcaoTextBox.Text = string.Empty;
+                    return;
+                }
                 // Runways must be loaded before the list below reads them.
                 _tempport.LoadComponents(AirportComponents.Runways);
 
@@ -97,7 +103,7 @@ namespace App.Views
                     {
                         var cbItem = new ComboBoxItem();
 
-                        if (runway.ILSInfo.Slope != 0.0)
+                        if (runway.ILSInfo != null && runway.ILSInfo.Slope != 0.0)
                         {
                             cbItem.Content = $"ILS for {runway.ID}";
                         }
@@ -142,7 +148,8 @@ namespace App.Views
                 // The destination is taken from the airport's runway list keyed by the ID string.
                 // An IndexOutOfRangeException gets the same announcement as an empty selection and
                 // leaves the window open.
-                AirportSelection.UserDestination(AirportSelection.UserAircraftInformation().Runways[runway.ID.ToString()]);
+                ServiceLocator.Destination(AirportSelection.UserAircraftInformation());
+                ServiceLocator.DestinationRunway(AirportSelection.UserAircraftInformation().Runways[runway.ID.ToString()]);
 
                 // The destination is stored only when the SaveDestination setting is on.
                 if (Settings.Default.SaveDestination)
@@ -170,11 +177,11 @@ namespace App.Views
 
                 System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
 
-                strBuilder.AppendLine($"Frequency name: {runway.ILSInfo.Name}");
-                strBuilder.AppendLine($"Frequency ID: {runway.ILSInfo.ID}");
-                strBuilder.AppendLine($"Frequency: {runway.ILSInfo.Frequency}");
-                strBuilder.AppendLine($"Frequency heading: {runway.ILSInfo.Heading}");
-                strBuilder.AppendLine($"Glideslope: {runway.ILSInfo.Slope}");
+                strBuilder.AppendLine($"Frequency name: {runway.ILSInfo?.Name}");
+                strBuilder.AppendLine($"Frequency ID: {runway.ILSInfo?.ID}");
+                strBuilder.AppendLine($"Frequency: {runway.ILSInfo?.Frequency}");
+                strBuilder.AppendLine($"Frequency heading: {runway.ILSInfo?.Heading}");
+                strBuilder.AppendLine($"Glideslope: {runway.ILSInfo?.Slope}");
                 strBuilder.AppendLine($"Traffic pattern: {runway.PatternInfo.DirectionLanding} at {runway.PatternInfo.AltitudeFeet} altitude");
 
                 this.DetailsTextBox.Text = strBuilder.ToString();

@@ -307,7 +307,7 @@ public sealed partial class RunwayView : UserControl
             // The destination is kept in memory for ServiceLocator and saved to settings so it
             // lasts across restarts. HasDestination needs both.
             ServiceLocator.Destination(airport);
-            ServiceLocator.Destination(runway);
+            ServiceLocator.DestinationRunway(runway);
             obvanex.Properties.Settings.Default.DestinationRunway = runway.ID.ToString();
             obvanex.Properties.Settings.Default.DestinationAirport = airport.ICAO;
             obvanex.Properties.Settings.Default.Save();

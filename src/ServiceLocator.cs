@@ -1,4 +1,5 @@
 using System;
+using FSUIPC;
 
 namespace App.Views
 {
@@ -28,6 +29,31 @@ namespace App.Views
 		public static void SubscribePageChanged(EventHandler<PageChangedArgs> handler)
 		{
 			pageChanged += handler;
+		}
+
+		// RunwayView, RunwaySelectWindow: the destination
+		private static FsAirport destination;
+
+		private static FsRunway destinationRunway;
+
+		public static FsAirport Destination()
+		{
+			return destination;
+		}
+
+		public static void Destination(FsAirport airport)
+		{
+			destination = airport;
+		}
+
+		public static FsRunway DestinationRunway()
+		{
+			return destinationRunway;
+		}
+
+		public static void DestinationRunway(FsRunway runway)
+		{
+			destinationRunway = runway;
 		}
 	}
 

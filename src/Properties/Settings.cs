@@ -154,6 +154,18 @@ namespace obvanex.Properties
 			set { this[nameof(DestinationRunway)] = value; }
 		}
 
+		/// <summary>
+		/// The navdata SQLite file of ProcedureView and ProcedureSearchControl; a relative path is
+		/// taken from the program's folder.
+		/// </summary>
+		[UserScopedSetting]
+		[DefaultSettingValue("navdata.s3db")]
+		public string NavdataDatabasePath
+		{
+			get { return (string)this[nameof(NavdataDatabasePath)]; }
+			set { this[nameof(NavdataDatabasePath)] = value; }
+		}
+
 		[UserScopedSetting]
 		[DefaultSettingValue("False")]
 		public bool IsSimBriefUserIDValid

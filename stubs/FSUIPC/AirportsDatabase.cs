@@ -4,9 +4,10 @@
 //   A  ICAO
 //   R  ICAO  ID  Type  Surface  OneWay  MinimumRVR  TrafficDirection  Latitude  Longitude  Heading
 //      PatternDirection  PatternAltitudeFeet  [ILSName  ILSID  ILSFrequency  ILSHeading  ILSSlope]
-//   G  ICAO  ID  RadiusFeet  Latitude  Longitude  Heading
+//   G  ICAO  ID  RadiusFeet  Latitude  Longitude  Heading  Type
 // A runway without the ILS columns has no ILSInfo.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -56,7 +57,7 @@ namespace FSUIPC
 			return Task.Run(Load);
 		}
 
-		internal void Load()
+		public void Load()
 		{
 			string file = DataFile;
 			DateTime stamp = File.GetLastWriteTimeUtc(file);
@@ -97,7 +98,8 @@ namespace FSUIPC
 						RadiusFeet = Number(f[3]),
 						Latitude = Number(f[4]),
 						Longitude = Number(f[5]),
-						Heading = Number(f[6])
+						Heading = Number(f[6]),
+						Type = Enum.Parse<FsGateType>(f[7])
 					});
 				}
 			}
@@ -111,9 +113,19 @@ namespace FSUIPC
 		{
 			return double.Parse(text, CultureInfo.InvariantCulture);
 		}
+
+		/// <summary>Feet from the aircraft to the point, on a sphere.</summary>
+		internal static double FeetFromAircraft(double latitude, double longitude)
+		{
+			const double feetPerRadian = 20902231.0;
+			double lat1 = latitude * Math.PI / 180, lat2 = FSUIPCConnection.AircraftLatitude * Math.PI / 180;
+			double dLat = lat2 - lat1, dLon = (FSUIPCConnection.AircraftLongitude - longitude) * Math.PI / 180;
+			double a = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dLon / 2), 2);
+			return 2 * feetPerRadian * Math.Asin(Math.Sqrt(a));
+		}
 	}
 
-	public sealed class FsAirportCollection
+	public sealed class FsAirportCollection : IEnumerable<FsAirport>
 	{
 		private readonly AirportsDatabase database;
 		private Dictionary<string, FsAirport> airports = new Dictionary<string, FsAirport>();
@@ -139,6 +151,17 @@ namespace FSUIPC
 		internal void Set(Dictionary<string, FsAirport> airports)
 		{
 			this.airports = airports;
+		}
+
+		/// <summary>The loaded airports; none until the database is loaded.</summary>
+		public IEnumerator<FsAirport> GetEnumerator()
+		{
+			return airports.Values.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 	}
 
@@ -202,6 +225,16 @@ namespace FSUIPC
 		LandingTakeoff
 	}
 
+	public enum FsGateType
+	{
+		Gate,
+		JetwayRampGA,
+		RampGA,
+		Parking,
+		Cargo,
+		Military
+	}
+
 	public sealed class FsRunway
 	{
 		public string ID { get; init; }
@@ -226,6 +259,9 @@ namespace FSUIPC
 		internal double Longitude { get; init; }
 
 		internal double Heading { get; init; }
+
+		/// <summary>From the aircraft to the runway's threshold.</summary>
+		public double DistanceNauticalMiles => AirportsDatabase.FeetFromAircraft(Latitude, Longitude) / 6076.12;
 
 		/// <summary>Puts the aircraft on the runway's threshold, facing along it.</summary>
 		public void MoveAircraftHere(bool pauseAfterMove)
@@ -267,20 +303,12 @@ namespace FSUIPC
 
 		public double RadiusFeet { get; init; }
 
+		public FsGateType Type { get; init; }
+
 		public bool IsAIPlaneAtGate { get; set; }
 
 		/// <summary>True when the aircraft stands within the gate's radius.</summary>
-		public bool IsPlayerAtGate
-		{
-			get
-			{
-				const double feetPerRadian = 20902231.0;
-				double lat1 = Latitude * Math.PI / 180, lat2 = FSUIPCConnection.AircraftLatitude * Math.PI / 180;
-				double dLat = lat2 - lat1, dLon = (FSUIPCConnection.AircraftLongitude - Longitude) * Math.PI / 180;
-				double a = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dLon / 2), 2);
-				return 2 * feetPerRadian * Math.Asin(Math.Sqrt(a)) <= RadiusFeet;
-			}
-		}
+		public bool IsPlayerAtGate => AirportsDatabase.FeetFromAircraft(Latitude, Longitude) <= RadiusFeet;
 
 		internal double Latitude { get; init; }
 
