@@ -12,13 +12,13 @@ public sealed partial class HotkeySettingsPage : UserControl
   //------------------------------------------------------------------------------------------
   // settings shown by the controls, looked up once
   //------------------------------------------------------------------------------------------
-  private ActiveProfile PrimaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {yit.Key: SettingRecord.lll11i1l1I}) as ActiveProfile;
+  private ActiveProfile PrimaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingRecord.lll11i1l1I}) as ActiveProfile;
   /// <summary>
   /// Field initializers run in declaration order before the constructor body, once per page. First
   /// throws if nothing matches, so a missing entry stops the page from being created. These two
-  /// patterns only match an ActiveProfile with the given Key.
+  /// patterns only match an ActiveProfile with the given Name.
   /// </summary>
-  private ActiveProfile SecondaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {yit.Key: SettingRecord.lll1i1l1Ii}) as ActiveProfile;
+  private ActiveProfile SecondaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingRecord.lll1i1l1Ii}) as ActiveProfile;
   /// <summary>
   /// The other lookups match on the type of l1ll1I1l11. The le?. skips null entries, and as yields
   /// null when the match is not an ActiveProfile. Each field calls yqs() and scans again.

@@ -73,5 +73,14 @@ namespace App.Views
 
             SettingsService.frz();
         }
+
+        /// <summary>
+        /// The fuel text, and the toggle's record, which the toggle, the unit box and the click share.
+        /// </summary>
+        private static bool IsDisplaySetting(SettingRecord record) => record.Name == SettingKeys.FuelValue;
+
+        private static bool IsBoundSetting(SettingRecord record) => record.Name == SettingKeys.FuelToggle;
+
+        private static bool IsToggleSetting(SettingRecord record) => record.Name == SettingKeys.FuelToggle;
     }
 }

@@ -68,6 +68,12 @@ namespace App.Views
       public static Func<SettingRecord, bool> SecondStationFilter;
       public static Func<SettingRecord, bool> ThirdStationFilter;
       public static readonly PayloadPanel.StationFilters Instance = new PayloadPanel.StationFilters();
+
+      internal bool qcw(SettingRecord record) => record.Name == SettingKeys.PayloadStationOne;
+
+      internal bool qcx(SettingRecord record) => record.Name == SettingKeys.PayloadStationTwo;
+
+      internal bool qcy(SettingRecord record) => record.Name == SettingKeys.PayloadStationThree;
     }
   }
 }

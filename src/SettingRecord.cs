@@ -19,6 +19,13 @@ namespace App.Views
 		/// </summary>
 		public bool yda = true;
 
+		/// <summary>
+		/// The names of the records of the hotkey page's primary and secondary key.
+		/// </summary>
+		public const string lll11i1l1I = SettingKeys.PrimaryKey;
+
+		public const string lll1i1l1Ii = SettingKeys.SecondaryKey;
+
 		public SettingRecord(string name, long id = 0)
 		{
 			Name = name;

@@ -76,5 +76,16 @@ namespace App.Views
         private void FifthComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e) => SettingsService.fst(FifthComboBox.SelectedIndex);
 
         private void SixthComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e) => SettingsService.fsu(SixthComboBox.SelectedIndex);
+
+        /// <summary>
+        /// Each picks the record of the combo box whose field it fills.
+        /// </summary>
+        private static bool MatchesPrimarySetting(SettingRecord record) => record.Name == SettingKeys.NavigationFirstChoice;
+
+        private static bool MatchesSecondarySetting(SettingRecord record) => record.Name == SettingKeys.NavigationThirdChoice;
+
+        private static bool MatchesTertiarySetting(SettingRecord record) => record.Name == SettingKeys.NavigationFifthChoice;
+
+        private static bool MatchesQuaternarySetting(SettingRecord record) => record.Name == SettingKeys.NavigationSecondChoice;
     }
 }

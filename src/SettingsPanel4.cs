@@ -210,5 +210,81 @@ namespace App.Views
 				ApplyValueEntries(valueEntryOne, valueEntryTwo, valueEntryThree, valueEntryFour, valueEntryFive, valueEntrySix, valueEntrySeven, valueEntryEight, valueEntryNine, valueEntryTen, valueEntryEleven, valueEntryTwelve);
 			});
 		}
+
+		/// <summary>
+		/// One to twelve pick the records that OnLoaded shows, and thirteen to twenty-four the same
+		/// records again for the refresh.
+		/// </summary>
+		private static bool EntryFilterOne(SettingRecord record) => record.Name == SettingKeys.IrsGeneralMode;
+
+		private static bool EntryFilterTwo(SettingRecord record) => record.Name == SettingKeys.IrsDisplayMode;
+
+		private static bool EntryFilterThree(SettingRecord record) => record.Name == SettingKeys.IrsDisplayRate;
+
+		private static bool EntryFilterFour(SettingRecord record) => record.Name == SettingKeys.IrsValueEight;
+
+		private static bool EntryFilterFive(SettingRecord record) => record.Name == SettingKeys.IrsValueNine;
+
+		private static bool EntryFilterSix(SettingRecord record) => record.Name == SettingKeys.IrsValueSix;
+
+		private static bool EntryFilterSeven(SettingRecord record) => record.Name == SettingKeys.IrsValueSeven;
+
+		private static bool EntryFilterEight(SettingRecord record) => record.Name == SettingKeys.IrsValueOne;
+
+		private static bool EntryFilterNine(SettingRecord record) => record.Name == SettingKeys.IrsValueTwo;
+
+		private static bool EntryFilterTen(SettingRecord record) => record.Name == SettingKeys.IrsValueThree;
+
+		private static bool EntryFilterEleven(SettingRecord record) => record.Name == SettingKeys.IrsValueFour;
+
+		private static bool EntryFilterTwelve(SettingRecord record) => record.Name == SettingKeys.IrsValueFive;
+
+		private static bool EntryFilterThirteen(SettingRecord record) => record.Name == SettingKeys.IrsGeneralMode;
+
+		private static bool EntryFilterFourteen(SettingRecord record) => record.Name == SettingKeys.IrsDisplayMode;
+
+		private static bool EntryFilterFifteen(SettingRecord record) => record.Name == SettingKeys.IrsDisplayRate;
+
+		private static bool EntryFilterSixteen(SettingRecord record) => record.Name == SettingKeys.IrsValueEight;
+
+		private static bool EntryFilterSeventeen(SettingRecord record) => record.Name == SettingKeys.IrsValueNine;
+
+		private static bool EntryFilterEighteen(SettingRecord record) => record.Name == SettingKeys.IrsValueSix;
+
+		private static bool EntryFilterNineteen(SettingRecord record) => record.Name == SettingKeys.IrsValueSeven;
+
+		private static bool EntryFilterTwenty(SettingRecord record) => record.Name == SettingKeys.IrsValueOne;
+
+		private static bool EntryFilterTwentyOne(SettingRecord record) => record.Name == SettingKeys.IrsValueTwo;
+
+		private static bool EntryFilterTwentyTwo(SettingRecord record) => record.Name == SettingKeys.IrsValueThree;
+
+		private static bool EntryFilterTwentyThree(SettingRecord record) => record.Name == SettingKeys.IrsValueFour;
+
+		private static bool EntryFilterTwentyFour(SettingRecord record) => record.Name == SettingKeys.IrsValueFive;
+
+		/// <summary>
+		/// Shows the records again as OnLoaded does: the three selectors, then the value boxes.
+		/// </summary>
+		private void ApplyValueEntries(ActiveProfile generalMode, ActiveProfile displayMode, ActiveProfile displayRate, params ActiveProfile[] values)
+		{
+			if (generalMode.yit.Key >= 1 && generalMode.yit.Key <= 4)
+			{
+				GeneralModeSelector.SelectedIndex = generalMode.yit.Key - 1;
+			}
+			if (displayMode.yit.Key >= 0 && displayMode.yit.Key <= 3)
+			{
+				DisplayModeSelector.SelectedIndex = displayMode.yit.Key;
+			}
+			if (displayRate.yit.Key >= 0 && displayRate.yit.Key <= 3)
+			{
+				DisplayRateSelector.SelectedIndex = displayRate.yit.Key;
+			}
+			System.Windows.Controls.TextBox[] boxes = { ValueEightBox, ValueNineBox, ValueSixBox, ValueSevenBox, ValueOneBox, ValueTwoBox, ValueThreeBox, ValueFourBox, ValueFiveBox };
+			for (int i = 0; i < boxes.Length; i++)
+			{
+				boxes[i].Text = values[i].yit.Value;
+			}
+		}
 	}
 }

@@ -176,4 +176,31 @@ namespace App.Views;
 			SettingsService.fsh(2);
 		}
 	}
+
+	/// <summary>
+	/// Each picks the record of the setting field that it fills.
+	/// </summary>
+	private static bool FirstPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogFirstValue;
+
+	private static bool SecondPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogSecondValue;
+
+	private static bool ThirdPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogMode;
+
+	private static bool FourthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogFirstToggle;
+
+	private static bool FifthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogSecondToggle;
+
+	private static bool SixthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogThirdToggle;
+
+	private static bool SeventhPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogLevel;
+
+	private static bool EighthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogFirstText;
+
+	private static bool NinthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogSecondText;
+
+	private static bool TenthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogThirdText;
+
+	private static bool EleventhPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogFourthText;
+
+	private static bool TwelfthPredicate(SettingRecord record) => record.Name == SettingKeys.CatalogFifthText;
 }
