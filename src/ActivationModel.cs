@@ -173,6 +173,7 @@ namespace App.Views
 		/// </summary>
 		public void RunSecondAction()
 		{
+			LastCommand.Value = nameof(RunSecondAction);
 		}
 
 		public void ToggleThirdOption()
@@ -215,46 +216,57 @@ namespace App.Views
 
 		public void Copy()
 		{
+			LastCommand.Value = nameof(Copy);
 		}
 
 		public void Paste()
 		{
+			LastCommand.Value = nameof(Paste);
 		}
 
 		public void Cut()
 		{
+			LastCommand.Value = nameof(Cut);
 		}
 
 		public void Save()
 		{
+			LastCommand.Value = nameof(Save);
 		}
 
 		public void Undo()
 		{
+			LastCommand.Value = nameof(Undo);
 		}
 
 		public void Redo()
 		{
+			LastCommand.Value = nameof(Redo);
 		}
 
 		public void Export()
 		{
+			LastCommand.Value = nameof(Export);
 		}
 
 		public void Import()
 		{
+			LastCommand.Value = nameof(Import);
 		}
 
 		public void NextItem()
 		{
+			LastCommand.Value = nameof(NextItem);
 		}
 
 		public void PreviousItem()
 		{
+			LastCommand.Value = nameof(PreviousItem);
 		}
 
 		public void Help()
 		{
+			LastCommand.Value = nameof(Help);
 		}
 
 		public EventHandler<FlagChangedEventArgs> car;

@@ -89,11 +89,6 @@ namespace App.Views
 			Flip(yhi, jkw);
 		}
 
-		/// <summary>
-		/// The last of the commands that no view shows back (buttons with no state of their own).
-		/// </summary>
-		public readonly StateValue LastCommand = new StateValue();
-
 		public void zfn()
 		{
 			LastCommand.Value = nameof(zfn);

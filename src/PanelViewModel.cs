@@ -80,10 +80,12 @@ namespace App.Views
 		// Push buttons: no view shows a state for them.
 		public void RunThirdAction()
 		{
+			LastCommand.Value = nameof(RunThirdAction);
 		}
 
 		public void RunFourthAction()
 		{
+			LastCommand.Value = nameof(RunFourthAction);
 		}
 		private readonly Cdu leftCdu = new Cdu(0x5400, 69960);
 
@@ -231,6 +233,7 @@ namespace App.Views
 		/// </summary>
 		public void zdp()
 		{
+			LastCommand.Value = nameof(zdp);
 		}
 
 		public void yzw()
@@ -288,18 +291,22 @@ namespace App.Views
 
 		public void ywq()
 		{
+			LastCommand.Value = nameof(ywq);
 		}
 
 		public void ywr()
 		{
+			LastCommand.Value = nameof(ywr);
 		}
 
 		public void ywt()
 		{
+			LastCommand.Value = nameof(ywt);
 		}
 
 		public void yws()
 		{
+			LastCommand.Value = nameof(yws);
 		}
 
 		public EventHandler<ValueChangedEventArgs> jil;
@@ -410,6 +417,7 @@ namespace App.Views
 		/// </summary>
 		public void Menu_Pressed()
 		{
+			LastCommand.Value = nameof(Menu_Pressed);
 		}
 
 		public EventHandler<ValueChangedEventArgs> jjk;

@@ -77,6 +77,7 @@ namespace App.Views
 		/// </summary>
 		public void ymg()
 		{
+			LastCommand.Value = nameof(ymg);
 		}
 
 		public void ymb()
