@@ -87,6 +87,7 @@ namespace App.Views
 		{
 			LastCommand.Value = nameof(RunFourthAction);
 		}
+
 		private readonly Cdu leftCdu = new Cdu(0x5400, 69960);
 
 		private readonly Cdu rightCdu = new Cdu(0x5800, 70033);
