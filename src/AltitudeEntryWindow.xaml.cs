@@ -82,7 +82,7 @@ public sealed partial class AltitudeEntryWindow : Window
 
     private void OnWindowKeyDown(object sender, KeyEventArgs e)
     {
-        if ((e.Key == Key.LeftAlt || e.Key == Key.RightAlt) && e.Key == Key.F4 || e.Key == Key.Escape)
+        if (e.Key == Key.System && e.SystemKey == Key.F4 || e.Key == Key.Escape)
         {
             // Hiding keeps the window instance so it can be shown again.
             Hide();
@@ -94,6 +94,7 @@ public sealed partial class AltitudeEntryWindow : Window
     /// </summary>
     private void OnClosing(object sender, CancelEventArgs e)
     {
+        e.Cancel = true;
         Hide();
     }
 
@@ -157,5 +158,45 @@ public sealed partial class AltitudeEntryWindow : Window
         ActiveProfile secondary = SettingsService.yqs().Where(MatchesSecondary).ToArray()[0] as ActiveProfile;
         ActiveProfile tertiary = SettingsService.yqs().Where(MatchesTertiary).ToArray()[0] as ActiveProfile;
         base.Dispatcher.Invoke(() => ApplyToggleRecords(primary, secondary, tertiary));
+    }
+
+    private static bool MatchesPrimaryAltitude(SettingRecord record)
+    {
+        return record.Name == SettingKeys.AltitudePrimary;
+    }
+
+    private static bool MatchesSecondaryAltitude(SettingRecord record)
+    {
+        return record.Name == SettingKeys.AltitudeSecondary;
+    }
+
+    private static bool MatchesTertiaryAltitude(SettingRecord record)
+    {
+        return record.Name == SettingKeys.AltitudeTertiary;
+    }
+
+    private static bool MatchesPrimary(SettingRecord record)
+    {
+        return MatchesPrimaryAltitude(record);
+    }
+
+    private static bool MatchesSecondary(SettingRecord record)
+    {
+        return MatchesSecondaryAltitude(record);
+    }
+
+    private static bool MatchesTertiary(SettingRecord record)
+    {
+        return MatchesTertiaryAltitude(record);
+    }
+
+    /// <summary>
+    /// Shows the three records on their toggles, as OnLoaded does.
+    /// </summary>
+    private void ApplyToggleRecords(ActiveProfile primary, ActiveProfile secondary, ActiveProfile tertiary)
+    {
+        LauncherApp.GetInstance().BindSetting(firstToggle, primary, StringLookup.elq(1164342217), false);
+        LauncherApp.GetInstance().BindSetting(secondToggle, secondary, StringLookup.elq(1164329761), false);
+        LauncherApp.GetInstance().BindSetting(thirdToggle, tertiary, StringLookup.elq(1164329704), false);
     }
 }

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Input;
 
 using FSUIPC;
 using NHotkey;
+using NHotkey.Wpf;
 
 using obvanex.Properties;
 
@@ -10,926 +13,677 @@ namespace App.Views
     public sealed partial class LauncherApp : System.Windows.Application
     {
         /// <summary>
-        /// Dispatches a hotkey command name to its action. A null or unrecognised name does
-        /// nothing. Matching runs in three steps: first the length, then one character at a fixed
-        /// position inside that length group, then an exact, case-sensitive comparison with the
-        /// full name. A new command must go into the group for its length. If its test character is
-        /// already used there, add another full-name comparison under that case.
+        /// Dispatches a hotkey command name to its action. A null name does nothing. The name is
+        /// compared, exactly and case-sensitively, with each command's full name in turn, and a
+        /// name that matches none goes on to the typed commands of RunCommand.
         /// </summary>
         public void HandleCommand(string command)
         {
             if (command != null)
             {
-                int length = command.Length;
-                // Every character index used below is smaller than the length of its group, so
-                // indexing can't go out of range. The 18-character group tests position 10, the 13
-                // and 17 groups test 7, and the 11-character group tests 10, its last character.
-                switch (length)
+                if (command == StringLookup.elq(1164345528))
                 {
-                    case 18:
-                        switch (command[10])
-                        {
-                            case 'A':
-                                // Within a case, a name that matches the character but not the
-                                // full string returns without falling through to any other group.
-                                if (command == StringLookup.elq(1164345528))
-                                {
-                                    rds();
-                                    return;
-                                }
-                                return;
-                            case 'D':
-                                if (command == StringLookup.elq(1164345583))
-                                {
-                                    // Every SettingsService change in this method is followed by
-                                    // rek(). Keep the two calls together when adding settings
-                                    // commands.
-                                    SettingsService.fvf();
-                                    rek();
-                                    return;
-                                }
-                                return;
-                            case 'I':
-                                if (command == StringLookup.elq(1164345478))
-                                {
-                                    SettingsService.fve();
-                                    rek();
-                                    return;
-                                }
-                                return;
-                            case 'b':
-                                if (command == StringLookup.elq(1164345427))
-                                {
-                                    this.ToggleAutomaticAnnouncements();
-                                    return;
-                                }
-                                return;
-                            case 'n':
-                                if (command == StringLookup.elq(1164345505))
-                                {
-                                    // Helper windows are found by comparing their runtime type
-                                    // name with a looked-up string. The first match only
-                                    // announces; it doesn't focus or reopen the window. So at most
-                                    // one copy is opened from here.
-                                    foreach (object window in System.Windows.Application.Current.Windows)
-                                    {
-                                        if (window.GetType().Name == StringLookup.elq(1164359713))
-                                        {
-                                            this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164359743), true, false, false);
-                                            return;
-                                        }
-                                    }
-                                    // A new window is handed to GetInstance().BindSetting together with the text
-                                    // box that takes the ICAO code or search text.
-                                    RunwaySelectWindow runwaySelect = new RunwaySelectWindow();
-                                    GetInstance().BindSetting(runwaySelect, runwaySelect.IcaoTextBox);
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    // Each tank-number command passes the digit at position 7 straight through as
-                    // rbi's argument (1 to 4).
-                    case 13:
-                        switch (command[7])
-                        {
-                            case '1':
-                                if (command == StringLookup.elq(1164346358))
-                                {
-                                    rbi(1);
-                                    return;
-                                }
-                                return;
-                            case '2':
-                                if (command == StringLookup.elq(1164346250))
-                                {
-                                    rbi(2);
-                                    return;
-                                }
-                                return;
-                            case '3':
-                                if (command == StringLookup.elq(1164346270))
-                                {
-                                    rbi(3);
-                                    return;
-                                }
-                                return;
-                            case '4':
-                                if (command == StringLookup.elq(1164346290))
-                                {
-                                    rbi(4);
-                                    return;
-                                }
-                                return;
-                            case 'R':
-                                if (command == StringLookup.elq(1164346338))
-                                {
-                                    rcy();
-                                    return;
-                                }
-                                return;
-                            // Three commands share 'a' at position 7. The full-name comparisons
-                            // run in order, and the first one that matches returns.
-                            case 'a':
-                                if (command == StringLookup.elq(1164345450))
-                                {
-                                    SettingsService.fvg();
-                                    rek();
-                                    return;
-                                }
-                                if (command == StringLookup.elq(1164345470))
-                                {
-                                    SettingsService.fvk();
-                                    rek();
-                                    return;
-                                }
-                                if (command == StringLookup.elq(1164345362))
-                                {
-                                    // With FSUIPC major version 7 or later, this command only
-                                    // speaks a fixed message and leaves the poll timer alone.
-                                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360001), true, false, false);
-                                        return;
-                                    }
-                                    // timerActive is the only record of whether pollTimer runs.
-                                    // Change it in the same step as every Start or Stop, or the
-                                    // next toggle goes the wrong way.
-                                    if (timerActive)
-                                    {
-                                        pollTimer.Stop();
-                                        timerActive = false;
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360058), true, false, false);
-                                        return;
-                                    }
-                                    pollTimer.Start();
-                                    timerActive = true;
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164359956), true, false, false);
-                                    return;
-                                }
-                                return;
-                            case 'e':
-                                if (command == StringLookup.elq(1164346318))
-                                {
-                                    rdf();
-                                    return;
-                                }
-                                return;
-                            case 'r':
-                                if (command == StringLookup.elq(1164345382))
-                                {
-                                    rdr();
-                                    return;
-                                }
-                                return;
-                            case 'y':
-                                if (command == StringLookup.elq(1164345402))
-                                {
-                                    rdi();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 14:
-                        switch (command[0])
-                        {
-                            case 'O':
-                                if (command == StringLookup.elq(1164346075))
-                                {
-                                    new AboutDialog().ShowDialog();
-                                    return;
-                                }
-                                return;
-                            case 'S':
-                                if (command == StringLookup.elq(1164346182))
-                                {
-                                    SettingsService.fvi();
-                                    rek();
-                                    return;
-                                }
-                                if (command == StringLookup.elq(1164346205))
-                                {
-                                    SettingsService.fvj();
-                                    rek();
-                                    return;
-                                }
-                                return;
-                            case 'V':
-                                if (command == StringLookup.elq(1164346052))
-                                {
-                                    rdo();
-                                    return;
-                                }
-                                return;
-                            case 'f':
-                                if (command == StringLookup.elq(1164346138))
-                                {
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360569), true, false, false);
-                                    return;
-                                }
-                                return;
-                            case 'g':
-                                if (command == StringLookup.elq(1164346224))
-                                {
-                                    // The server and client checks below are separate ifs, not
-                                    // else-if. If both modes are set, both values are spoken, and
-                                    // the raw check after them can add a third.
-                                    if (IsServerMode)
-                                    {
-                                        string text;
-                                        double value = SettingsService.frc();
-                                        // These are exact floating-point comparisons. Any value
-                                        // other than the five listed is spoken as its plain
-                                        // number, fetched again from frc().
-                                        if (value == 100d)
-                                        {
-                                            text = StringLookup.elq(1164353244);
-                                        }
-                                        else if (value == 272d)
-                                        {
-                                            text = StringLookup.elq(1164360690);
-                                        }
-                                        else if (value == 400d)
-                                        {
-                                            text = StringLookup.elq(1164360700);
-                                        }
-                                        else if (value == 250d)
-                                        {
-                                            text = StringLookup.elq(1164364923);
-                                        }
-                                        else if (value == 0d)
-                                        {
-                                            text = StringLookup.elq(1164349783);
-                                        }
-                                        else
-                                        {
-                                            text = SettingsService.frc().ToString();
-                                        }
-                                        this.RunCommand(string.Empty, string.Empty, false, text, true, false, false);
-                                    }
-                                    if (IsClientMode)
-                                    {
-                                        string text;
-                                        // The same pattern for client mode: 0, 25, 62 and 100 get
-                                        // fixed texts, and anything else is spoken as the number
-                                        // from ysz().
-                                        switch (ControlRegistry.ysz())
-                                        {
-                                            case 0:
-                                                text = StringLookup.elq(1164364898);
-                                                break;
-                                            case 25:
-                                                text = StringLookup.elq(1164364911);
-                                                break;
-                                            case 62:
-                                                text = StringLookup.elq(1164364805);
-                                                break;
-                                            case 100:
-                                                text = StringLookup.elq(1164364815);
-                                                break;
-                                            default:
-                                                text = ControlRegistry.ysz().ToString();
-                                                break;
-                                        }
-                                        this.RunCommand(string.Empty, string.Empty, false, text, true, false, false);
-                                    }
-                                    // Outside raw mode the command ends here. In raw mode only the
-                                    // first profile whose name matches is spoken. With no match,
-                                    // nothing more is said.
-                                    if (!raw)
-                                    {
-                                        return;
-                                    }
-                                    foreach (ActiveProfile profile in ClientState.ykc())
-                                    {
-                                        if (profile.Name == StringLookup.elq(1164349793))
-                                        {
-                                            this.RunCommand(string.Empty, string.Empty, false, profile.ToString(), true, false, false);
-                                            return;
-                                        }
-                                    }
-                                    return;
-                                }
-                                return;
-                            case 't':
-                                if (command == StringLookup.elq(1164346161))
-                                {
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360474), true, false, false);
-                                    return;
-                                }
-                                return;
-                            case 'w':
-                                if (command == StringLookup.elq(1164346119))
-                                {
-                                    // With FSUIPC 7 or later a fixed message replaces the
-                                    // connection window.
-                                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360583), true, false, false);
-                                        return;
-                                    }
-                                    ConnectionWindow connectionWindow = new ConnectionWindow();
-                                    if (connectionWindow.Visible)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360639), true, false, false);
-                                        return;
-                                    }
-                                    // ShowDialog is modal, so this handler doesn't return until
-                                    // the window closes.
-                                    connectionWindow.ShowDialog();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 16:
-                        switch (command[0])
-                        {
-                            case 'A':
-                                if (command == StringLookup.elq(1164346037))
-                                {
-                                    rdt();
-                                    return;
-                                }
-                                return;
-                            case 'C':
-                                if (command == StringLookup.elq(1164346012))
-                                {
-                                    rdw();
-                                    return;
-                                }
-                                return;
-                            case 'D':
-                                if (command == StringLookup.elq(1164345930))
-                                {
-                                    rdg();
-                                    return;
-                                }
-                                return;
-                            case 'R':
-                                if (command == StringLookup.elq(1164345955))
-                                {
-                                    this.AnnounceCurrentValue();
-                                    return;
-                                }
-                                return;
-                            case 'S':
-                                if (command == StringLookup.elq(1164346094))
-                                {
-                                    SettingsService.fvh();
-                                    rek();
-                                    return;
-                                }
-                                return;
-                            case 'W':
-                                if (command == StringLookup.elq(1164345976))
-                                {
-                                    ReportWind();
-                                    return;
-                                }
-                                return;
-                            case 'k':
-                                if (command == StringLookup.elq(1164345991))
-                                {
-                                    rec();
-                                    return;
-                                }
-                                return;
-                            case 't':
-                                // The same command name is also checked in OnHotkeyPressed. Here
-                                // it takes effect only while zkd() is false: it announces and
-                                // calls rbj(true). While zkd() is true the hotkey path handles it
-                                // before dispatch, so this branch returns silently.
-                                if (command == StringLookup.elq(1164348081))
-                                {
-                                    if (zkd())
-                                    {
-                                        return;
-                                    }
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164349378), true, false, false);
-                                    rbj(true);
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 21:
-                        switch (command[0])
-                        {
-                            case 'D':
-                                if (command == StringLookup.elq(1164345873))
-                                {
-                                    rdz();
-                                    return;
-                                }
-                                return;
-                            case 'T':
-                                if (command == StringLookup.elq(1164345901))
-                                {
-                                    this.ToggleBrailleOutput();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 22:
-                        switch (command[0])
-                        {
-                            case 'N':
-                                if (command == StringLookup.elq(1164346852))
-                                {
-                                    SpeakStatus();
-                                    return;
-                                }
-                                return;
-                            case 'S':
-                                if (command == StringLookup.elq(1164346825))
-                                {
-                                    // MainWindow is found by type rather than by name. If one is
-                                    // already open, the user only hears a message, so no second
-                                    // modal copy is stacked.
-                                    bool isOpen = false;
-                                    foreach (System.Windows.Window form in System.Windows.Application.Current.Windows)
-                                    {
-                                        if (form is MainWindow)
-                                        {
-                                            isOpen = true;
-                                            break;
-                                        }
-                                    }
-                                    if (isOpen)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360072), true, false, false);
-                                        return;
-                                    }
-                                    new MainWindow().ShowDialog();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 12:
-                        switch (command[5])
-                        {
-                            case 'M':
-                                if (command == StringLookup.elq(1164346734))
-                                {
-                                    // dialogOpen is set before the modal ShowDialog and cleared
-                                    // after it returns. A second trigger while the options dialog
-                                    // is up is therefore refused with a spoken message instead of
-                                    // opening another.
-                                    if (dialogOpen)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360393), true, false, false);
-                                        return;
-                                    }
-                                    // When mwu contains the looked-up text, a message box is shown
-                                    // instead of the options dialog, and dialogOpen is left
-                                    // unchanged.
-                                    if (SimVariables.mwu.Value.Contains(StringLookup.elq(1164353498)))
-                                    {
-                                        System.Windows.Forms.MessageBox.Show(StringLookup.elq(1164360425), StringLookup.elq(1164360382));
-                                        return;
-                                    }
-                                    OptionsDialog optionsDialog = new OptionsDialog();
-                                    dialogOpen = true;
-                                    optionsDialog.ShowDialog();
-                                    dialogOpen = false;
-                                    return;
-                                }
-                                return;
-                            case 'T':
-                                if (command == StringLookup.elq(1164346682))
-                                {
-                                    // Tank 10 belongs to the 12-character group. Tanks 1 to 9 sit
-                                    // in the 11-character group and are chosen by their last
-                                    // character.
-                                    ReportFuelTank(10);
-                                    return;
-                                }
-                                return;
-                            case 'd':
-                                if (command == StringLookup.elq(1164346627))
-                                {
-                                    this.AnnounceGroundSpeed();
-                                    return;
-                                }
-                                return;
-                            case 'l':
-                                if (command == StringLookup.elq(1164346696))
-                                {
-                                    rdv();
-                                    return;
-                                }
-                                if (command == StringLookup.elq(1164346717))
-                                {
-                                    rdu();
-                                    return;
-                                }
-                                return;
-                            case 'n':
-                                if (command == StringLookup.elq(1164346644))
-                                {
-                                    rdp();
-                                    return;
-                                }
-                                return;
-                            case 'o':
-                                if (command == StringLookup.elq(1164346769))
-                                {
-                                    foreach (object window in System.Windows.Application.Current.Windows)
-                                    {
-                                        if (window.GetType().Name == StringLookup.elq(1164359832))
-                                        {
-                                            this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164359852), true, false, false);
-                                            return;
-                                        }
-                                    }
-                                    RunwayLookupWindow runwayLookup = new RunwayLookupWindow();
-                                    GetInstance().BindSetting(runwayLookup, runwayLookup.IcaoTextBox);
-                                    return;
-                                }
-                                return;
-                            case 'p':
-                                if (command == StringLookup.elq(1164346807))
-                                {
-                                    this.AnnounceAltitudeLimit();
-                                    return;
-                                }
-                                return;
-                            case 's':
-                                if (command == StringLookup.elq(1164346665))
-                                {
-                                    rdk();
-                                    return;
-                                }
-                                return;
-                            case 't':
-                                if (command == StringLookup.elq(1164346786))
-                                {
-                                    zkg();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 10:
-                        switch (command[0])
-                        {
-                            case 'J':
-                                if (command == StringLookup.elq(1164346575))
-                                {
-                                    foreach (object window in System.Windows.Application.Current.Windows)
-                                    {
-                                        if (window.GetType().Name == StringLookup.elq(1164359775))
-                                        {
-                                            this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164359793), true, false, false);
-                                            return;
-                                        }
-                                    }
-                                    AirportGatesWindow airportGates = new AirportGatesWindow();
-                                    GetInstance().BindSetting(airportGates, airportGates.SearchBox);
-                                    return;
-                                }
-                                return;
-                            case 'M':
-                                if (command == StringLookup.elq(1164346590))
-                                {
-                                    rdq();
-                                    return;
-                                }
-                                return;
-                            case 'c':
-                                if (command == StringLookup.elq(1164346609))
-                                {
-                                    // With FSUIPC 7 or later a fixed message replaces the cloud
-                                    // report.
-                                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
-                                    {
-                                        this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360294), true, false, false);
-                                        return;
-                                    }
-                                    ReportClouds();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 11:
-                        switch (command[10])
-                        {
-                            case '1':
-                                if (command == StringLookup.elq(1164346554))
-                                {
-                                    ReportFuelTank(1);
-                                    return;
-                                }
-                                return;
-                            case '2':
-                                if (command == StringLookup.elq(1164346444))
-                                {
-                                    ReportFuelTank(2);
-                                    return;
-                                }
-                                return;
-                            case '3':
-                                if (command == StringLookup.elq(1164346462))
-                                {
-                                    ReportFuelTank(3);
-                                    return;
-                                }
-                                return;
-                            case '4':
-                                if (command == StringLookup.elq(1164346480))
-                                {
-                                    ReportFuelTank(4);
-                                    return;
-                                }
-                                return;
-                            case '5':
-                                if (command == StringLookup.elq(1164346370))
-                                {
-                                    ReportFuelTank(5);
-                                    return;
-                                }
-                                return;
-                            case '6':
-                                if (command == StringLookup.elq(1164346388))
-                                {
-                                    ReportFuelTank(6);
-                                    return;
-                                }
-                                return;
-                            case '7':
-                                if (command == StringLookup.elq(1164346406))
-                                {
-                                    ReportFuelTank(7);
-                                    return;
-                                }
-                                return;
-                            case '8':
-                                if (command == StringLookup.elq(1164346424))
-                                {
-                                    ReportFuelTank(8);
-                                    return;
-                                }
-                                return;
-                            case '9':
-                                if (command == StringLookup.elq(1164347338))
-                                {
-                                    ReportFuelTank(9);
-                                    return;
-                                }
-                                return;
-                            case 'r':
-                                if (command == StringLookup.elq(1164346518))
-                                {
-                                    red();
-                                    return;
-                                }
-                                return;
-                            case 't':
-                                if (command == StringLookup.elq(1164346536))
-                                {
-                                    ReportFuelTotals();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 9:
-                        switch (command[0])
-                        {
-                            case 'F':
-                                if (command == StringLookup.elq(1164347388))
-                                {
-                                    ReportPayloadStations();
-                                    return;
-                                }
-                                return;
-                            case 'L':
-                                if (command == StringLookup.elq(1164347356))
-                                {
-                                    rdx();
-                                    return;
-                                }
-                                return;
-                            case 'n':
-                                if (command == StringLookup.elq(1164347372))
-                                {
-                                    new MessageDialog(StringLookup.elq(1164360553)).ShowDialog();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 17:
-                        switch (command[7])
-                        {
-                            case '1':
-                                if (command == StringLookup.elq(1164347324))
-                                {
-                                    this.AnnounceLevel(1);
-                                    return;
-                                }
-                                return;
-                            case '2':
-                                if (command == StringLookup.elq(1164347220))
-                                {
-                                    this.AnnounceLevel(2);
-                                    return;
-                                }
-                                return;
-                            case '3':
-                                if (command == StringLookup.elq(1164347244))
-                                {
-                                    this.AnnounceLevel(3);
-                                    return;
-                                }
-                                return;
-                            case '4':
-                                if (command == StringLookup.elq(1164347140))
-                                {
-                                    this.AnnounceLevel(4);
-                                    return;
-                                }
-                                return;
-                            case 'e':
-                                if (command == StringLookup.elq(1164347276))
-                                {
-                                    rdh();
-                                    return;
-                                }
-                                return;
-                            case 'n':
-                                if (command == StringLookup.elq(1164347300))
-                                {
-                                    this.AnnounceTransponderStatus();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 19:
-                        switch (command[0])
-                        {
-                            case 'D':
-                                if (command == StringLookup.elq(1164347164))
-                                {
-                                    // The announcement is spoken before autoConnect is cleared.
-                                    // Nothing else in this branch touches the connection.
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360266), true, false, false);
-                                    autoConnect = false;
-                                    return;
-                                }
-                                return;
-                            case 'O':
-                                if (command == StringLookup.elq(1164347190))
-                                {
-                                    rdn();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 20:
-                        switch (command[1])
-                        {
-                            case 'e':
-                                if (command == StringLookup.elq(1164347088))
-                                {
-                                    rbh(true);
-                                    return;
-                                }
-                                return;
-                            case 'u':
-                                if (command == StringLookup.elq(1164347117))
-                                {
-                                    rcz();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 24:
-                        switch (command[7])
-                        {
-                            case 'G':
-                                if (command == StringLookup.elq(1164346948))
-                                {
-                                    rdc();
-                                    return;
-                                }
-                                return;
-                            case 'T':
-                                if (command == StringLookup.elq(1164347014))
-                                {
-                                    rdm();
-                                    return;
-                                }
-                                return;
-                            case 'm':
-                                if (command == StringLookup.elq(1164347047))
-                                {
-                                    rdl();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 23:
-                        switch (command[0])
-                        {
-                            case 'N':
-                                if (command == StringLookup.elq(1164360138))
-                                {
-                                    // In VATSIM mode a non-modal window opens, and a new one each
-                                    // time, since no open-window check is made. Otherwise the AI
-                                    // traffic report is spoken.
-                                    if (Settings.Default.VatsimMode)
-                                    {
-                                        new VatsimWindow().Show();
-                                        return;
-                                    }
-                                    ReportAiTraffic();
-                                    return;
-                                }
-                                return;
-                            case 'T':
-                                if (command == StringLookup.elq(1164346924))
-                                {
-                                    rdb();
-                                    return;
-                                }
-                                return;
-                        }
-                        break;
-                    case 7:
-                        if (command == StringLookup.elq(1164346755))
-                        {
-                            // A MonitorWindow opens non-modally and only in server mode. An open
-                            // one is found by type and only announced, never duplicated.
-                            if (IsServerMode)
-                            {
-                                bool isOpen = false;
-                                foreach (object window in System.Windows.Application.Current.Windows)
-                                {
-                                    if (window is MonitorWindow)
-                                    {
-                                        isOpen = true;
-                                        break;
-                                    }
-                                }
-                                if (isOpen)
-                                {
-                                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164359983), true, false, false);
-                                    return;
-                                }
-                                MonitorWindow monitorWindow = new MonitorWindow();
-                                monitorWindow.Show();
-                                return;
-                            }
-                            throw new NotImplementedException(StringLookup.elq(1164359892));
-                        }
-                        return;
-                    case 15:
-                        if (command == StringLookup.elq(1164346496))
-                        {
-                            zkb();
-                            return;
-                        }
-                        return;
-                    case 30:
-                        if (command == StringLookup.elq(1164346981))
-                        {
-                            this.AnnounceLastMessage();
-                            return;
-                        }
-                        return;
-                    case 29:
-                        if (command == StringLookup.elq(1164346888))
-                        {
-                            rde();
-                            return;
-                        }
-                        return;
-                    case 25:
-                        if (command == StringLookup.elq(1164360168))
-                        {
-                            rda();
-                            return;
-                        }
-                        return;
+                    rds();
+                    return;
                 }
+                if (command == StringLookup.elq(1164345583))
+                {
+                    // Every SettingsService change in this method is followed by
+                    // rek(). Keep the two calls together when adding settings
+                    // commands.
+                    SettingsService.fvf();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345478))
+                {
+                    SettingsService.fve();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345427))
+                {
+                    this.ToggleAutomaticAnnouncements();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345505))
+                {
+                    // Helper windows are found by comparing their runtime type
+                    // name with a looked-up string. The first match only
+                    // announces; it doesn't focus or reopen the window. So at most
+                    // one copy is opened from here.
+                    foreach (object window in System.Windows.Application.Current.Windows)
+                    {
+                        if (window.GetType().Name == StringLookup.elq(1164359713))
+                        {
+                            this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164359743), true, false, false);
+                            return;
+                        }
+                    }
+                    // A new window is handed to GetInstance().BindSetting together with the text
+                    // box that takes the ICAO code or search text.
+                    RunwaySelectWindow runwaySelect = new RunwaySelectWindow();
+                    GetInstance().BindSetting(runwaySelect, runwaySelect.IcaoTextBox);
+                    return;
+                }
+                // Each tank-number command passes its tank number as rbi's argument (1 to 4).
+                if (command == StringLookup.elq(1164346358))
+                {
+                    rbi(1);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346250))
+                {
+                    rbi(2);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346270))
+                {
+                    rbi(3);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346290))
+                {
+                    rbi(4);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346338))
+                {
+                    rcy();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345450))
+                {
+                    SettingsService.fvg();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345470))
+                {
+                    SettingsService.fvk();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345362))
+                {
+                    // With FSUIPC major version 7 or later, this command only
+                    // speaks a fixed message and leaves the poll timer alone.
+                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360001), true, false, false);
+                        return;
+                    }
+                    // timerActive is the only record of whether pollTimer runs.
+                    // Change it in the same step as every Start or Stop, or the
+                    // next toggle goes the wrong way.
+                    if (timerActive)
+                    {
+                        pollTimer.Stop();
+                        timerActive = false;
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360058), true, false, false);
+                        return;
+                    }
+                    pollTimer.Start();
+                    timerActive = true;
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164359956), true, false, false);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346318))
+                {
+                    rdf();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345382))
+                {
+                    rdr();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345402))
+                {
+                    rdi();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346075))
+                {
+                    new AboutDialog().ShowDialog();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346182))
+                {
+                    SettingsService.fvi();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346205))
+                {
+                    SettingsService.fvj();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346052))
+                {
+                    rdo();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346138))
+                {
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360569), true, false, false);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346224))
+                {
+                    // The server and client checks below are separate ifs, not
+                    // else-if. If both modes are set, both values are spoken, and
+                    // the raw check after them can add a third.
+                    if (IsServerMode)
+                    {
+                        string text;
+                        double value = SettingsService.frc();
+                        // These are exact floating-point comparisons. Any value
+                        // other than the five listed is spoken as its plain
+                        // number, fetched again from frc().
+                        if (value == 100d)
+                        {
+                            text = StringLookup.elq(1164353244);
+                        }
+                        else if (value == 272d)
+                        {
+                            text = StringLookup.elq(1164360690);
+                        }
+                        else if (value == 400d)
+                        {
+                            text = StringLookup.elq(1164360700);
+                        }
+                        else if (value == 250d)
+                        {
+                            text = StringLookup.elq(1164364923);
+                        }
+                        else if (value == 0d)
+                        {
+                            text = StringLookup.elq(1164349783);
+                        }
+                        else
+                        {
+                            text = SettingsService.frc().ToString();
+                        }
+                        this.rbg(string.Empty, string.Empty, false, text, true, false, false);
+                    }
+                    if (IsClientMode)
+                    {
+                        string text;
+                        // The same pattern for client mode: 0, 25, 62 and 100 get
+                        // fixed texts, and anything else is spoken as the number
+                        // from ysz().
+                        switch (ControlRegistry.ysz())
+                        {
+                            case 0:
+                                text = StringLookup.elq(1164364898);
+                                break;
+                            case 25:
+                                text = StringLookup.elq(1164364911);
+                                break;
+                            case 62:
+                                text = StringLookup.elq(1164364805);
+                                break;
+                            case 100:
+                                text = StringLookup.elq(1164364815);
+                                break;
+                            default:
+                                text = ControlRegistry.ysz().ToString();
+                                break;
+                        }
+                        this.rbg(string.Empty, string.Empty, false, text, true, false, false);
+                    }
+                    // Outside raw mode the command ends here. In raw mode only the
+                    // first profile whose name matches is spoken. With no match,
+                    // nothing more is said.
+                    if (!raw)
+                    {
+                        return;
+                    }
+                    foreach (ActiveProfile profile in ClientState.ykc())
+                    {
+                        if (profile.Name == StringLookup.elq(1164349793))
+                        {
+                            this.rbg(string.Empty, string.Empty, false, profile.ToString(), true, false, false);
+                            return;
+                        }
+                    }
+                    return;
+                }
+                if (command == StringLookup.elq(1164346161))
+                {
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360474), true, false, false);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346119))
+                {
+                    // With FSUIPC 7 or later a fixed message replaces the
+                    // connection window.
+                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360583), true, false, false);
+                        return;
+                    }
+                    ConnectionWindow connectionWindow = new ConnectionWindow();
+                    if (connectionWindow.Visible)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360639), true, false, false);
+                        return;
+                    }
+                    // ShowDialog is modal, so this handler doesn't return until
+                    // the window closes.
+                    connectionWindow.ShowDialog();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346037))
+                {
+                    rdt();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346012))
+                {
+                    rdw();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345930))
+                {
+                    rdg();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345955))
+                {
+                    this.AnnounceCurrentValue();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346094))
+                {
+                    SettingsService.fvh();
+                    rek();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345976))
+                {
+                    ReportWind();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345991))
+                {
+                    rec();
+                    return;
+                }
+                // The same command name is also checked in OnHotkeyPressed. Here
+                // it takes effect only while zkd() is false: it announces and
+                // calls rbj(true). While zkd() is true the hotkey path handles it
+                // before dispatch, so this branch returns silently.
+                if (command == StringLookup.elq(1164348081))
+                {
+                    if (zkd())
+                    {
+                        return;
+                    }
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164349378), true, false, false);
+                    rbj(true);
+                    return;
+                }
+                if (command == StringLookup.elq(1164345873))
+                {
+                    rdz();
+                    return;
+                }
+                if (command == StringLookup.elq(1164345901))
+                {
+                    this.ToggleBrailleOutput();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346852))
+                {
+                    SpeakStatus();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346825))
+                {
+                    // MainWindow is found by type rather than by name. If one is
+                    // already open, the user only hears a message, so no second
+                    // modal copy is stacked.
+                    bool isOpen = false;
+                    foreach (System.Windows.Window form in System.Windows.Application.Current.Windows)
+                    {
+                        if (form is MainWindow)
+                        {
+                            isOpen = true;
+                            break;
+                        }
+                    }
+                    if (isOpen)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360072), true, false, false);
+                        return;
+                    }
+                    new MainWindow().ShowDialog();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346734))
+                {
+                    // dialogOpen is set before the modal ShowDialog and cleared
+                    // after it returns. A second trigger while the options dialog
+                    // is up is therefore refused with a spoken message instead of
+                    // opening another.
+                    if (dialogOpen)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360393), true, false, false);
+                        return;
+                    }
+                    // When mwu contains the looked-up text, a message box is shown
+                    // instead of the options dialog, and dialogOpen is left
+                    // unchanged.
+                    if (SimVariables.mwu.Value.Contains(StringLookup.elq(1164353498)))
+                    {
+                        System.Windows.Forms.MessageBox.Show(StringLookup.elq(1164360425), StringLookup.elq(1164360382));
+                        return;
+                    }
+                    OptionsDialog optionsDialog = new OptionsDialog();
+                    dialogOpen = true;
+                    optionsDialog.ShowDialog();
+                    dialogOpen = false;
+                    return;
+                }
+                if (command == StringLookup.elq(1164346682))
+                {
+                    ReportFuelTank(10);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346627))
+                {
+                    this.AnnounceGroundSpeed();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346696))
+                {
+                    rdv();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346717))
+                {
+                    rdu();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346644))
+                {
+                    rdp();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346769))
+                {
+                    foreach (object window in System.Windows.Application.Current.Windows)
+                    {
+                        if (window.GetType().Name == StringLookup.elq(1164359832))
+                        {
+                            this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164359852), true, false, false);
+                            return;
+                        }
+                    }
+                    RunwaySelectWindow runwayLookup = new RunwaySelectWindow();
+                    GetInstance().BindSetting(runwayLookup, runwayLookup.IcaoTextBox);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346807))
+                {
+                    this.AnnounceAltitudeLimit();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346665))
+                {
+                    rdk();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346786))
+                {
+                    zkg();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346575))
+                {
+                    foreach (object window in System.Windows.Application.Current.Windows)
+                    {
+                        if (window.GetType().Name == StringLookup.elq(1164359775))
+                        {
+                            this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164359793), true, false, false);
+                            return;
+                        }
+                    }
+                    AirportGatesWindow airportGates = new AirportGatesWindow();
+                    GetInstance().BindSetting(airportGates, airportGates.SearchBox);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346590))
+                {
+                    rdq();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346609))
+                {
+                    // With FSUIPC 7 or later a fixed message replaces the cloud
+                    // report.
+                    if (FSUIPCConnection.FSUIPCVersion.Major >= 7)
+                    {
+                        this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360294), true, false, false);
+                        return;
+                    }
+                    ReportClouds();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346554))
+                {
+                    ReportFuelTank(1);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346444))
+                {
+                    ReportFuelTank(2);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346462))
+                {
+                    ReportFuelTank(3);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346480))
+                {
+                    ReportFuelTank(4);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346370))
+                {
+                    ReportFuelTank(5);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346388))
+                {
+                    ReportFuelTank(6);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346406))
+                {
+                    ReportFuelTank(7);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346424))
+                {
+                    ReportFuelTank(8);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347338))
+                {
+                    ReportFuelTank(9);
+                    return;
+                }
+                if (command == StringLookup.elq(1164346518))
+                {
+                    red();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346536))
+                {
+                    ReportFuelTotals();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347388))
+                {
+                    ReportPayloadStations();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347356))
+                {
+                    rdx();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347372))
+                {
+                    new MessageDialog(StringLookup.elq(1164360553)).ShowDialog();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347324))
+                {
+                    this.AnnounceLevel(1);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347220))
+                {
+                    this.AnnounceLevel(2);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347244))
+                {
+                    this.AnnounceLevel(3);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347140))
+                {
+                    this.AnnounceLevel(4);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347276))
+                {
+                    rdh();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347300))
+                {
+                    this.AnnounceTransponderStatus();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347164))
+                {
+                    // The announcement is spoken before autoConnect is cleared.
+                    // Nothing else in this branch touches the connection.
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360266), true, false, false);
+                    autoConnect = false;
+                    return;
+                }
+                if (command == StringLookup.elq(1164347190))
+                {
+                    rdn();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347088))
+                {
+                    rbh(true);
+                    return;
+                }
+                if (command == StringLookup.elq(1164347117))
+                {
+                    rcz();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346948))
+                {
+                    rdc();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347014))
+                {
+                    rdm();
+                    return;
+                }
+                if (command == StringLookup.elq(1164347047))
+                {
+                    rdl();
+                    return;
+                }
+                if (command == StringLookup.elq(1164360138))
+                {
+                    // In VATSIM mode a non-modal window opens, and a new one each
+                    // time, since no open-window check is made. Otherwise the AI
+                    // traffic report is spoken.
+                    if (Settings.Default.VatsimMode)
+                    {
+                        new VatsimWindow().Show();
+                        return;
+                    }
+                    ReportAiTraffic();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346924))
+                {
+                    rdb();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346755))
+                {
+                    // A MonitorWindow opens non-modally and only in server mode. An open
+                    // one is found by type and only announced, never duplicated.
+                    if (IsServerMode)
+                    {
+                        bool isOpen = false;
+                        foreach (object window in System.Windows.Application.Current.Windows)
+                        {
+                            if (window is MonitorWindow)
+                            {
+                                isOpen = true;
+                                break;
+                            }
+                        }
+                        if (isOpen)
+                        {
+                            this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164359983), true, false, false);
+                            return;
+                        }
+                        MonitorWindow monitorWindow = new MonitorWindow();
+                        monitorWindow.Show();
+                        return;
+                    }
+                    throw new NotImplementedException(StringLookup.elq(1164359892));
+                }
+                if (command == StringLookup.elq(1164346496))
+                {
+                    zkb();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346981))
+                {
+                    this.AnnounceLastMessage();
+                    return;
+                }
+                if (command == StringLookup.elq(1164346888))
+                {
+                    rde();
+                    return;
+                }
+                if (command == StringLookup.elq(1164360168))
+                {
+                    rda();
+                    return;
+                }
+                RunCommand(command);
             }
             return;
         }
 
         /// <summary>
         /// Every hotkey is marked handled and runs rej() before any dispatch. While zkd() is true,
-        /// hotkeys are not executed. The hotkey that shares its name with the 16-character 't'
-        /// command speaks a message and calls rbj(false). Any other hotkey speaks its resource
+        /// hotkeys are not executed. The hotkey that shares its name with the command that turns
+        /// this on speaks a message and calls rbj(false). Any other hotkey speaks its resource
         /// string looked up by hotkey name.
         /// </summary>
         private void OnHotkeyPressed(object sender, HotkeyEventArgs e)
@@ -940,18 +694,30 @@ namespace App.Views
             {
                 if (e.Name == StringLookup.elq(1164348081))
                 {
-                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164347974), true, false, false);
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164347974), true, false, false);
                     rbj(false);
                     return;
                 }
                 // The hotkey name doubles as the resource key, so each registered hotkey name
                 // needs a matching entry in resources.
-                this.RunCommand(string.Empty, string.Empty, false, resources.GetString(e.Name), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, resources.GetString(e.Name), true, false, false);
                 return;
             }
             // Only reached while zkd() is false. The hotkey name is passed unchanged as the
             // command name.
             this.HandleCommand(e.Name);
+        }
+
+        /// <summary>
+        /// Registers each named key gesture as a global hotkey. The name is the command's name,
+        /// which OnHotkeyPressed hands to HandleCommand when the keys are pressed.
+        /// </summary>
+        public void RegisterHotkeys(IEnumerable<KeyValuePair<string, KeyGesture>> hotkeys)
+        {
+            foreach (KeyValuePair<string, KeyGesture> hotkey in hotkeys)
+            {
+                HotkeyManager.Current.AddOrReplace(hotkey.Key, hotkey.Value, OnHotkeyPressed);
+            }
         }
 
         /// <summary>
@@ -971,18 +737,18 @@ namespace App.Views
             uint value = SimVariables.mrp.Value;
             if (value == 0U)
             {
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360227), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360227), true, false, false);
                 return;
             }
             if (value == 4800U)
             {
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360253), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360253), true, false, false);
                 return;
             }
             if (value >= 5620U)
             {
                 // The spoken text is a fixed prefix followed by whatever Options.ynw() returns.
-                this.RunCommand(string.Empty, string.Empty, false,
+                this.rbg(string.Empty, string.Empty, false,
                     $"{StringLookup.elq(1164361171)}{Options.ynw()}",
                     true, false, false);
             }
@@ -997,19 +763,19 @@ namespace App.Views
             if (Settings.Default.AutomaticAnnouncements)
             {
                 Settings.Default.AutomaticAnnouncements = false;
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361186), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361186), true, false, false);
             }
             else
             {
                 Settings.Default.AutomaticAnnouncements = true;
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361098), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361098), true, false, false);
             }
         }
 
         /// <summary>
         /// mrj is sorted into three non-overlapping ranges: 0, exactly 16383, and 1 to 16382. A
         /// value above 16383 matches none of them and nothing is spoken. Each branch speaks a label
-        /// and a value with the third RunCommand argument true.
+        /// and a value with the third rbg argument true.
         /// </summary>
         private void AnnounceTransponderStatus()
         {
@@ -1020,17 +786,17 @@ namespace App.Views
             if (SimVariables.mrj.Value == 0U)
             {
                 string newValue = StringLookup.elq(1164351302);
-                this.RunCommand(i, newValue, c, string.Empty, true, false, false);
+                this.rbg(i, newValue, c, string.Empty, true, false, false);
             }
             if (SimVariables.mrj.Value == 16383U)
             {
                 string newValue2 = StringLookup.elq(1164351315);
-                this.RunCommand(i, newValue2, c, string.Empty, true, false, false);
+                this.rbg(i, newValue2, c, string.Empty, true, false, false);
             }
             if (SimVariables.mrj.Value > 0U && SimVariables.mrj.Value < 16383U)
             {
                 string newValue3 = StringLookup.elq(1164361139);
-                this.RunCommand(i, newValue3, c, string.Empty, true, false, false);
+                this.rbg(i, newValue3, c, string.Empty, true, false, false);
             }
         }
 
@@ -1045,33 +811,33 @@ namespace App.Views
             {
                 if (muted)
                 {
-                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
                     return;
                 }
                 string newValue = SettingsService.frd().ToString();
-                this.RunCommand(i, newValue, true, string.Empty, true, false, false);
+                this.rbg(i, newValue, true, string.Empty, true, false, false);
                 return;
             }
             else if (IsClientMode)
             {
                 if (muted)
                 {
-                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
                     return;
                 }
                 string newValue3 = ControlRegistry.ytc().ToString();
-                this.RunCommand(i, newValue3, true, string.Empty, true, false, false);
+                this.rbg(i, newValue3, true, string.Empty, true, false, false);
                 return;
             }
             else if (raw)
             {
                 if (muted)
                 {
-                    this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
+                    this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361029), true, false, false);
                     return;
                 }
                 string newValue5 = ClientState.ykf().ToString();
-                this.RunCommand(i, newValue5, true, string.Empty, true, false, false);
+                this.rbg(i, newValue5, true, string.Empty, true, false, false);
                 return;
             }
             else
@@ -1079,7 +845,7 @@ namespace App.Views
                 // The raw value is divided by 256 before formatting. For example, 7680 is spoken
                 // as 30 and 6528 as 25.5, before the format string is applied.
                 string newValue6 = (SimVariables.mrg.Value / 256d).ToString(StringLookup.elq(1164367326));
-                this.RunCommand(i, newValue6, true, string.Empty, true, false, false);
+                this.rbg(i, newValue6, true, string.Empty, true, false, false);
                 return;
             }
         }
@@ -1092,11 +858,11 @@ namespace App.Views
             if (Settings.Default.OutputBraille)
             {
                 Settings.Default.OutputBraille = false;
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361050), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361050), true, false, false);
                 return;
             }
             Settings.Default.OutputBraille = true;
-            this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164361082), true, false, false);
+            this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164361082), true, false, false);
         }
 
         /// <summary>
@@ -1113,7 +879,7 @@ namespace App.Views
             if (number > SimVariables.mwm.Value)
             {
                 string text = $"{StringLookup.elq(1164360987)}{SimVariables.mwm.Value}{StringLookup.elq(1164360999)}";
-                this.RunCommand(string.Empty, string.Empty, false, text, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, text, true, false, false);
                 return;
             }
             if (number == 1)
@@ -1126,7 +892,7 @@ namespace App.Views
                 double capacity = SimVariables.mvi.Value;
                 capacityText = capacity.ToString(StringLookup.elq(1164350912));
                 string text1 = $"{StringLookup.elq(1164361016)}{percentText}{StringLookup.elq(1164368635)}{capacityText}{StringLookup.elq(1164368522)}";
-                this.RunCommand(string.Empty, string.Empty, false, text1, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, text1, true, false, false);
             }
             // These are separate ifs, but number can equal only one of them, so at most one
             // announcement is made.
@@ -1136,7 +902,7 @@ namespace App.Views
                 double capacity = SimVariables.mvj.Value;
                 capacityText = capacity.ToString(StringLookup.elq(1164350912));
                 string text2 = $"{StringLookup.elq(1164360907)}{percentText}{StringLookup.elq(1164368635)}{capacityText}{StringLookup.elq(1164368522)}";
-                this.RunCommand(string.Empty, string.Empty, false, text2, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, text2, true, false, false);
             }
             if (number == 3)
             {
@@ -1144,7 +910,7 @@ namespace App.Views
                 double capacity = SimVariables.mvk.Value;
                 capacityText = capacity.ToString(StringLookup.elq(1164350912));
                 string text3 = $"{StringLookup.elq(1164360922)}{percentText}{StringLookup.elq(1164368635)}{capacityText}{StringLookup.elq(1164368522)}";
-                this.RunCommand(string.Empty, string.Empty, false, text3, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, text3, true, false, false);
             }
             if (number == 4)
             {
@@ -1152,7 +918,7 @@ namespace App.Views
                 double capacity = SimVariables.mvl.Value;
                 capacityText = capacity.ToString(StringLookup.elq(1164350912));
                 string text4 = $"{StringLookup.elq(1164360941)}{percentText}{StringLookup.elq(1164368635)}{capacityText}{StringLookup.elq(1164368522)}";
-                this.RunCommand(string.Empty, string.Empty, false, text4, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, text4, true, false, false);
             }
         }
 
@@ -1162,7 +928,7 @@ namespace App.Views
             // GroundSpeed is spoken as its default ToString form, with no format string, unlike
             // the other values here.
             string mainText = this.GroundSpeed.ToString();
-            this.RunCommand(c, mainText, true, string.Empty, true, false, false);
+            this.rbg(c, mainText, true, string.Empty, true, false, false);
         }
 
         private void AnnounceLastMessage()
@@ -1171,11 +937,11 @@ namespace App.Views
             // is spoken exactly as stored.
             if (this.lastMessage != null)
             {
-                this.RunCommand(string.Empty, string.Empty, false, this.lastMessage, true, false, false);
+                this.rbg(string.Empty, string.Empty, false, this.lastMessage, true, false, false);
             }
             else
             {
-                this.RunCommand(string.Empty, string.Empty, false, StringLookup.elq(1164360956), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360956), true, false, false);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace App.Views
                 num2 = Math.Round(num2);
                 double num2b = SimVariables.Offset15C4.Value;
                 // Speed and temperature are spoken as read; only the direction is rounded.
-                this.RunCommand(string.Empty, string.Empty, false, $"Winds; {num2} at {num3} knots, temperature: {num2b}", true, false, false);
+                this.rbg(string.Empty, string.Empty, false, $"Winds; {num2} at {num3} knots, temperature: {num2b}", true, false, false);
             }
             else
             {
@@ -45,37 +45,37 @@ namespace App.Views
                     selectedL = weather.WindLayers[0]; // Default to the first layer if no valid layer found.
                 }
 
-                if (Properties.Weather.Default.WindLayer_UpperAltitude)
+                if (obvanex.Properties.Weather.Default.WindLayer_UpperAltitude)
                 {
                     stringBuilder = stringBuilder.Append($"alt: {selectedL.UpperAltitudeFeet}f, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Direction)
+                if (obvanex.Properties.Weather.Default.WindLayer_Direction)
                 {
                     stringBuilder = stringBuilder.Append($"d: {(int)selectedL.Direction}, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Speed)
+                if (obvanex.Properties.Weather.Default.WindLayer_Speed)
                 {
                     stringBuilder = stringBuilder.Append($"s {selectedL.SpeedKnots}kts, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Gust)
+                if (obvanex.Properties.Weather.Default.WindLayer_Gust)
                 {
                     stringBuilder = stringBuilder.Append($"G{selectedL.GustKnots}, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Visibility)
+                if (obvanex.Properties.Weather.Default.WindLayer_Visibility)
                 {
                     stringBuilder = stringBuilder.Append($"v{weather.Visibility.RangeNauticalMiles}nm, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Turbulence)
+                if (obvanex.Properties.Weather.Default.WindLayer_Turbulence)
                 {
                     stringBuilder = stringBuilder.Append($"t{selectedL.Turbulence}, ");
                 }
 
-                if (Properties.Weather.Default.WindLayer_Shear)
+                if (obvanex.Properties.Weather.Default.WindLayer_Shear)
                 {
                     stringBuilder = stringBuilder.Append($"sh{selectedL.Shear}kts");
                 }
@@ -87,7 +87,7 @@ namespace App.Views
                     stringBuilder.Append("No wind selected");
                 }
 
-                this.RunCommand(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
+                this.rbg(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
             }
         }
         private void ReportClouds()
@@ -122,22 +122,22 @@ namespace App.Views
 
             if (selectedL != null)
             {
-                if (Properties.Weather.Default.CloudLayer_InCloud)
+                if (obvanex.Properties.Weather.Default.CloudLayer_InCloud)
                 {
                     stringBuilder.Append($"in cloud, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_CloudType)
+                if (obvanex.Properties.Weather.Default.CloudLayer_CloudType)
                 {
                     stringBuilder = stringBuilder.Append($"cltype: {selectedL.CloudType}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_CloudCoverage)
+                if (obvanex.Properties.Weather.Default.CloudLayer_CloudCoverage)
                 {
                     stringBuilder = stringBuilder.Append($"cover: {selectedL.CoverageOctas}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_Icing)
+                if (obvanex.Properties.Weather.Default.CloudLayer_Icing)
                 {
                     stringBuilder = stringBuilder.Append($"ice: {selectedL.Icing}, ");
                 }
@@ -145,27 +145,27 @@ namespace App.Views
                 // The rate is spoken only when some precipitation is present, even if its setting
                 // is on.
                 if (selectedL.PrecipitationType != FsPrecipitationType.None &&
-                    Properties.Weather.Default.CloudLayer_PrecipitationRate)
+                    obvanex.Properties.Weather.Default.CloudLayer_PrecipitationRate)
                 {
                     stringBuilder = stringBuilder.Append($"rate: {selectedL.PrecipitationRate}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_PrecipitationType)
+                if (obvanex.Properties.Weather.Default.CloudLayer_PrecipitationType)
                 {
                     stringBuilder = stringBuilder.Append($"prec: {selectedL.PrecipitationType}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_Turbulence)
+                if (obvanex.Properties.Weather.Default.CloudLayer_Turbulence)
                 {
                     stringBuilder = stringBuilder.Append($"turb: {selectedL.Turbulence}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_DistanceToTop)
+                if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToTop)
                 {
                     stringBuilder = stringBuilder.Append($"distToTop: {selectedL.UpperAltitudeFeet - this.Options.AircraftAltitudeMSL()}ft, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_DistanceToBottom)
+                if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToBottom)
                 {
                     // The last item has no trailing separator; if items are reordered, the
                     // separators need to move with them.
@@ -174,31 +174,31 @@ namespace App.Views
             }
             else
             {
-                if (Properties.Weather.Default.CloudLayer_OutOfCloud)
+                if (obvanex.Properties.Weather.Default.CloudLayer_OutOfCloud)
                 {
                     stringBuilder = stringBuilder.Append($"out of cloud, ");
                 }
 
                 if (aboveSel != null)
                 {
-                    if (Properties.Weather.Default.CloudLayer_DistanceToCloudAbove)
+                    if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToCloudAbove)
                     {
                         stringBuilder = stringBuilder.Append($"distToCloudAbove: {aboveSel.LowerAltitudeFeet - this.Options.AircraftAltitudeMSL()}ft, ");
                     }
                 }
-                else if (Properties.Weather.Default.CloudLayer_NoCloudsAbove)
+                else if (obvanex.Properties.Weather.Default.CloudLayer_NoCloudsAbove)
                 {
                     stringBuilder = stringBuilder.Append($"no cloud above, ");
                 }
 
                 if (belowSel != null)
                 {
-                    if (Properties.Weather.Default.CloudLayer_DistanceToCloudBelow)
+                    if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToCloudBelow)
                     {
                         stringBuilder = stringBuilder.Append($"distToCloudBelow: {this.Options.AircraftAltitudeMSL() - belowSel.UpperAltitudeFeet}ft");
                     }
                 }
-                else if (Properties.Weather.Default.CloudLayer_NoCloudsBelow)
+                else if (obvanex.Properties.Weather.Default.CloudLayer_NoCloudsBelow)
                 {
                     stringBuilder = stringBuilder.Append($"no cloud below");
                 }
@@ -211,7 +211,7 @@ namespace App.Views
                 stringBuilder.Append("No cloud selected");
             }
 
-            this.RunCommand(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
+            this.rbg(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
         }
 
         private void ReportCloudsDescending()
@@ -227,74 +227,74 @@ namespace App.Views
 
             if (selectedL != null)
             {
-                if (Properties.Weather.Default.CloudLayer_CloudType)
+                if (obvanex.Properties.Weather.Default.CloudLayer_CloudType)
                 {
                     stringBuilder = stringBuilder.Append($"cltype: {selectedL.CloudType}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_CloudCoverage)
+                if (obvanex.Properties.Weather.Default.CloudLayer_CloudCoverage)
                 {
                     stringBuilder = stringBuilder.Append($"cover: {selectedL.CoverageOctas}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_Icing)
+                if (obvanex.Properties.Weather.Default.CloudLayer_Icing)
                 {
                     stringBuilder = stringBuilder.Append($"ice: {selectedL.Icing}, ");
                 }
 
                 if (selectedL.PrecipitationType != FsPrecipitationType.None &&
-                    Properties.Weather.Default.CloudLayer_PrecipitationRate)
+                    obvanex.Properties.Weather.Default.CloudLayer_PrecipitationRate)
                 {
                     stringBuilder = stringBuilder.Append($"rate: {selectedL.PrecipitationRate}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_PrecipitationType)
+                if (obvanex.Properties.Weather.Default.CloudLayer_PrecipitationType)
                 {
                     stringBuilder = stringBuilder.Append($"prec: {selectedL.PrecipitationType}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_Turbulence)
+                if (obvanex.Properties.Weather.Default.CloudLayer_Turbulence)
                 {
                     stringBuilder = stringBuilder.Append($"turb: {selectedL.Turbulence}, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_DistanceToTop)
+                if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToTop)
                 {
                     stringBuilder = stringBuilder.Append($"distToTop: {selectedL.UpperAltitudeFeet - this.Options.AircraftAltitudeMSL()}ft, ");
                 }
 
-                if (Properties.Weather.Default.CloudLayer_DistanceToBottom)
+                if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToBottom)
                 {
                     stringBuilder = stringBuilder.Append($"distToBottom: {this.Options.AircraftAltitudeMSL() - selectedL.LowerAltitudeFeet}ft");
                 }
             }
             else
             {
-                if (Properties.Weather.Default.CloudLayer_OutOfCloud)
+                if (obvanex.Properties.Weather.Default.CloudLayer_OutOfCloud)
                 {
                     stringBuilder = stringBuilder.Append($"out of cloud, ");
                 }
 
                 if (aboveSel != null)
                 {
-                    if (Properties.Weather.Default.CloudLayer_DistanceToCloudAbove)
+                    if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToCloudAbove)
                     {
                         stringBuilder = stringBuilder.Append($"distToCloudAbove: {aboveSel.LowerAltitudeFeet - this.Options.AircraftAltitudeMSL()}ft, ");
                     }
                 }
-                else if (Properties.Weather.Default.CloudLayer_NoCloudsAbove)
+                else if (obvanex.Properties.Weather.Default.CloudLayer_NoCloudsAbove)
                 {
                     stringBuilder = stringBuilder.Append($"no cloud above, ");
                 }
 
                 if (belowSel != null)
                 {
-                    if (Properties.Weather.Default.CloudLayer_DistanceToCloudBelow)
+                    if (obvanex.Properties.Weather.Default.CloudLayer_DistanceToCloudBelow)
                     {
                         stringBuilder = stringBuilder.Append($"distToCloudBelow: {this.Options.AircraftAltitudeMSL() - belowSel.UpperAltitudeFeet}ft");
                     }
                 }
-                else if (Properties.Weather.Default.CloudLayer_NoCloudsBelow)
+                else if (obvanex.Properties.Weather.Default.CloudLayer_NoCloudsBelow)
                 {
                     stringBuilder = stringBuilder.Append($"no cloud below");
                 }
@@ -305,7 +305,7 @@ namespace App.Views
                 stringBuilder.Append("No cloud selected");
             }
 
-            this.RunCommand(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
+            this.rbg(string.Empty, string.Empty, false, stringBuilder.ToString(), true, false, false);
         }
         #endregion
 
@@ -324,7 +324,7 @@ namespace App.Views
             // The dialog opens only when at least one of the two lists has an entry.
             if (allGroundAircraft.Count == 0 && allAirborneAircraft.Count == 0)
             {
-                this.RunCommand(string.Empty, string.Empty, false, "No AI traffic found", true, false, false);
+                this.rbg(string.Empty, string.Empty, false, "No AI traffic found", true, false, false);
                 return;
             }
 
@@ -349,7 +349,7 @@ namespace App.Views
             // the last index; with three tanks, st 3 reads index 2.
             if (st > fuelTanks.Count)
             {
-                this.RunCommand(string.Empty, string.Empty, false, "invalid station number", true, false, false);
+                this.rbg(string.Empty, string.Empty, false, "invalid station number", true, false, false);
                 return;
             }
 
@@ -365,7 +365,7 @@ namespace App.Views
             string stationLevelPercentage = tankLevelRaw.ToString("N1");
 
             string stationWeight = null;
-            if (Properties.Settings.Default.UseMetric)
+            if (obvanex.Properties.Settings.Default.UseMetric)
             {
                 tankLevelRaw = tankInfo.WeightKgs;
                 stationWeight = tankLevelRaw.ToString("N1");
@@ -379,9 +379,9 @@ namespace App.Views
             tankLevelRaw = tankInfo.LevelUSGallons;
             string stationFluidQty = tankLevelRaw.ToString("N1");
 
-            if (Properties.Settings.Default.UseMetric)
+            if (obvanex.Properties.Settings.Default.UseMetric)
             {
-                this.RunCommand(
+                this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
@@ -390,7 +390,7 @@ namespace App.Views
             }
             else
             {
-                this.RunCommand(
+                this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
@@ -413,14 +413,14 @@ namespace App.Views
             double stationWeight0BE4 = Math.Round(SimVariables.Offset0BE4.Value);
             double stationWeight0C5C = Math.Round(SimVariables.Offset0C5C.Value);
 
-            this.RunCommand(
+            this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
                 "Station Weights:",
                 true, false, false);
 
-            this.RunCommand(
+            this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
@@ -429,7 +429,7 @@ namespace App.Views
 
             if (stationCount >= 2)
             {
-                this.RunCommand(
+                this.rbg(
                     string.Empty,
                     string.Empty,
                     false,
@@ -439,7 +439,7 @@ namespace App.Views
 
             if (stationCount >= 3)
             {
-                this.RunCommand(
+                this.rbg(
                     string.Empty,
                     string.Empty,
                     false,
@@ -449,7 +449,7 @@ namespace App.Views
 
             if (stationCount >= 4)
             {
-                this.RunCommand(
+                this.rbg(
                     string.Empty,
                     string.Empty,
                     false,
@@ -465,14 +465,14 @@ namespace App.Views
             string payloadWeight = payloadServices.FuelWeightLbs.ToString("N0");
             string fluidWeight = payloadServices.FuelLevelUSGallons.ToString("N0");
 
-            this.RunCommand(
+            this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
                 $"Payload international weight = {payloadWeight} Lbs",
                 true, false, false);
 
-            this.RunCommand(
+            this.rbg(
                 string.Empty,
                 string.Empty,
                 false,
@@ -488,7 +488,7 @@ namespace App.Views
                                     SimVariables.Offset0C5C.Value;
             totalWeightLbs = Math.Round(totalWeightLbs);
 
-            this.RunCommand(
+            this.rbg(
                 string.Empty,
                 string.Empty,
                 false,

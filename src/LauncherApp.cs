@@ -247,7 +247,7 @@ public sealed partial class LauncherApp : Application
 				if (((Control)ClientState.ykb()[StringLookup.elq(1164349175)]).Visible)
 				{
 					this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164349094), true, false, false);
-					Speech.brb(StringLookup.elq(1164349094));
+					ErrorReporter.xsz.SpeakAsync(StringLookup.elq(1164349094));
 					return;
 				}
 				ClientState.ykd();

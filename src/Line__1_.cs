@@ -73,12 +73,13 @@ namespace App.Views
 
 		private void Window_Closing(object sender, global::System.ComponentModel.CancelEventArgs e)
 		{
+			e.Cancel = true;
 			Hide();
 		}
 
 		private void Window_KeyDown(object sender, global::System.Windows.Input.KeyEventArgs e)
 		{
-			if ((e.Key == global::System.Windows.Input.Key.LeftAlt || e.Key == global::System.Windows.Input.Key.RightAlt) && e.Key == global::System.Windows.Input.Key.F4 || e.Key == global::System.Windows.Input.Key.Escape)
+			if (e.Key == global::System.Windows.Input.Key.System && e.SystemKey == global::System.Windows.Input.Key.F4 || e.Key == global::System.Windows.Input.Key.Escape)
 			{
 				Hide();
 			}

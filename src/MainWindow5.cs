@@ -119,7 +119,7 @@ public sealed partial class MainWindow5 : System.Windows.Window
 
     private void OnKeyDown(object sender, KeyEventArgs e)
     {
-        if ((e.Key == Key.LeftAlt || e.Key == Key.RightAlt) && e.Key == Key.F4 || e.Key == Key.Escape)
+        if (e.Key == Key.System && e.SystemKey == Key.F4 || e.Key == Key.Escape)
         {
             // Hide keeps this window instance, so it can be shown again with its bindings and
             // timer intact.
@@ -129,6 +129,7 @@ public sealed partial class MainWindow5 : System.Windows.Window
 
     private void OnClosing(object sender, System.ComponentModel.CancelEventArgs e)
     {
+        e.Cancel = true;
         Hide();
     }
 

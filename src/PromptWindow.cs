@@ -16,12 +16,6 @@ namespace App.Views
 {
   public sealed partial class PromptWindow : Window, IComponentConnector
   {
-    internal Label StatusLabel;
-    internal TextBox InputBox;
-    internal ToggleButton PrimaryToggle;
-    internal ToggleButton SecondaryToggle;
-    private bool _contentLoaded;
-
     public PromptWindow()
     {
       this.InitializeComponent();
@@ -61,11 +55,15 @@ namespace App.Views
 
     private void Window_KeyDown(object n, KeyEventArgs p)
     {
-      if ((p.Key == Key.LeftAlt || p.Key == Key.RightAlt) && p.Key == Key.F4 || p.Key == Key.Escape)
+      if (p.Key == Key.System && p.SystemKey == Key.F4 || p.Key == Key.Escape)
         this.Hide();
     }
 
-    private void Window_Closing(object n, CancelEventArgs p) => this.Hide();
+    private void Window_Closing(object n, CancelEventArgs p)
+    {
+      p.Cancel = true;
+      this.Hide();
+    }
 
     private void InputBox_GotKeyboardFocus(object n, KeyboardFocusChangedEventArgs p)
     {
@@ -92,62 +90,6 @@ namespace App.Views
       new ShortcutsWindow(this.CommandBindings).Show();
     }
 
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-    public void InitializeComponent()
-    {
-      if (this._contentLoaded)
-        return;
-      this._contentLoaded = true;
-      Application.LoadComponent(this, new Uri(StringLookup.elq(1164423232), UriKind.Relative));
-    }
-
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "9.0.3.0")]
-    [EditorBrowsable(EditorBrowsableState.Never)]
-    void IComponentConnector.Connect(int n, object target)
-    {
-      switch (n)
-      {
-        case 1:
-          ((PromptWindow) target).Loaded += new RoutedEventHandler(this.Window_Loaded);
-          ((PromptWindow) target).KeyDown += new KeyEventHandler(this.Window_KeyDown);
-          ((PromptWindow) target).Closing += new CancelEventHandler(this.Window_Closing);
-          break;
-        case 2:
-          ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.FocusInput_Executed);
-          break;
-        case 3:
-          ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.TogglePrimary_Executed);
-          break;
-        case 4:
-          ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.ToggleSecondary_Executed);
-          break;
-        case 5:
-          ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.ShowShortcuts_Executed);
-          break;
-        case 6:
-          this.StatusLabel = (Label) target;
-          break;
-        case 7:
-          this.InputBox = (TextBox) target;
-          this.InputBox.KeyDown += new KeyEventHandler(this.InputBox_KeyDown);
-          this.InputBox.GotKeyboardFocus += new KeyboardFocusChangedEventHandler(this.InputBox_GotKeyboardFocus);
-          break;
-        case 8:
-          this.PrimaryToggle = (ToggleButton) target;
-          this.PrimaryToggle.Click += new RoutedEventHandler(this.PrimaryToggle_Click);
-          break;
-        case 9:
-          this.SecondaryToggle = (ToggleButton) target;
-          this.SecondaryToggle.Click += new RoutedEventHandler(this.SecondaryToggle_Click);
-          break;
-        default:
-          this._contentLoaded = true;
-          break;
-      }
-    }
-
     private async void RefreshTimer_Tick(object n, EventArgs p)
     {
       await this.RunInBackgroundAsync();
@@ -170,6 +112,14 @@ namespace App.Views
       public static Func<SettingRecord, bool> StartupSecondFilter;
       public static Func<SettingRecord, bool> ResolveFirstFilter;
       public static Func<SettingRecord, bool> ResolveSecondFilter;
+
+      public bool MatchesStartupFirst(SettingRecord record) => record.Name == SettingKeys.HeadingPrimary;
+
+      public bool MatchesStartupSecond(SettingRecord record) => record.Name == SettingKeys.HeadingSecondary;
+
+      public bool MatchesResolveFirst(SettingRecord record) => this.MatchesStartupFirst(record);
+
+      public bool MatchesResolveSecond(SettingRecord record) => this.MatchesStartupSecond(record);
     }
 
     private sealed partial class ItemsClosure
@@ -177,6 +127,12 @@ namespace App.Views
       public ActiveProfile FirstItem;
       public ActiveProfile SecondItem;
       public PromptWindow Owner;
+
+      public void Apply()
+      {
+        LauncherApp.GetInstance().BindSetting(this.Owner.PrimaryToggle, this.FirstItem, StringLookup.elq(1164330413), false);
+        LauncherApp.GetInstance().BindSetting(this.Owner.SecondaryToggle, this.SecondItem, StringLookup.elq(1164330357), false);
+      }
     }
   }
 }

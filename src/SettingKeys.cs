@@ -24,5 +24,31 @@ namespace App.Views
 		public const string SecondAction = nameof(SecondAction);
 
 		public const string PpsSafeMode = nameof(PpsSafeMode);
+
+		public const string AltitudePrimary = nameof(AltitudePrimary);
+
+		public const string AltitudeSecondary = nameof(AltitudeSecondary);
+
+		public const string AltitudeTertiary = nameof(AltitudeTertiary);
+
+		public const string HeadingPrimary = nameof(HeadingPrimary);
+
+		public const string HeadingSecondary = nameof(HeadingSecondary);
+
+		public const string SpeedPreset = nameof(SpeedPreset);
+
+		public const string SpeedMode = nameof(SpeedMode);
+
+		public const string ReadingMode = nameof(ReadingMode);
+
+		public const string OsdValue = nameof(OsdValue);
+
+		public const string RemoteFirstValue = nameof(RemoteFirstValue);
+
+		public const string RemoteSecondValue = nameof(RemoteSecondValue);
+
+		public const string RemoteThirdValue = nameof(RemoteThirdValue);
+
+		public const string RemoteCurrentValue = nameof(RemoteCurrentValue);
 	}
 }

@@ -136,11 +136,12 @@ SettingsService.fqx(InputBox.Text);
 }
 void Window_Closing(object sender,CancelEventArgs e)
 {
+e.Cancel=true;
 Hide();
 }
 void Window_KeyDown(object sender,KeyEventArgs e)
 {
-if((e.Key==Key.LeftAlt||e.Key==Key.RightAlt)&&e.Key==Key.F4||e.Key==Key.Escape)
+if(e.Key==Key.System&&e.SystemKey==Key.F4||e.Key==Key.Escape)
 {
 Hide();
 }

@@ -22,6 +22,12 @@ namespace DavyKager
 			Console.WriteLine(interrupt ? "[interrupt] " + str : str);
 			return true;
 		}
+
+		/// <summary>Speech only, without Braille; to the console like Output.</summary>
+		public static bool Speak(string str, bool interrupt = false)
+		{
+			return Output(str, interrupt);
+		}
 	}
 }
 

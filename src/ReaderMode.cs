@@ -1,0 +1,12 @@
+namespace App.Views
+{
+	/// <summary>
+	/// The mode that SettingsService.yqu gives; LauncherApp and SpeechWindow read it.
+	/// </summary>
+	public enum ReaderMode
+	{
+		Speech,
+		Braille,
+		Throttle1
+	}
+}
