@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Resources;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Threading;
 using DavyKager;
 using FSUIPC;
@@ -55,6 +57,21 @@ namespace App.Views
 			};
 			pollTimer.Start();
 			timerActive = true;
+		}
+
+		/// <summary>
+		/// The program's start: the screen reader, the hotkeys as the user last gave them, then
+		/// the main shell, whose closing ends the program.
+		/// </summary>
+		[STAThread]
+		public static void Main()
+		{
+			LauncherApp app = new LauncherApp { ShutdownMode = ShutdownMode.OnMainWindowClose };
+			Dialogs.Initialize();
+			app.RegisterHotkeys(ShortcutService.zhd()
+				.Select(binding => new KeyValuePair<string, KeyGesture>(binding.Name, ShortcutService.Gesture(binding.Keys)))
+				.Where(hotkey => hotkey.Value != null));
+			app.Run(new MainWindow4());
 		}
 
 		public Options Options { get; } = new Options();

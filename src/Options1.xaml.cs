@@ -31,6 +31,7 @@ namespace App.Views
                 { typeof(SettingsTabsPage), typeof(SettingsTabsPage) },
                 { typeof(GateListControl), typeof(GateListControl) },
                 { typeof(ValuesPanel), typeof(ValuesPanel) },
+                { typeof(SortableGridView), typeof(SortableGridView) },
                 { typeof(FlightDataPanel), typeof(FlightDataPanel) },
                 { typeof(RunwayView), typeof(RunwayView) },
                 { typeof(CduScratchpadControl), typeof(CduScratchpadControl) },
