@@ -7,10 +7,11 @@ using System.Windows.Input;
 namespace App.Views
 {
 	/// <summary>
-	/// The program's global hotkeys: one for each command of LauncherApp.HandleCommand, named as
-	/// the command, which is the name the start registers it under with NHotkey. Their keys as
-	/// shipped are not in the source, so each starts unassigned; the keys given are kept in a file
-	/// of the program's data folder.
+	/// The program's global hotkeys: one for each command of LauncherApp.HandleCommand and of
+	/// RunCommand(string), which takes the names that HandleCommand doesn't know. Each is named as
+	/// its command, the name the start registers it under with NHotkey. Their keys as shipped are
+	/// not in the source, so each starts unassigned; the keys given are kept in a file of the
+	/// program's data folder.
 	/// </summary>
 	public static class ShortcutService
 	{
@@ -26,7 +27,10 @@ namespace App.Views
 			1164346424, 1164347338, 1164346518, 1164346536, 1164347388, 1164347356, 1164347372, 1164347324,
 			1164347220, 1164347244, 1164347140, 1164347276, 1164347300, 1164347164, 1164347190, 1164347088,
 			1164347117, 1164346948, 1164347014, 1164347047, 1164360138, 1164346924, 1164346755, 1164346496,
-			1164346981, 1164346888, 1164360168
+			1164346981, 1164346888, 1164360168, 1164348017, 1164348764, 1164348784, 1164348678, 1164348700,
+			1164348825, 1164348846, 1164348743, 1164348660, 1164348555, 1164348722, 1164348616, 1164347913,
+			1164347937, 1164348597, 1164348497, 1164347961, 1164348881, 1164348905, 1164348801, 1164348525,
+			1164348420, 1164348638, 1164348447, 1164348464, 1164348574
 		};
 
 		private static readonly string path = Path.Combine(GridSortOptions.DataDirectory, "hotkeys.txt");
