@@ -67,12 +67,12 @@ namespace App.Views
 			Choose(Mode, 4, ModeChanged);
 		}
 
-		public void ToggleFirst()
+		public new void ToggleFirst()
 		{
 			Flip(Settings, SettingsChanged);
 		}
 
-		public void ToggleSecond()
+		public new void ToggleSecond()
 		{
 			Flip(Status, StatusChanged);
 		}
@@ -169,9 +169,9 @@ namespace App.Views
 
 		public EventHandler<ValueChangedEventArgs> jiy;
 
-		public EventHandler<ValueChangedEventArgs> jgo;
+		public new EventHandler<ValueChangedEventArgs> jgo;
 
-		public EventHandler<ValueChangedEventArgs> jbg;
+		public new EventHandler<ValueChangedEventArgs> jbg;
 
 		/// <summary>
 		/// Key is the entered number; Value is its unit, jme's while it holds the on text.
@@ -185,10 +185,6 @@ namespace App.Views
 		public readonly StateValue yfd = new StateValue();
 
 		public readonly StateValue yfk = new StateValue();
-
-		public readonly StateValue ycz = new StateValue();
-
-		public readonly StateValue xyn = new StateValue();
 
 		public void jme(string text)
 		{
@@ -275,7 +271,7 @@ namespace App.Views
 		/// <summary>
 		/// The - key: one less.
 		/// </summary>
-		public void ywo()
+		public new void ywo()
 		{
 			yet.Key--;
 			Raise(yet, jih);
@@ -284,7 +280,7 @@ namespace App.Views
 		/// <summary>
 		/// The + key: one more.
 		/// </summary>
-		public void ywp()
+		public new void ywp()
 		{
 			yet.Key++;
 			Raise(yet, jih);
