@@ -194,7 +194,7 @@ namespace App.Views
 
         private void KeyButton13_Click(object? sender, RoutedEventArgs e)
         {
-            // The local entry is cleared before mym is called, and a fixed notice follows.
+            // The local entry is cleared before PressFunction1 is called, and a fixed notice follows.
             ScratchpadBox.Clear();
             viewModel.yut().PressFunction1();
             RefreshDisplay();

@@ -12,14 +12,17 @@ namespace App.Views
 	{
 		private static readonly DispatcherTimer watchTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(5) };
 
+		static ConnectionActions()
+		{
+			watchTimer.Tick += OnWatchTick;
+		}
+
 		/// <summary>
-		/// Connects now, and again whenever the connection is lost.
+		/// Connects now, and again whenever the connection is lost while auto-connect is on.
 		/// </summary>
 		public static void ConnectOnStartup()
 		{
 			StartSimulator();
-			watchTimer.Tick -= OnWatchTick;
-			watchTimer.Tick += OnWatchTick;
 			watchTimer.Start();
 		}
 
@@ -46,7 +49,14 @@ namespace App.Views
 
 		private static void OnWatchTick(object sender, EventArgs e)
 		{
-			StartSimulator();
+			if (Settings.Default.AutoConnect)
+			{
+				StartSimulator();
+			}
+			else
+			{
+				watchTimer.Stop();
+			}
 		}
 	}
 }

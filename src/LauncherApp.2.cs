@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Input;
 
 using FSUIPC;
@@ -709,14 +710,27 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Registers each named key gesture as a global hotkey. The name is the command's name,
-        /// which OnHotkeyPressed hands to HandleCommand when the keys are pressed.
+        /// Registers each named key gesture as a global hotkey, and drops the hotkey of a name
+        /// without one. The name is the command's name, which OnHotkeyPressed hands to
+        /// HandleCommand when the keys are pressed. Keys that another program holds are told and
+        /// left out.
         /// </summary>
         public void RegisterHotkeys(IEnumerable<KeyValuePair<string, KeyGesture>> hotkeys)
         {
             foreach (KeyValuePair<string, KeyGesture> hotkey in hotkeys)
             {
-                HotkeyManager.Current.AddOrReplace(hotkey.Key, hotkey.Value, OnHotkeyPressed);
+                HotkeyManager.Current.Remove(hotkey.Key);
+                try
+                {
+                    if (hotkey.Value != null)
+                    {
+                        HotkeyManager.Current.AddOrReplace(hotkey.Key, hotkey.Value, OnHotkeyPressed);
+                    }
+                }
+                catch (Win32Exception ex)
+                {
+                    Dialogs.ShowNotice(ex.Message, false, false);
+                }
             }
         }
 

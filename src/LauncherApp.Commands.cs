@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Resources;
 using System.Windows;
-using System.Windows.Input;
 using System.Windows.Threading;
 using DavyKager;
 using FSUIPC;
@@ -68,9 +66,7 @@ namespace App.Views
 		{
 			LauncherApp app = new LauncherApp { ShutdownMode = ShutdownMode.OnMainWindowClose };
 			Dialogs.Initialize();
-			app.RegisterHotkeys(ShortcutService.zhd()
-				.Select(binding => new KeyValuePair<string, KeyGesture>(binding.Name, ShortcutService.Gesture(binding.Keys)))
-				.Where(hotkey => hotkey.Value != null));
+			app.RegisterHotkeys(ShortcutService.Hotkeys());
 			app.Run(new MainWindow4());
 		}
 

@@ -20,7 +20,7 @@ public sealed partial class MainWindow5 : System.Windows.Window
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-        // Each lookup rereads GetAll and takes the first ActiveProfile with that key. First throws
+        // Each lookup rereads yqs and takes the first ActiveProfile with that key. First throws
         // InvalidOperationException when there is none, so every key listed here must exist.
         ActiveProfile periodicWeather = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PeriodicWeather).First() as ActiveProfile;
         ActiveProfile positionConfirmation = SettingsService.yqs().Where((SettingRecord record) => record is ActiveProfile profile && profile.Name == SettingKeys.PositionConfirmation).First() as ActiveProfile;

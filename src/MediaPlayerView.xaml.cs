@@ -17,8 +17,8 @@ namespace App.Views
         /// Each gesture travels with its command, so a shortcut only fires when the key event
         /// passes through this control, where the XAML binds that command field to a handler.
         /// </summary>
-        public static readonly RoutedUICommand CtrlShiftLCommand = new RoutedUICommand("Stop", "Stop", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift) });
-        public static readonly RoutedUICommand CtrlShiftRCommand = new RoutedUICommand("Pause", "Pause", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control | ModifierKeys.Shift) });
+        public static readonly RoutedUICommand CtrlShiftLCommand = new RoutedUICommand("Play", "Play", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift) });
+        public static readonly RoutedUICommand CtrlShiftRCommand = new RoutedUICommand("Previous", "Previous", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control | ModifierKeys.Shift) });
         public static readonly RoutedUICommand CtrlLCommand = new RoutedUICommand("PlayPause", "PlayPause", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.L, ModifierKeys.Control) });
         public static readonly RoutedUICommand CtrlRCommand = new RoutedUICommand("Next", "Next", typeof(MediaPlayerView), new InputGestureCollection { new KeyGesture(Key.R, ModifierKeys.Control) });
         public MediaPlayerView()

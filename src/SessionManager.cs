@@ -1,9 +1,7 @@
+// Stand-in for the sign-in service, which is not part of this program and is not rebuilt:
+// nobody is ever signed in, so the entries that need a session stay hidden.
 namespace App.Views
 {
-	/// <summary>
-	/// Stand-in for the sign-in service, which is not part of this program: nobody is ever signed
-	/// in, so the entries that need a session stay hidden.
-	/// </summary>
 	public sealed class SessionManager
 	{
 		private static readonly SessionManager instance = new SessionManager();

@@ -97,10 +97,22 @@ namespace App.Views
 			}
 		}
 
+		/// <summary>
+		/// Each hotkey's name with its gesture, null while it has none.
+		/// </summary>
+		public static IEnumerable<KeyValuePair<string, KeyGesture>> Hotkeys()
+		{
+			return zhd().Select(b => new KeyValuePair<string, KeyGesture>(b.Name, Gesture(b.Keys)));
+		}
+
+		/// <summary>
+		/// Keeps the keys in the file and gives them to the running program's hotkeys.
+		/// </summary>
 		internal static void Store()
 		{
 			Directory.CreateDirectory(GridSortOptions.DataDirectory);
 			File.WriteAllLines(path, zhd().Where(b => b.Keys != null).Select(b => b.Name + "\t" + b.Keys));
+			LauncherApp.GetInstance().RegisterHotkeys(Hotkeys());
 		}
 	}
 }

@@ -91,8 +91,8 @@ public sealed partial class SectionPage15 : UserControl
 	{
 		LauncherApp.GetInstance().BindSetting(firstInputToggle, firstInputProfile, "Generic Analog Left In", false);
 		LauncherApp.GetInstance().BindSetting(firstOutputToggle, firstOutputProfile, "Generic Analog Left Out", false);
-		LauncherApp.GetInstance().BindSetting(secondInputToggle, secondInputProfile, "Generic Analog Right In", false);
-		LauncherApp.GetInstance().BindSetting(secondOutputToggle, secondOutputProfile, "Generic Analog Right Out", false);
+		LauncherApp.GetInstance().BindSetting(secondInputToggle, secondInputProfile, "Generic Analog Left In", false);
+		LauncherApp.GetInstance().BindSetting(secondOutputToggle, secondOutputProfile, "Generic Analog Left Out", false);
 		LauncherApp.GetInstance().BindSetting(valueTextBox1, valueProfile1, StringLookup.elq(1164415725));
 		LauncherApp.GetInstance().BindSetting(valueTextBox2, valueProfile2, StringLookup.elq(1164415645));
 		LauncherApp.GetInstance().BindSetting(valueTextBox3, valueProfile3, StringLookup.elq(1164415565));

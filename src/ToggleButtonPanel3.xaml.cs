@@ -218,7 +218,7 @@ namespace App.Views
 	}
 
 	/// <summary>
-	/// A binding whose source is always the offsets instance from GetInstance. TwoWay means edits
+	/// A binding whose source is always the offsets instance, Default. TwoWay means edits
 	/// in the control are written back to it.
 	/// </summary>
 	public sealed class SourceBinding : System.Windows.Data.Binding

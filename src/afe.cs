@@ -32,6 +32,8 @@ namespace App.Views
 
 		private int speedChange;
 
+		private int lastAirspeed;
+
 		public EventHandler<AltitudeChangedArgs> bfa;
 
 		public EventHandler<AltitudeChangedArgs> bfb;
@@ -175,9 +177,9 @@ namespace App.Views
 		/// </summary>
 		public void Read()
 		{
-			int speed = bgt();
 			FSUIPCConnection.Process();
-			speedChange = bgt() - speed;
+			speedChange = bgt() - lastAirspeed;
+			lastAirspeed = bgt();
 			Tell(bfa, 0, bgl(), new AltitudeChangedArgs(bgl()));
 			Tell(bfb, 1, bgm(), new AltitudeChangedArgs(bgm()));
 			Tell(bfc, 2, bgp(), new DistanceArgs(bgp()));

@@ -117,7 +117,8 @@ namespace FSUIPC
 	{
 		public List<FsFuelTank> FuelTanks { get; } = new List<FsFuelTank>();
 
-		public List<FsPayloadStation> PayloadStations { get; } = new List<FsPayloadStation>();
+		/// <summary>The stand-in's aircraft has four stations, empty until a weight is set.</summary>
+		public List<FsPayloadStation> PayloadStations { get; } = new List<FsPayloadStation> { new FsPayloadStation(), new FsPayloadStation(), new FsPayloadStation(), new FsPayloadStation() };
 
 		public double FuelWeightLbs { get; private set; }
 
