@@ -291,11 +291,7 @@ namespace App.Views
 
 		public void cbq(string text)
 		{
-			if (!int.TryParse(text, out int number))
-			{
-				throw new UserMessageException(EntryRefused, NotWholeNumber(text));
-			}
-			xqy.Value = number.ToString();
+			xqy.Value = ReadWholeNumber(text, reason => new UserMessageException(EntryRefused, reason)).ToString();
 			Raise(xqy, car);
 		}
 

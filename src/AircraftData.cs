@@ -114,19 +114,16 @@ namespace App.Views
 
 		protected const string EntryRefused = "Entry refused";
 
-		protected static string NotWholeNumber(string text)
-		{
-			return "\"" + text + "\" is not a whole number";
-		}
-
 		/// <summary>
-		/// Reads an entry that must be a whole number; any other entry is refused.
+		/// Reads an entry that must be a whole number; any other entry is refused, with the
+		/// exception that the caller's view catches (an ActivationException unless given).
 		/// </summary>
-		protected static int ReadWholeNumber(string text)
+		protected static int ReadWholeNumber(string text, Func<string, Exception> refusal = null)
 		{
 			if (!int.TryParse(text, out int number))
 			{
-				throw new ActivationException(EntryRefused, NotWholeNumber(text));
+				string reason = "\"" + text + "\" is not a whole number";
+				throw refusal?.Invoke(reason) ?? new ActivationException(EntryRefused, reason);
 			}
 			return number;
 		}

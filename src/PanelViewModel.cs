@@ -754,24 +754,15 @@ namespace App.Views
 
 		public new readonly StateValue SecondValue = new StateValue { Value = "0" };
 
-		private static string ReadEntry(string text)
-		{
-			if (!int.TryParse(text, out int number))
-			{
-				throw new InvalidOperationException(NotWholeNumber(text));
-			}
-			return number.ToString();
-		}
-
 		public void SetFirstValue(string text)
 		{
-			FirstValue.Value = ReadEntry(text);
+			FirstValue.Value = ReadWholeNumber(text, reason => new InvalidOperationException(reason)).ToString();
 			Raise(FirstValue, FirstValueChanged);
 		}
 
 		public void SetSecondValue(string text)
 		{
-			SecondValue.Value = ReadEntry(text);
+			SecondValue.Value = ReadWholeNumber(text, reason => new InvalidOperationException(reason)).ToString();
 			Raise(SecondValue, SecondValueChanged);
 		}
 
