@@ -820,7 +820,6 @@ namespace App.Views
 		}
 
 		// ToggleButtonPanel: toggles one to four show two states each; their commands flip the later one.
-
 		public EventHandler<SelectionEventArgs> jcq;
 
 		public EventHandler<SelectionEventArgs> jcs;
@@ -893,7 +892,6 @@ namespace App.Views
 
 		// ToggleButtonPanel3: its six events go to the four toggles in turn (ThirdToggle shows
 		// SecondValue); a command flips the state that its toggle shows last.
-
 		public EventHandler<SelectionEventArgs> Updated;
 
 		public EventHandler<SelectionEventArgs> FirstChanged;
@@ -939,7 +937,6 @@ namespace App.Views
 		}
 
 		// SingleTogglePanel
-
 		public EventHandler<SelectionEventArgs> ToggleStateChanged;
 
 		public EventHandler<SelectionEventArgs> StateChanged;
@@ -954,7 +951,6 @@ namespace App.Views
 		}
 
 		// ToggleGridView
-
 		public EventHandler<SelectionEventArgs> jdi;
 
 		public EventHandler<SelectionEventArgs> jdj;
@@ -1078,7 +1074,6 @@ namespace App.Views
 		}
 
 		// ToggleSwitchPanel
-
 		public EventHandler<SelectionEventArgs> PrimarySettingChanged;
 
 		public EventHandler<SelectionEventArgs> SecondarySettingChanged;
@@ -1106,7 +1101,6 @@ namespace App.Views
 		}
 
 		// ToggleView
-
 		public EventHandler<SelectionEventArgs> jel;
 
 		public EventHandler<SelectionEventArgs> jem;
@@ -1121,7 +1115,6 @@ namespace App.Views
 		}
 
 		// ToggleView2
-
 		public EventHandler<SelectionEventArgs> jjq;
 
 		public EventHandler<SelectionEventArgs> jjr;
@@ -1141,7 +1134,6 @@ namespace App.Views
 		}
 
 		// TogglePanel: each toggle shows two states; its command flips the later one.
-
 		public EventHandler<SelectionEventArgs> jcm;
 
 		public EventHandler<SelectionEventArgs> jco;
@@ -1169,7 +1161,6 @@ namespace App.Views
 		}
 
 		// SwitchPanel
-
 		public EventHandler<SelectionEventArgs> jas;
 
 		public EventHandler<SelectionEventArgs> jay;
@@ -1249,7 +1240,6 @@ namespace App.Views
 		}
 
 		// SwitchPanelView
-
 		public EventHandler<SelectionEventArgs> jfq;
 
 		public EventHandler<SelectionEventArgs> jgb;
@@ -1355,7 +1345,6 @@ namespace App.Views
 		}
 
 		// ComboFilterView2
-
 		public EventHandler<SelectionEventArgs> izm;
 
 		public EventHandler<SelectionEventArgs> izn;
@@ -1395,7 +1384,6 @@ namespace App.Views
 		}
 
 		// ToggleOptionsView
-
 		public EventHandler<SelectionEventArgs> jlm;
 
 		public EventHandler<SelectionEventArgs> jlq;
@@ -1449,7 +1437,6 @@ namespace App.Views
 		}
 
 		// ToggleStatusView
-
 		public EventHandler<SelectionEventArgs> jgs;
 
 		public EventHandler<SelectionEventArgs> jgt;
@@ -1496,7 +1483,6 @@ namespace App.Views
 		}
 
 		// StatusPanel3
-
 		public EventHandler<SelectionEventArgs> izi;
 
 		public EventHandler<SelectionEventArgs> izj;
@@ -1515,7 +1501,6 @@ namespace App.Views
 		}
 
 		// ModeSelectorPanel
-
 		public EventHandler<SelectionEventArgs> ModelChanged;
 
 		public EventHandler<SelectionEventArgs> Option1Changed;
@@ -1661,7 +1646,6 @@ namespace App.Views
 		}
 
 		// SelectionPanel
-
 		public EventHandler<SelectionEventArgs> jlu;
 
 		public EventHandler<SelectionEventArgs> jlv;
@@ -1711,7 +1695,6 @@ namespace App.Views
 		}
 
 		// ToggleButtonPanel2
-
 		public EventHandler<SelectionEventArgs> jhd;
 
 		public EventHandler<SelectionEventArgs> jhe;
