@@ -123,6 +123,14 @@ namespace FSUIPC
 			double a = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dLon / 2), 2);
 			return 2 * feetPerRadian * Math.Asin(Math.Sqrt(a));
 		}
+
+		/// <summary>Puts the stand-in's aircraft at the place, facing the heading.</summary>
+		internal static void MoveAircraft(double latitude, double longitude, double heading)
+		{
+			FSUIPCConnection.AircraftLatitude = latitude;
+			FSUIPCConnection.AircraftLongitude = longitude;
+			FSUIPCConnection.AircraftHeading = heading;
+		}
 	}
 
 	public sealed class FsAirportCollection : IEnumerable<FsAirport>
@@ -266,9 +274,7 @@ namespace FSUIPC
 		/// <summary>Puts the aircraft on the runway's threshold, facing along it.</summary>
 		public void MoveAircraftHere(bool pauseAfterMove)
 		{
-			FSUIPCConnection.AircraftLatitude = Latitude;
-			FSUIPCConnection.AircraftLongitude = Longitude;
-			FSUIPCConnection.AircraftHeading = Heading;
+			AirportsDatabase.MoveAircraft(Latitude, Longitude, Heading);
 		}
 	}
 
@@ -318,9 +324,7 @@ namespace FSUIPC
 
 		public void MoveAircraftHere(bool pauseAfterMove)
 		{
-			FSUIPCConnection.AircraftLatitude = Latitude;
-			FSUIPCConnection.AircraftLongitude = Longitude;
-			FSUIPCConnection.AircraftHeading = Heading;
+			AirportsDatabase.MoveAircraft(Latitude, Longitude, Heading);
 		}
 	}
 }
