@@ -15,7 +15,7 @@ namespace App.Views
 		public string Name { get; }
 
 		/// <summary>
-		/// The keys, e.g. "Ctrl+Shift+F1"; a change is kept at once.
+		/// The keys, Key names joined by '+', e.g. "LeftCtrl+LeftShift+F1"; a change is kept at once.
 		/// </summary>
 		public string Keys
 		{

@@ -81,18 +81,45 @@ namespace App.Views
 		}
 
 		/// <summary>
-		/// The keys ("Ctrl+Shift+F1") as the gesture to register, or null unless they are one key
+		/// The modifier keys that may come before the key, each with its modifier.
+		/// </summary>
+		private static readonly Dictionary<Key, ModifierKeys> modifierKeys = new Dictionary<Key, ModifierKeys>
+		{
+			{ Key.LeftCtrl, ModifierKeys.Control }, { Key.RightCtrl, ModifierKeys.Control },
+			{ Key.LeftShift, ModifierKeys.Shift }, { Key.RightShift, ModifierKeys.Shift },
+			{ Key.LeftAlt, ModifierKeys.Alt }, { Key.RightAlt, ModifierKeys.Alt },
+			{ Key.LWin, ModifierKeys.Windows }, { Key.RWin, ModifierKeys.Windows }
+		};
+
+		/// <summary>
+		/// The keys as the editor gives them, Key names joined by '+' ("LeftCtrl+LeftShift+F1": the
+		/// modifier keys, then the key), as the gesture to register, or null unless they are one key
 		/// with at least one modifier.
 		/// </summary>
 		public static KeyGesture Gesture(string keys)
 		{
+			string[] parts = (keys ?? string.Empty).Split('+');
+			ModifierKeys modifiers = ModifierKeys.None;
+			Key key;
+			foreach (string part in parts.Take(parts.Length - 1))
+			{
+				if (!Enum.TryParse(part, out key) || !modifierKeys.TryGetValue(key, out ModifierKeys modifier))
+				{
+					return null;
+				}
+				modifiers |= modifier;
+			}
+			if (modifiers == ModifierKeys.None || !Enum.TryParse(parts[parts.Length - 1], out key) || key == Key.None)
+			{
+				return null;
+			}
 			try
 			{
-				KeyGesture gesture = (KeyGesture)new KeyGestureConverter().ConvertFromInvariantString(keys);
-				return gesture.Key != Key.None && gesture.Modifiers != ModifierKeys.None ? gesture : null;
+				return new KeyGesture(key, modifiers);
 			}
 			catch (Exception)
 			{
+				// KeyGesture refuses a modifier key as the key, and a key it doesn't know.
 				return null;
 			}
 		}
