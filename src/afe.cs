@@ -25,6 +25,11 @@ namespace App.Views
 		// Vertical speed and the vertical speed at the last touchdown (m/s * 256).
 		private static readonly Offset<int> verticalSpeed = new Offset<int>(0x02C8);
 		private static readonly Offset<int> touchdownRate = new Offset<int>(0x030C);
+		// Latitude (degrees * 10001750 * 65536 * 65536 / 90) and longitude (degrees * 65536^4 / 360),
+		// and the true heading (degrees * 65536 * 65536 / 360).
+		private static readonly Offset<long> latitude = new Offset<long>(0x0560);
+		private static readonly Offset<long> longitude = new Offset<long>(0x0568);
+		private static readonly Offset<uint> heading = new Offset<uint>(0x0580);
 
 		private readonly object[] sent = new object[12];
 
@@ -78,7 +83,7 @@ namespace App.Views
 
 		public int bgn()
 		{
-			return (int)Math.Round(FSUIPCConnection.AircraftHeading);
+			return (int)Math.Round(heading.Value * 360.0 / (65536.0 * 65536.0));
 		}
 
 		public int GroundSpeed => (int)Math.Round(groundSpeed.Value / 65536.0 * 3600 / 1852);
@@ -120,7 +125,7 @@ namespace App.Views
 
 		public (double Latitude, double Longitude) bgv()
 		{
-			return (FSUIPCConnection.AircraftLatitude, FSUIPCConnection.AircraftLongitude);
+			return (latitude.Value * 90.0 / (10001750.0 * 65536.0 * 65536.0), longitude.Value * 360.0 / (65536.0 * 65536.0 * 65536.0 * 65536.0));
 		}
 
 		/// <summary>

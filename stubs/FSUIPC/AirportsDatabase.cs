@@ -114,22 +114,31 @@ namespace FSUIPC
 			return double.Parse(text, CultureInfo.InvariantCulture);
 		}
 
+		// The simulator keeps the aircraft's latitude at 0x0560 and its longitude at 0x0568, 8 bytes
+		// each, and its true heading at 0x0580, 4 bytes, in these units to the degree.
+		private const double LatitudeUnits = 10001750.0 * 65536.0 * 65536.0 / 90.0;
+		private const double LongitudeUnits = 65536.0 * 65536.0 * 65536.0 * 65536.0 / 360.0;
+		private const double HeadingUnits = 65536.0 * 65536.0 / 360.0;
+
 		/// <summary>Feet from the aircraft to the point, on a sphere.</summary>
 		internal static double FeetFromAircraft(double latitude, double longitude)
 		{
 			const double feetPerRadian = 20902231.0;
-			double lat1 = latitude * Math.PI / 180, lat2 = FSUIPCConnection.AircraftLatitude * Math.PI / 180;
-			double dLat = lat2 - lat1, dLon = (FSUIPCConnection.AircraftLongitude - longitude) * Math.PI / 180;
+			double aircraftLatitude = Convert.ToInt64(FSUIPCConnection.Read(0x0560)) / LatitudeUnits;
+			double aircraftLongitude = Convert.ToInt64(FSUIPCConnection.Read(0x0568)) / LongitudeUnits;
+			double lat1 = latitude * Math.PI / 180, lat2 = aircraftLatitude * Math.PI / 180;
+			double dLat = lat2 - lat1, dLon = (aircraftLongitude - longitude) * Math.PI / 180;
 			double a = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dLon / 2), 2);
 			return 2 * feetPerRadian * Math.Asin(Math.Sqrt(a));
 		}
 
-		/// <summary>Puts the stand-in's aircraft at the place, facing the heading.</summary>
+		/// <summary>Puts the stand-in's aircraft at the place, facing the heading, on the ground.</summary>
 		internal static void MoveAircraft(double latitude, double longitude, double heading)
 		{
-			FSUIPCConnection.AircraftLatitude = latitude;
-			FSUIPCConnection.AircraftLongitude = longitude;
-			FSUIPCConnection.AircraftHeading = heading;
+			FSUIPCConnection.Write(0x0560, (long)(latitude * LatitudeUnits));
+			FSUIPCConnection.Write(0x0568, (long)(longitude * LongitudeUnits));
+			FSUIPCConnection.Write(0x0580, (uint)(heading % 360 * HeadingUnits));
+			FSUIPCConnection.Write(0x0366, (short)1);
 		}
 	}
 

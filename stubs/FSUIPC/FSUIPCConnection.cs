@@ -1,6 +1,7 @@
 // Stand-in for the FSUIPC client library: the connection to the simulator. The simulator is a
-// host and is not rebuilt; this connection keeps what it is given (offsets, L:vars, controls, the
-// aircraft position) and answers from it.
+// host and is not rebuilt; this connection keeps what it is given (offsets, L:vars, controls) and
+// answers from it. Its aircraft starts on the ground (0x0366 holds 1). The FSUIPC_VERSION
+// environment variable gives the major version, 7 when unset.
 using System;
 using System.Collections.Generic;
 
@@ -8,13 +9,13 @@ namespace FSUIPC
 {
 	public static class FSUIPCConnection
 	{
-		private static readonly Dictionary<int, object> memory = new Dictionary<int, object>();
+		private static readonly Dictionary<int, object> memory = new Dictionary<int, object> { { 0x0366, (short)1 } };
 		private static readonly Dictionary<string, double> lvars = new Dictionary<string, double>();
 		internal static readonly List<IOffset> Offsets = new List<IOffset>();
 
 		public static bool IsOpen { get; private set; }
 
-		public static FSUIPCVersion FSUIPCVersion { get; } = new FSUIPCVersion { Major = 7 };
+		public static FSUIPCVersion FSUIPCVersion { get; } = new FSUIPCVersion { Major = int.TryParse(Environment.GetEnvironmentVariable("FSUIPC_VERSION"), out int major) ? major : 7 };
 
 		public static AirportsDatabase AirportsDatabase { get; } = new AirportsDatabase();
 
@@ -26,13 +27,6 @@ namespace FSUIPC
 
 		/// <summary>Each control sent, with its parameter, in the order sent.</summary>
 		public static List<(int Control, int Parameter)> ControlsSent { get; } = new List<(int Control, int Parameter)>();
-
-		/// <summary>Where MoveAircraftHere last put the aircraft.</summary>
-		public static double AircraftLatitude { get; set; }
-
-		public static double AircraftLongitude { get; set; }
-
-		public static double AircraftHeading { get; set; }
 
 		public static void Open()
 		{
@@ -69,6 +63,15 @@ namespace FSUIPC
 			lock (Offsets)
 			{
 				return memory.TryGetValue(address, out object value) ? value : null;
+			}
+		}
+
+		/// <summary>Keeps a value at an address, as the simulator sets its own.</summary>
+		internal static void Write(int address, object value)
+		{
+			lock (Offsets)
+			{
+				memory[address] = value;
 			}
 		}
 

@@ -17,7 +17,8 @@ namespace FSUIPC
 
 	public sealed class FsWeather
 	{
-		public List<FsWindLayer> WindLayers { get; } = new List<FsWindLayer>();
+		/// <summary>The simulator's weather always has its surface layer: calm until it is set.</summary>
+		public List<FsWindLayer> WindLayers { get; } = new List<FsWindLayer> { new FsWindLayer() };
 
 		public List<FsCloudLayer> CloudLayers { get; } = new List<FsCloudLayer>();
 
