@@ -168,14 +168,6 @@ namespace App.Views
 			Flip(SecondOption, SecondOptionChanged);
 		}
 
-		/// <summary>
-		/// Changes no state that the panel shows, as the shortcuts from Copy on.
-		/// </summary>
-		public void RunSecondAction()
-		{
-			LastCommand.Value = nameof(RunSecondAction);
-		}
-
 		public void ToggleThirdOption()
 		{
 			Flip(ThirdOption, ThirdOptionChanged);
@@ -214,61 +206,6 @@ namespace App.Views
 			Raise(KeyEntry, KeyEntryChanged);
 		}
 
-		public void Copy()
-		{
-			LastCommand.Value = nameof(Copy);
-		}
-
-		public void Paste()
-		{
-			LastCommand.Value = nameof(Paste);
-		}
-
-		public void Cut()
-		{
-			LastCommand.Value = nameof(Cut);
-		}
-
-		public void Save()
-		{
-			LastCommand.Value = nameof(Save);
-		}
-
-		public void Undo()
-		{
-			LastCommand.Value = nameof(Undo);
-		}
-
-		public void Redo()
-		{
-			LastCommand.Value = nameof(Redo);
-		}
-
-		public void Export()
-		{
-			LastCommand.Value = nameof(Export);
-		}
-
-		public void Import()
-		{
-			LastCommand.Value = nameof(Import);
-		}
-
-		public void NextItem()
-		{
-			LastCommand.Value = nameof(NextItem);
-		}
-
-		public void PreviousItem()
-		{
-			LastCommand.Value = nameof(PreviousItem);
-		}
-
-		public void Help()
-		{
-			LastCommand.Value = nameof(Help);
-		}
-
 		public EventHandler<FlagChangedEventArgs> car;
 
 		public EventHandler<FlagChangedEventArgs> cbe;
@@ -303,6 +240,55 @@ namespace App.Views
 		public void ylp()
 		{
 			Flip(xrm, cbf);
+		}
+
+		// Push buttons: the source names no simulator control for them, so they do nothing.
+		public void RunSecondAction()
+		{
+		}
+
+		public void Copy()
+		{
+		}
+
+		public void Paste()
+		{
+		}
+
+		public void Cut()
+		{
+		}
+
+		public void Save()
+		{
+		}
+
+		public void Undo()
+		{
+		}
+
+		public void Redo()
+		{
+		}
+
+		public void Export()
+		{
+		}
+
+		public void Import()
+		{
+		}
+
+		public void NextItem()
+		{
+		}
+
+		public void PreviousItem()
+		{
+		}
+
+		public void Help()
+		{
 		}
 	}
 }

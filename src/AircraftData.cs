@@ -10,11 +10,6 @@ namespace App.Views
 	public class AircraftData
 	{
 		/// <summary>
-		/// The last of the commands that no view shows back (buttons with no state of their own).
-		/// </summary>
-		public readonly StateValue LastCommand = new StateValue();
-
-		/// <summary>
 		/// Switches a toggle state over and tells the views through its field.
 		/// </summary>
 		protected void Flip<T>(StateValue state, EventHandler<T> field) where T : StateEventArgs

@@ -89,16 +89,6 @@ namespace App.Views
 			Flip(yhi, jkw);
 		}
 
-		public void zfn()
-		{
-			LastCommand.Value = nameof(zfn);
-		}
-
-		public void zfo()
-		{
-			LastCommand.Value = nameof(zfo);
-		}
-
 		// PanelView (BindingConfigWindow.xml.cs)
 		public EventHandler<SelectionEventArgs> jkl;
 
@@ -114,37 +104,6 @@ namespace App.Views
 		{
 			ygx.Switch(false);
 			Raise(ygx, jkl);
-		}
-
-		// ButtonPanelView
-		public void RunFirstCommand()
-		{
-			LastCommand.Value = nameof(RunFirstCommand);
-		}
-
-		public void RunSecondCommand()
-		{
-			LastCommand.Value = nameof(RunSecondCommand);
-		}
-
-		public void RunThirdCommand()
-		{
-			LastCommand.Value = nameof(RunThirdCommand);
-		}
-
-		public void RunFourthCommand()
-		{
-			LastCommand.Value = nameof(RunFourthCommand);
-		}
-
-		public void RunFifthCommand()
-		{
-			LastCommand.Value = nameof(RunFifthCommand);
-		}
-
-		public void RunSixthCommand()
-		{
-			LastCommand.Value = nameof(RunSixthCommand);
 		}
 
 		// ChannelToggleView
@@ -630,16 +589,6 @@ namespace App.Views
 			SecondaryMode.Switch(!SecondaryMode.IsOn);
 		}
 
-		public void RunFirstAction()
-		{
-			LastCommand.Value = nameof(RunFirstAction);
-		}
-
-		public void RunSecondAction()
-		{
-			LastCommand.Value = nameof(RunSecondAction);
-		}
-
 		// ModeTogglePanel
 		public EventHandler<SelectionEventArgs> jky;
 
@@ -720,11 +669,6 @@ namespace App.Views
 			Flip(xxo, jah);
 		}
 
-		public void ywa()
-		{
-			LastCommand.Value = nameof(ywa);
-		}
-
 		public void ywd()
 		{
 			Flip(xxy, jar);
@@ -761,16 +705,6 @@ namespace App.Views
 			Flip(xxw, jap);
 		}
 
-		public void ywg()
-		{
-			LastCommand.Value = nameof(ywg);
-		}
-
-		public void ywh()
-		{
-			LastCommand.Value = nameof(ywh);
-		}
-
 		// ToggleActionView2
 		public EventHandler<SelectionEventArgs> jkj;
 
@@ -779,11 +713,6 @@ namespace App.Views
 		public void zer()
 		{
 			Flip(ygv, jkj);
-		}
-
-		public void zes()
-		{
-			LastCommand.Value = nameof(zes);
 		}
 
 		// ToggleActionPanel
@@ -811,12 +740,6 @@ namespace App.Views
 		public void yxo()
 		{
 			Flip(xzt, jce);
-		}
-
-		// A push button: no view shows a state for it.
-		public void yxq()
-		{
-			LastCommand.Value = nameof(yxq);
 		}
 
 		// ToggleButtonPanel: toggles one to four show two states each; their commands flip the later one.
@@ -1835,5 +1758,67 @@ namespace App.Views
 
 		// WeightDisplayPanel
 		public readonly StateValue yhy = new StateValue(StringLookup.elq(1164363040));
+
+		// Push buttons: the source names no simulator control for them, so they do nothing.
+		public void zfn()
+		{
+		}
+
+		public void zfo()
+		{
+		}
+
+		// ButtonPanelView
+		public void RunFirstCommand()
+		{
+		}
+
+		public void RunSecondCommand()
+		{
+		}
+
+		public void RunThirdCommand()
+		{
+		}
+
+		public void RunFourthCommand()
+		{
+		}
+
+		public void RunFifthCommand()
+		{
+		}
+
+		public void RunSixthCommand()
+		{
+		}
+
+		public void RunFirstAction()
+		{
+		}
+
+		public void RunSecondAction()
+		{
+		}
+
+		public void ywa()
+		{
+		}
+
+		public void ywg()
+		{
+		}
+
+		public void ywh()
+		{
+		}
+
+		public void zes()
+		{
+		}
+
+		public void yxq()
+		{
+		}
 	}
 }

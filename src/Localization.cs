@@ -12,7 +12,7 @@ namespace App.Views.Localization
 		/// </summary>
 		public static ResourceManager ResourceManager { get; } = new Markers();
 
-		public static string RingBuoy => "[" + nameof(RingBuoy) + "]";
+		public static string RingBuoy => "'" + nameof(RingBuoy) + "'";
 
 		private sealed class Markers : ResourceManager
 		{

@@ -77,17 +77,6 @@ namespace App.Views
 			Flip(Status, StatusChanged);
 		}
 
-		// Push buttons: no view shows a state for them.
-		public void RunThirdAction()
-		{
-			LastCommand.Value = nameof(RunThirdAction);
-		}
-
-		public void RunFourthAction()
-		{
-			LastCommand.Value = nameof(RunFourthAction);
-		}
-
 		private readonly Cdu leftCdu = new Cdu(0x5400, 69960);
 
 		private readonly Cdu rightCdu = new Cdu(0x5800, 70033);
@@ -225,14 +214,6 @@ namespace App.Views
 			Flip(yet, jih);
 		}
 
-		/// <summary>
-		/// Changes no state that the view shows, as ywq, ywr, ywt and yws.
-		/// </summary>
-		public void zdp()
-		{
-			LastCommand.Value = nameof(zdp);
-		}
-
 		public void yzw()
 		{
 			Choose(ycz, 0, jgo);
@@ -284,26 +265,6 @@ namespace App.Views
 		{
 			yet.Key++;
 			Raise(yet, jih);
-		}
-
-		public void ywq()
-		{
-			LastCommand.Value = nameof(ywq);
-		}
-
-		public void ywr()
-		{
-			LastCommand.Value = nameof(ywr);
-		}
-
-		public void ywt()
-		{
-			LastCommand.Value = nameof(ywt);
-		}
-
-		public void yws()
-		{
-			LastCommand.Value = nameof(yws);
 		}
 
 		public EventHandler<ValueChangedEventArgs> jil;
@@ -407,14 +368,6 @@ namespace App.Views
 		public void Mute_Pressed()
 		{
 			Flip(MuteState, MuteChanged);
-		}
-
-		/// <summary>
-		/// Changes no state that the view shows.
-		/// </summary>
-		public void Menu_Pressed()
-		{
-			LastCommand.Value = nameof(Menu_Pressed);
 		}
 
 		public EventHandler<ValueChangedEventArgs> jjk;
@@ -869,6 +822,39 @@ namespace App.Views
 		{
 			Raise(FirstValue, FirstValueChanged);
 			Raise(SecondValue, SecondValueChanged);
+		}
+
+		// Push buttons: the source names no simulator control for them, so they do nothing.
+		public void RunThirdAction()
+		{
+		}
+
+		public void RunFourthAction()
+		{
+		}
+
+		public void zdp()
+		{
+		}
+
+		public void ywq()
+		{
+		}
+
+		public void ywr()
+		{
+		}
+
+		public void ywt()
+		{
+		}
+
+		public void yws()
+		{
+		}
+
+		public void Menu_Pressed()
+		{
 		}
 	}
 }

@@ -72,14 +72,6 @@ namespace App.Views
 			Flip(xro, cbh);
 		}
 
-		/// <summary>
-		/// A press with no state that the toolbar shows.
-		/// </summary>
-		public void ymg()
-		{
-			LastCommand.Value = nameof(ymg);
-		}
-
 		public void ymb()
 		{
 			Flip(xrc, cav);
@@ -103,6 +95,11 @@ namespace App.Views
 		public void ymf()
 		{
 			Flip(xrd, caw);
+		}
+
+		// A push button: the source names no simulator control for it, so it does nothing.
+		public void ymg()
+		{
 		}
 	}
 }
