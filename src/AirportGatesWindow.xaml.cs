@@ -14,6 +14,8 @@ public sealed partial class AirportGatesWindow : Window
 {
     private readonly ObservableCollection<GateItem> gates = [];
 
+    private string gatesAirportCode = string.Empty;
+
     public AirportGatesWindow()
     {
         InitializeComponent();
@@ -29,6 +31,7 @@ public sealed partial class AirportGatesWindow : Window
             FsAirport fsAirport = FSUIPCConnection.AirportsDatabase.Airports[SearchBox.Text.ToUpper()];
             if (fsAirport != null)
             {
+                gatesAirportCode = SearchBox.Text.ToUpper();
                 fsAirport.LoadComponents(AirportComponents.Gates);
                 // ItemsSource is detached here and reassigned to gates below, so a search restores
                 // the full list even after a filter swapped in a filtered sequence.
@@ -64,9 +67,9 @@ public sealed partial class AirportGatesWindow : Window
             GateItem gateItem = GatesList.SelectedItem as GateItem;
             if (gateItem != null)
             {
-                // The airport is looked up again from the box's current text, so that text must
-                // still name the airport the list was built from for the ID to match.
-                FsAirport fsAirport = FSUIPCConnection.AirportsDatabase.Airports[SearchBox.Text.ToUpper()];
+                // The airport is looked up again from the code the list was built from, so the
+                // ID matches.
+                FsAirport fsAirport = FSUIPCConnection.AirportsDatabase.Airports[gatesAirportCode];
                 if (fsAirport != null)
                 {
                     fsAirport.LoadComponents(AirportComponents.Gates);
