@@ -18,18 +18,32 @@ namespace App.Views
 		private ActiveProfile profile = SettingsService.yqs().Where(pk => pk.Name == "#biIii1i1ii1").First() as ActiveProfile;
 
 
+		private DispatcherTimer timer;
+
 		public ApplyPanel()
 		{
 			InitializeComponent();
+			Unloaded += UserControl_Unloaded;
+		}
+
+		private void UserControl_Unloaded(object sender, RoutedEventArgs e)
+		{
+			if (timer != null)
+			{
+				timer.Stop();
+			}
 		}
 
 		private async void UserControl_Loaded(object sender, RoutedEventArgs e)
 		{
 
-			// Each Loaded starts another timer, which polls every 300 ms.
-			DispatcherTimer timer = new DispatcherTimer();
-			timer.Tick += Timer_Tick;
-			timer.Interval = TimeSpan.FromMilliseconds(300);
+			// Loaded starts the single timer, which polls every 300 ms.
+			if (timer == null)
+			{
+				timer = new DispatcherTimer();
+				timer.Tick += Timer_Tick;
+				timer.Interval = TimeSpan.FromMilliseconds(300);
+			}
 			timer.Start();
 		}
 
