@@ -14,9 +14,12 @@ namespace App.Views
         /// </summary>
         private const int ModeControlEvent = 69890;
 
+        private DispatcherTimer refreshTimer;
+
         public AutopilotModePanel()
         {
             InitializeComponent();
+            Unloaded += (sender, e) => this.refreshTimer?.Stop();
         }
 
         private async void OnRefreshTimerTick(object sender, EventArgs e)
@@ -45,10 +48,13 @@ namespace App.Views
             // Setting SelectedIndex here raises SelectionChanged, which sends the value through
             // fqu.
             ModeComboBox.SelectedIndex = (int)profile.yit.Key;
-            // Ticks on the UI thread every 300 ms. A new timer is started on each Loaded.
-            var timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
-            timer.Tick += this.OnRefreshTimerTick;
-            timer.Start();
+            // Ticks on the UI thread every 300 ms. One timer runs while loaded and stops on Unloaded.
+            if (this.refreshTimer == null)
+            {
+                this.refreshTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+                this.refreshTimer.Tick += this.OnRefreshTimerTick;
+            }
+            this.refreshTimer.Start();
         }
 
         private void OnModeSelectionChanged(object sender, SelectionChangedEventArgs e)
