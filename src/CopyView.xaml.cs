@@ -20,16 +20,22 @@ namespace App.Views
         /// </summary>
         private ActiveProfile activeProfile = SettingsService.yqs().Where(i => i is ActiveProfile).First() as ActiveProfile;
 
+        private DispatcherTimer timer;
+
         public CopyView()
         {
             InitializeComponent();
+            Unloaded += (s, args) => timer?.Stop();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // Ticks run on the UI thread every 300 ms, refilling InputBox each time.
-            var timer = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(300) };
-            timer.Tick += Timer_Tick;
+            if (timer == null)
+            {
+                timer = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(300) };
+                timer.Tick += Timer_Tick;
+            }
             timer.Start();
         }
         private async Task RefreshAsync()
