@@ -10,6 +10,26 @@ public sealed partial class DualFilterView : UserControl
 	public DualFilterView()
 	{
 		InitializeComponent();
+		base.Unloaded += OnUnloaded;
+	}
+
+	private void OnUnloaded(object sender, RoutedEventArgs e)
+	{
+		UnsubscribeFromViewModel();
+	}
+
+	private void UnsubscribeFromViewModel()
+	{
+		if (_viewModel == null)
+		{
+			return;
+		}
+		_viewModel.jlc -= OnCategoryChanged;
+		_viewModel.jld -= OnStatusToggleChanged;
+		_viewModel.jle -= OnRegionChanged;
+		_viewModel.jlf -= OnAllToggleChanged;
+		_viewModel.jlg -= OnRegionSelectionChanged;
+		_viewModel.jlh -= OnStatusSelectionChanged;
 	}
 
 	/// <summary>
@@ -22,6 +42,10 @@ public sealed partial class DualFilterView : UserControl
 		if (current is ChannelViewModel viewModel)
 		{
 			_viewModel = viewModel;
+		}
+		else
+		{
+			return;
 		}
 		base.Dispatcher.InvokeAsync(SubscribeToViewModel);
 	}
@@ -104,6 +128,7 @@ public sealed partial class DualFilterView : UserControl
 
 	private void SubscribeToViewModel()
 	{
+		UnsubscribeFromViewModel();
 		_viewModel.jlc += OnCategoryChanged;
 		_viewModel.jld += OnStatusToggleChanged;
 		_viewModel.jle += OnRegionChanged;
