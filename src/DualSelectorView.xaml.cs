@@ -15,11 +15,25 @@ namespace App.Views
 		public DualSelectorView()
 		{
 			InitializeComponent();
+			Unloaded += OnUnloaded;
+		}
+
+		/// <summary>
+		/// Removes this view's handlers from the shared view model; they are added again when the
+		/// view is next loaded.
+		/// </summary>
+		private void OnUnloaded(object sender, RoutedEventArgs e)
+		{
+			if (viewModel != null)
+			{
+				viewModel.izs -= OnSourceChanged;
+				viewModel.izt -= OnTargetChanged;
+			}
 		}
 
 		/// <summary>
 		/// Takes the shared view model only when ServiceLocator.GetAircraftData() returns a ChannelViewModel, and
-		/// otherwise keeps the field as it was. Attaching is queued on the dispatcher rather than
+		/// otherwise attaches nothing. Attaching is queued on the dispatcher rather than
 		/// done here.
 		/// </summary>
 		private void OnLoaded(object sender, RoutedEventArgs e)
@@ -28,6 +42,10 @@ namespace App.Views
 			if (model != null)
 			{
 				viewModel = model;
+			}
+			else
+			{
+				return;
 			}
 			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
 		}
@@ -39,6 +57,8 @@ namespace App.Views
 		/// </summary>
 		private void AttachViewModel()
 		{
+			viewModel.izs -= OnSourceChanged;
+			viewModel.izt -= OnTargetChanged;
 			viewModel.izs += OnSourceChanged;
 			viewModel.izt += OnTargetChanged;
 			viewModel.izs?.Invoke(this, new SelectionEventArgs(viewModel.xwz));
