@@ -101,12 +101,23 @@ namespace App.Views
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
             var data = ServiceLocator.GetAircraftData();
-            if (data != null)
+            if (data == null)
             {
-                this.aircraft = data;
+                return;
             }
+            this.aircraft = data;
             // Handlers must be attached before the Invoke calls below, or the initial values would
             // reach no handler here.
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfi -= this.OnSpeedUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfh -= this.OnSecondaryRateUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfl -= this.OnCoordinatesUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfg -= this.OnAltitudeMetricUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfc -= this.OnDistanceUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfa -= this.OnAltitudeUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfb -= this.OnSecondaryAltitudeUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfd -= this.OnHeadingUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bfe -= this.OnSecondaryHeadingUpdated;
+            this.aircraft.__n9e1019336ba4e929c0f8178d().bff -= this.OnCounterUpdated;
             this.aircraft.__n9e1019336ba4e929c0f8178d().bfi += this.OnSpeedUpdated;
             this.aircraft.__n9e1019336ba4e929c0f8178d().bfh += this.OnSecondaryRateUpdated;
             this.aircraft.__n9e1019336ba4e929c0f8178d().bfl += this.OnCoordinatesUpdated;
@@ -124,6 +135,8 @@ namespace App.Views
             }
             else
             {
+                this.aircraft.__n9e1019336ba4e929c0f8178d().bfj -= this.OnRateUpdated;
+                this.aircraft.__n9e1019336ba4e929c0f8178d().bfk -= this.OnSpeedChangeUpdated;
                 this.aircraft.__n9e1019336ba4e929c0f8178d().bfj += this.OnRateUpdated;
                 this.aircraft.__n9e1019336ba4e929c0f8178d().bfk += this.OnSpeedChangeUpdated;
             }
