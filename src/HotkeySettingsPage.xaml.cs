@@ -43,6 +43,7 @@ public sealed partial class HotkeySettingsPage : UserControl
   public HotkeySettingsPage()
   {
     this.InitializeComponent();
+    this.Unloaded += (n, p) => this.refreshTimer?.Stop();
   } // HotkeySettingsPage()
   #endregion // Constructor
 
@@ -50,16 +51,24 @@ public sealed partial class HotkeySettingsPage : UserControl
   //------------------------------------------------------------------------------------------
   // loading the form
   //------------------------------------------------------------------------------------------
+  private DispatcherTimer? refreshTimer;
+
   private async void StartTimer(object? n, RoutedEventArgs p)
   {
+    if (this.refreshTimer != null)
+    {
+      this.refreshTimer.Start();
+      return;
+    }
     // start our dispatcher timer - on each tick, we'll update the main controls
     DispatcherTimer r = new()
     {
       Interval = TimeSpan.FromMilliseconds(500)
     };
-    // Loaded can fire more than once, and each time adds another timer and Tick handler. One timer
-    // ticks every 500 ms on the UI thread, so it refreshes twice a second.
+    // Loaded can fire more than once; the first load creates the timer and later loads restart it.
+    // One timer ticks every 500 ms on the UI thread, so it refreshes twice a second.
     r.Tick += this.ReloadControls;
+    this.refreshTimer = r;
     r.Start();
   } // StartTimer()
 
