@@ -220,10 +220,9 @@ namespace App.Views
             FsWeather weather = FSUIPCConnection.WeatherServices.GetWeatherAtAircraft();
             FsCloudLayer aboveSel = weather.CloudLayers.Where(x => x.LowerAltitudeFeet > this.Options.AircraftAltitudeMSL()).OrderBy(x => x.LowerAltitudeFeet).FirstOrDefault();
             FsCloudLayer belowSel = weather.CloudLayers.Where(x => this.Options.AircraftAltitudeMSL() > x.UpperAltitudeFeet).OrderByDescending(x => x.UpperAltitudeFeet).FirstOrDefault();
-            // Unlike the ascending case, the lower bound is not checked here. The layer chosen is
-            // the one with the highest top above the aircraft, so the else branch below runs only
-            // when no layer top is above the aircraft.
-            FsCloudLayer selectedL = weather.CloudLayers.Where(x => x.UpperAltitudeFeet > this.Options.AircraftAltitudeMSL()).OrderByDescending(x => x.UpperAltitudeFeet).FirstOrDefault();
+            // As in the ascending case, only a layer containing the aircraft is chosen; if layers
+            // overlap, the one with the highest top is taken, and otherwise the else branch runs.
+            FsCloudLayer selectedL = weather.CloudLayers.Where(x => x.LowerAltitudeFeet < this.Options.AircraftAltitudeMSL() && this.Options.AircraftAltitudeMSL() < x.UpperAltitudeFeet).OrderByDescending(x => x.UpperAltitudeFeet).FirstOrDefault();
 
             if (selectedL != null)
             {
