@@ -262,14 +262,14 @@ public sealed partial class LauncherApp : Application
 			value = string.Empty;
 			if (IsServerMode)
 			{
-				// Only the Braille reader mode fills value here. The call after this block still
-				// runs in every mode, so in server mode with another reader mode it gets an empty
-				// value.
+				// Only the Braille reader mode fills value here. In server mode the command returns
+				// after this block, so with another reader mode nothing is announced.
 				if (SettingsService.yqu() == ReaderMode.Braille)
 				{
 					value = SettingsService.yrd();
 					this.rbg(string.Empty, string.Empty, false, value, true, false, false);
 				}
+				return;
 			}
 			else
 			{
