@@ -198,8 +198,10 @@ namespace OBVANEX.Bluetooth
 
 			foreach (var parameter in parameters) {
 				var retVal = await ReadParameterValue (parameter);
-				// A failed read leaves the previous Value, which may be null, so the attribute can
-				// carry a stale or empty value.
+				// A failed read leaves the previous Value, so the attribute can carry a stale
+				// value; a parameter whose Value is still null is skipped.
+				if (parameter.Value == null)
+					continue;
 				xParameters.Add (new XElement ("Parameter", new XAttribute ("Index", parameter.Index), new XAttribute ("Subindex", parameter.Subindex), new XAttribute ("Value", parameter.Value)));
 			}
 
