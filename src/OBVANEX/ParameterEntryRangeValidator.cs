@@ -3,7 +3,8 @@ using Xamarin.Forms;
 namespace OBVANEX
 {
 	/// <summary>
-	/// Clamps the Entry text to Min..Max as the user types.
+	/// Clamps the Entry text to Min..Max as the user types; a value below Min is kept while more
+	/// digits can still bring it into range, which a negative one cannot.
 	/// </summary>
 	public class ParameterEntryRangeValidator : Behavior<Entry>
 	{
@@ -36,7 +37,7 @@ namespace OBVANEX
 			var isInt = int.TryParse(entry.Text, out parsed);
 			// Empty or non-numeric text becomes Min, so clearing the box shows Min at once, e.g.
 			// with Min 0 an empty box reads 0.
-			if (!isInt || parsed < Min)
+			if (!isInt || parsed < Min && parsed < 0)
 			{
 				// Setting Text raises TextChanged again; the new text is within range, so it
 				// stops.
