@@ -76,6 +76,8 @@ namespace OBVANEX
 			{
 				Task.Factory.StartNew(async () =>
 				{
+					try
+					{
 					var eventCode = await manager.ReadAlarm();
 					// The view model is bound to the UI, so it is updated on the main thread.
 					Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
@@ -91,8 +93,8 @@ namespace OBVANEX
 							// alarmList is filled asynchronously and a code not in the list gives
 							// null here.
 							var alarm = this.alarmList.FirstOrDefault(x => x.EventCode == eventCode);
-							this.viewModel.Name = alarm.Name;
-							this.viewModel.Details = alarm.Details;
+							this.viewModel.Name = alarm?.Name ?? string.Empty;
+							this.viewModel.Details = alarm?.Details ?? string.Empty;
 						}
 						if (this.visible)
 						{
@@ -101,6 +103,17 @@ namespace OBVANEX
 							this.StartMonitor();
 						}
 					});
+					}
+					catch (Exception)
+					{
+						Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+						{
+							if (this.visible)
+							{
+								this.StartMonitor();
+							}
+						});
+					}
 				});
 				return false;
 			});
