@@ -27,13 +27,24 @@ namespace App.Views
         public StatusPanel()
         {
             InitializeComponent();
+            Unloaded += OnUnloaded;
+        }
+
+        private DispatcherTimer? timer;
+
+        private void OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            timer?.Stop();
         }
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
             // Runs on the UI thread about three times a second once loaded.
-            DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
-            timer.Tick += OnTimerTick;
+            if (timer == null)
+            {
+                timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+                timer.Tick += OnTimerTick;
+            }
             timer.Start();
         }
 
