@@ -82,7 +82,8 @@ namespace App.Views
                 using var db = new NavdataContext();
                 // Keeps one row per transition identifier, so each transition appears once in the
                 // list.
-                var transitions = db.Sids.Where(s => s.ProcedureIdentifier == procedureId).ToList().GroupBy(s => s.TransitionIdentifier).Select(s => s.First()).ToList();
+                var airportId = AirportTextBox.Text.Trim().ToUpper();
+                var transitions = db.Sids.Where(s => s.AirportIdentifier == airportId && s.ProcedureIdentifier == procedureId).ToList().GroupBy(s => s.TransitionIdentifier).Select(s => s.First()).ToList();
                 if (!transitions.Any())
                 {
                     TransitionComboBox.Items.Clear();
