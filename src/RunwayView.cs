@@ -20,6 +20,7 @@ public sealed partial class RunwayView : UserControl
     private ObservableCollection<FSUIPC.FsRunway> runways = new ObservableCollection<FSUIPC.FsRunway>();
     private ContextMenu runwayMenu = new ContextMenu();
     private AircraftData aircraftData = ServiceLocator.GetAircraftData();
+    private FSUIPC.FsAirport searchedAirport;
 
     static RunwayView()
     {
@@ -228,6 +229,7 @@ public sealed partial class RunwayView : UserControl
             }
 
             RunwayGrid.ItemsSource = runways;
+            searchedAirport = airport;
             DataGridHelper.SelectFirstRow(RunwayGrid, runways);
             // The menu is emptied first so entries from a previous airport do not pile up.
             runwayMenu.Items.Clear();
@@ -259,9 +261,9 @@ public sealed partial class RunwayView : UserControl
         FSUIPC.FsRunway selected = RunwayGrid.SelectedItem as FSUIPC.FsRunway;
         if (selected != null)
         {
-            // The airport is looked up again from the box's current text. The runway is matched by
+            // The airport is the one from the last successful search. The runway is matched by
             // the selected row's ID string.
-            FSUIPC.FsAirport airport = FSUIPC.FSUIPCConnection.AirportsDatabase.Airports[AirportIcaoBox.Text.ToUpper()];
+            FSUIPC.FsAirport airport = searchedAirport;
             if (airport == null)
             {
                 return;
@@ -296,7 +298,7 @@ public sealed partial class RunwayView : UserControl
         FSUIPC.FsRunway selected = RunwayGrid.SelectedItem as FSUIPC.FsRunway;
         if (selected != null)
         {
-            FSUIPC.FsAirport airport = FSUIPC.FSUIPCConnection.AirportsDatabase.Airports[AirportIcaoBox.Text.ToUpper()];
+            FSUIPC.FsAirport airport = searchedAirport;
             if (airport == null)
             {
                 return;
@@ -326,7 +328,7 @@ public sealed partial class RunwayView : UserControl
         FSUIPC.FsRunway selected = RunwayGrid.SelectedItem as FSUIPC.FsRunway;
         if (selected != null)
         {
-            FSUIPC.FsAirport airport = FSUIPC.FSUIPCConnection.AirportsDatabase.Airports[AirportIcaoBox.Text.ToUpper()];
+            FSUIPC.FsAirport airport = searchedAirport;
             if (airport == null)
             {
                 return;
@@ -337,7 +339,7 @@ public sealed partial class RunwayView : UserControl
             // Runways without a localizer have a null ILSInfo and get the fallback text.
             if (runway.ILSInfo != null)
             {
-                double distance = AirportLabels.DistanceTo(runway, AirportIcaoBox.Text.ToUpper());
+                double distance = AirportLabels.DistanceTo(runway, airport.ICAO);
                 string frequency = runway.ILSInfo.Frequency;
                 double heading = runway.ILSInfo.Heading;
                 string headingText = heading.ToString();
