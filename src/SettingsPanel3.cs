@@ -24,12 +24,18 @@ namespace App.Views
             InitializeComponent();
         }
 
+        private DispatcherTimer timer;
+
         private async void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
             // A DispatcherTimer ticks on the UI thread, so every 300 ms the panel re-reads all six
             // values.
-            DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
-            timer.Tick += Timer_Tick;
+            if (timer == null)
+            {
+                timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+                timer.Tick += Timer_Tick;
+                Unloaded += (s, args) => timer.Stop();
+            }
             timer.Start();
         }
 
