@@ -4,9 +4,17 @@ namespace App.Views
 {
 	public sealed partial class SettingsPanel4 : System.Windows.Controls.UserControl
 	{
+		private System.Windows.Threading.DispatcherTimer refreshTimer;
+
 		public SettingsPanel4()
 		{
 			InitializeComponent();
+			base.Unloaded += OnUnloaded;
+		}
+
+		private void OnUnloaded(object sender, System.Windows.RoutedEventArgs e)
+		{
+			refreshTimer?.Stop();
 		}
 
 		/// <summary>
@@ -99,7 +107,8 @@ namespace App.Views
 			ValueFiveBox.Text = valueFiveEntry.yit.Value;
 			// Started only after the boxes hold their saved values, so the first refresh comes 300
 			// ms after load; DispatcherTimer ticks on the UI thread.
-			System.Windows.Threading.DispatcherTimer refreshTimer = new System.Windows.Threading.DispatcherTimer
+			refreshTimer?.Stop();
+			refreshTimer = new System.Windows.Threading.DispatcherTimer
 			{
 				Interval = System.TimeSpan.FromMilliseconds(300.0)
 			};
