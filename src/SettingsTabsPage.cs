@@ -74,7 +74,7 @@ public sealed partial class SettingsTabsPage : UserControl
 		// still reaches the TextBox.
 		if (e.Key == Key.Return)
 		{
-			_settings.nmf(FirstTextBox.Text);
+			_settings?.nmf(FirstTextBox.Text);
 		}
 	}
 
@@ -82,7 +82,7 @@ public sealed partial class SettingsTabsPage : UserControl
 	{
 		if (e.Key == Key.Return)
 		{
-			_settings.nmh(SecondTextBox.Text);
+			_settings?.nmh(SecondTextBox.Text);
 		}
 	}
 
@@ -90,7 +90,7 @@ public sealed partial class SettingsTabsPage : UserControl
 	{
 		if (e.Key == Key.Return)
 		{
-			_settings.nmg(ThirdTextBox.Text);
+			_settings?.nmg(ThirdTextBox.Text);
 		}
 	}
 
@@ -98,7 +98,7 @@ public sealed partial class SettingsTabsPage : UserControl
 	{
 		if (e.Key == Key.Return)
 		{
-			_settings.nmi(FourthTextBox.Text);
+			_settings?.nmi(FourthTextBox.Text);
 		}
 	}
 
