@@ -12,6 +12,8 @@ namespace App.Views
     /// </summary>
     public sealed partial class SettingsView : UserControl
     {
+        private DispatcherTimer dispatcherTimer;
+
         public SettingsView()
         {
             InitializeComponent();
@@ -23,9 +25,13 @@ namespace App.Views
         /// </summary>
         private async void Control_Loaded(object sender, RoutedEventArgs e)
         {
-            DispatcherTimer dispatcherTimer = new DispatcherTimer();
-            dispatcherTimer.Tick += new EventHandler(Timer_Tick);
-            dispatcherTimer.Interval = TimeSpan.FromMilliseconds(300);
+            if (dispatcherTimer == null)
+            {
+                dispatcherTimer = new DispatcherTimer();
+                dispatcherTimer.Tick += new EventHandler(Timer_Tick);
+                dispatcherTimer.Interval = TimeSpan.FromMilliseconds(300);
+                Unloaded += (s, args) => dispatcherTimer.Stop();
+            }
             dispatcherTimer.Start();
         }
 
