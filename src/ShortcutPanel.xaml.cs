@@ -141,6 +141,21 @@ namespace App.Views
             {
                 activationModel = aux;
             }
+            else
+            {
+                return;
+            }
+            activationModel.KeyEntryChanged -= KeyEntryChanged;
+            activationModel.FirstOptionChanged -= FirstOptionChanged;
+            activationModel.SecondOptionChanged -= SecondOptionChanged;
+            activationModel.ValueEntryChanged -= ValueEntryChanged;
+            activationModel.ThirdOptionChanged -= ThirdOptionChanged;
+            activationModel.FourthOptionChanged -= FourthOptionChanged;
+            activationModel.FifthOptionChanged -= FifthOptionChanged;
+            activationModel.SixthOptionChanged -= SixthOptionChanged;
+            activationModel.TitleEntryChanged -= TitleEntryChanged;
+            activationModel.FilterEntryChanged -= FilterEntryChanged;
+            activationModel.CurrentKeyChanged -= CurrentKeyChanged;
             activationModel.KeyEntryChanged += KeyEntryChanged;
             activationModel.FirstOptionChanged += FirstOptionChanged;
             activationModel.SecondOptionChanged += SecondOptionChanged;
