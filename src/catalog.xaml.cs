@@ -27,17 +27,28 @@ namespace App.Views;
 	private ActiveProfile fourthTextSetting = SettingsService.yqs().Where(EleventhPredicate).First() as ActiveProfile;
 	private ActiveProfile fifthTextSetting = SettingsService.yqs().Where(TwelfthPredicate).First() as ActiveProfile;
 
+	private DispatcherTimer timer;
+
 	public SettingsPage()
 	{
 		InitializeComponent();
+		Unloaded += OnUnloaded;
+	}
+
+	private void OnUnloaded(object sender, RoutedEventArgs e)
+	{
+		timer?.Stop();
 	}
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
 		// DispatcherTimer ticks on the UI thread. Every 300 ms all controls are rewritten from the
 		// stored settings, so a change shows within one interval.
-		DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
-		timer.Tick += OnRefreshTick;
+		if (timer == null)
+		{
+			timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+			timer.Tick += OnRefreshTick;
+		}
 		timer.Start();
 	}
 
