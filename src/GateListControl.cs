@@ -27,6 +27,10 @@ public sealed partial class GateListControl : UserControl
   /// </summary>
   private readonly AircraftData aircraftData = ServiceLocator.GetAircraftData();
   /// <summary>
+  /// The airport whose gates the grid lists.
+  /// </summary>
+  private FsAirport searchedAirport;
+  /// <summary>
   /// Инициализирует новый экземпляр класса <see cref="GateListControl"/>.
   /// </summary>
   public GateListControl()
@@ -493,6 +497,7 @@ public sealed partial class GateListControl : UserControl
         this.gates.Add(gate);
       }
       this.GatesGrid.ItemsSource = this.gates;
+      this.searchedAirport = airport;
       this.GatesGrid.SelectedIndex = 0;
       this.GatesGrid.Focus();
       Dialogs.ShowNotice(String.Concat(this.gates.Count, " вылетов загружено из этого аэропорта. Используйте свойства, меню и клавиша навигации для изучения деталей."), false, false);
@@ -534,9 +539,9 @@ public sealed partial class GateListControl : UserControl
     // Nothing happens when no row is selected.
     if (this.GatesGrid.SelectedItem is FsGate selectedGate)
     {
-      // The airport is looked up again from the code box's current text, and the gate is resolved
-      // by ID within that airport.
-      var airport = FSUIPCConnection.AirportsDatabase.Airports[this.AirportCodeBox.Text.ToUpper()];
+      // The airport is the one the grid was filled from, and the gate is resolved by ID within
+      // that airport.
+      var airport = this.searchedAirport;
       if (airport == null)
       {
         return;
