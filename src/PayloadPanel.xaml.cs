@@ -21,20 +21,26 @@ namespace App.Views
     private ActiveProfile secondProfile = SettingsService.yqs().Where(StationFilters.SecondStationFilter ?? (StationFilters.SecondStationFilter = StationFilters.Instance.qcx)).First() as ActiveProfile;
     private ActiveProfile thirdProfile = SettingsService.yqs().Where(StationFilters.ThirdStationFilter ?? (StationFilters.ThirdStationFilter = StationFilters.Instance.qcy)).First() as ActiveProfile;
     
+    private DispatcherTimer dispatcherTimer;
+
     public PayloadPanel()
     {
       this.InitializeComponent();
+      this.Unloaded += (sender, e) => this.dispatcherTimer?.Stop();
     }
 
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
-      // Ticks arrive on the UI thread every 300 ms.
-      DispatcherTimer dispatcherTimer = new DispatcherTimer()
+      // Ticks arrive on the UI thread every 300 ms while the panel is loaded.
+      if (this.dispatcherTimer == null)
       {
-        Interval = TimeSpan.FromMilliseconds((double) 300)
-      };
-      dispatcherTimer.Tick += new EventHandler(this.OnTick);
-      dispatcherTimer.Start();
+        this.dispatcherTimer = new DispatcherTimer()
+        {
+          Interval = TimeSpan.FromMilliseconds((double) 300)
+        };
+        this.dispatcherTimer.Tick += new EventHandler(this.OnTick);
+      }
+      this.dispatcherTimer.Start();
     }
 
     private async Task RefreshAsync()

@@ -38,17 +38,23 @@ public sealed partial class SectionPage15 : UserControl
 
 	private ActiveProfile valueProfile6 = SettingsService.yqs().Where((SettingRecord n) => n.GetId() == 1663262972).First() as ActiveProfile;
 
+	private DispatcherTimer timer;
+
 	public SectionPage15()
 	{
 		InitializeComponent();
+		Unloaded += (sender, e) => timer?.Stop();
 	}
 
 	private async void OnLoaded(object sender, RoutedEventArgs e)
 	{
-		DispatcherTimer dispatcherTimer = new DispatcherTimer();
-		dispatcherTimer.Interval = TimeSpan.FromMilliseconds(300.0);
-		DispatcherTimer timer = dispatcherTimer;
-		timer.Tick += OnRefreshTick;
+		if (timer == null)
+		{
+			DispatcherTimer dispatcherTimer = new DispatcherTimer();
+			dispatcherTimer.Interval = TimeSpan.FromMilliseconds(300.0);
+			timer = dispatcherTimer;
+			timer.Tick += OnRefreshTick;
+		}
 		timer.Start();
 	}
 
