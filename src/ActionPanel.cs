@@ -15,11 +15,15 @@ namespace App.Views
 
         private async void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // SubscribeToViewModel needs viewModel to be set, so GetAircraftData must return a
-            // ChannelViewModel here.
+            // SubscribeToViewModel needs viewModel, so without a ChannelViewModel from
+            // GetAircraftData nothing is subscribed.
             if (ServiceLocator.GetAircraftData() is ChannelViewModel model)
             {
                 viewModel = model;
+            }
+            else
+            {
+                return;
             }
             // Queued so that subscribing happens after Loaded returns.
             base.Dispatcher.InvokeAsync(new Action(SubscribeToViewModel));
@@ -43,6 +47,7 @@ namespace App.Views
 
         private void SubscribeToViewModel()
         {
+            viewModel.jkk -= new EventHandler<SelectionEventArgs>(ViewModel_DataChanged);
             viewModel.jkk += new EventHandler<SelectionEventArgs>(ViewModel_DataChanged);
             // This runs every handler on jkk with the current ygw, so the panel shows the value at
             // once.

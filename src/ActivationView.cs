@@ -30,6 +30,14 @@ namespace App.Views
             {
                 this.model = resolved;
             }
+            else
+            {
+                return;
+            }
+            this.model.KeyChanged -= this.OnKeyChanged;
+            this.model.FirstFlagChanged -= this.OnFirstFlagChanged;
+            this.model.SecondFlagChanged -= this.OnSecondFlagChanged;
+            this.model.ThirdFlagChanged -= this.OnThirdFlagChanged;
             this.model.KeyChanged += this.OnKeyChanged;
             this.model.FirstFlagChanged += this.OnFirstFlagChanged;
             this.model.SecondFlagChanged += this.OnSecondFlagChanged;

@@ -18,11 +18,14 @@ namespace App.Views
         {
             if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                 _viewModel = viewModel;
+            else
+                return;
 
             // Subscribes and then raises the event once with the current state, so the toggle
             // starts out matching it.
             this.Dispatcher.InvokeAsync(() =>
             {
+                _viewModel.CheckStateChanged -= OnCheckStateChanged;
                 _viewModel.CheckStateChanged += OnCheckStateChanged;
                 _viewModel.CheckStateChanged?.Invoke(this, new ValueChangedEventArgs(_viewModel.CheckState));
             });

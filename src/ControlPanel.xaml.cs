@@ -24,7 +24,22 @@ namespace App.Views
             {
                 viewModel = ServiceLocator.GetAircraftData() as ChannelViewModel;
             }
+            else
+            {
+                return;
+            }
             // Handlers are attached before the raises below so that those raises reach them.
+            viewModel.FirstValueChanged -= new EventHandler<SelectionEventArgs>(OnFirstValueChanged);
+            viewModel.SecondValueChanged -= new EventHandler<SelectionEventArgs>(OnSecondValueChanged);
+            viewModel.ThirdValueChanged -= new EventHandler<SelectionEventArgs>(OnThirdValueChanged);
+            viewModel.FourthValueChanged -= new EventHandler<SelectionEventArgs>(OnFourthValueChanged);
+            viewModel.FifthValueChanged -= new EventHandler<SelectionEventArgs>(OnFifthValueChanged);
+            viewModel.SixthValueChanged -= new EventHandler<SelectionEventArgs>(OnSixthValueChanged);
+            viewModel.SeventhValueChanged -= new EventHandler<SelectionEventArgs>(OnSeventhValueChanged);
+            viewModel.EighthValueChanged -= new EventHandler<SelectionEventArgs>(OnEighthValueChanged);
+            viewModel.NinthValueChanged -= new EventHandler<SelectionEventArgs>(OnNinthValueChanged);
+            viewModel.TenthValueChanged -= new EventHandler<SelectionEventArgs>(OnTenthValueChanged);
+            viewModel.ApuRunningChanged -= new EventHandler<SelectionEventArgs>(OnApuRunningChanged);
             viewModel.FirstValueChanged += new EventHandler<SelectionEventArgs>(OnFirstValueChanged);
             viewModel.SecondValueChanged += new EventHandler<SelectionEventArgs>(OnSecondValueChanged);
             viewModel.ThirdValueChanged += new EventHandler<SelectionEventArgs>(OnThirdValueChanged);

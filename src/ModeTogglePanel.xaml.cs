@@ -21,11 +21,15 @@ public sealed partial class ModeTogglePanel : UserControl
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
         ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
-        // If GetAircraftData() returns something other than a ChannelViewModel, the field keeps its previous
-        // value.
+        // If GetAircraftData() returns something other than a ChannelViewModel, nothing is
+        // subscribed.
         if (model != null)
         {
             viewModel = model;
+        }
+        else
+        {
+            return;
         }
         // The subscription is queued, so it runs after Loaded returns. It needs viewModel to be
         // set by then.
@@ -73,6 +77,10 @@ public sealed partial class ModeTogglePanel : UserControl
 
     private void SubscribeViewModel()
     {
+        viewModel.jky -= OnViewModelStatusChanged;
+        viewModel.jkz -= OnViewModelToggleChanged;
+        viewModel.jla -= OnViewModelAltitudeChanged;
+        viewModel.jlb -= OnViewModelFlagChanged;
         viewModel.jky += OnViewModelStatusChanged;
 
         viewModel.jkz += OnViewModelToggleChanged;

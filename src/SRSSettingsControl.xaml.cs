@@ -24,6 +24,10 @@ namespace App.Views
             {
                 viewModel = model;
             }
+            else
+            {
+                return;
+            }
             // Queued rather than called here, so it runs after this Loaded handler has returned.
             Dispatcher.InvokeAsync(AttachViewModel);
         }
@@ -65,6 +69,10 @@ namespace App.Views
         {
             // The handlers are added before the raises below, so those raises also reach this
             // panel.
+            viewModel!.jcm -= OnUpdated;
+            viewModel.jco -= OnReset;
+            viewModel.jcn -= OnToggled;
+            viewModel.jcp -= OnRefreshed;
             viewModel!.jcm += OnUpdated;
             viewModel.jco += OnReset;
             viewModel.jcn += OnToggled;

@@ -20,6 +20,10 @@ public sealed partial class SettingsTabsPage : UserControl
 		if (ServiceLocator.GetAircraftData() != null)
 		{
 			_settings = ServiceLocator.GetAircraftData().__n9e1019336ba4e929c0f8178d();
+			_settings.nlx -= OnFirstValueChanged;
+			_settings.nlz -= OnSecondValueChanged;
+			_settings.nly -= OnThirdValueChanged;
+			_settings.nma -= OnFourthValueChanged;
 			_settings.nlx += OnFirstValueChanged;
 			_settings.nlz += OnSecondValueChanged;
 			_settings.nly += OnThirdValueChanged;

@@ -24,6 +24,10 @@ public sealed partial class SwitchPanel : UserControl
 		{
 			viewModel = channelViewModel;
 		}
+		else
+		{
+			return;
+		}
 		// Queued at SystemIdle so subscribing and the first refresh wait for higher-priority work
 		// such as layout. Invoke does not return until the action has run.
 		Dispatcher.Invoke(new Action(SubscribeToViewModel), DispatcherPriority.SystemIdle);
@@ -32,6 +36,18 @@ public sealed partial class SwitchPanel : UserControl
 	private void SubscribeToViewModel()
 	{
 		// Subscribe before the replay below, or the initial values would not reach these handlers.
+		viewModel.jas -= OnOptionOneStateChanged;
+		viewModel.jay -= OnOptionOneValueChanged;
+		viewModel.jat -= OnOptionTwoStateChanged;
+		viewModel.jaz -= OnOptionTwoValueChanged;
+		viewModel.jau -= OnOptionThreeStateChanged;
+		viewModel.jba -= OnOptionThreeValueChanged;
+		viewModel.jav -= OnOptionFourStateChanged;
+		viewModel.jbb -= OnOptionFourValueChanged;
+		viewModel.jax -= OnOptionFiveStateChanged;
+		viewModel.jbd -= OnOptionFiveValueChanged;
+		viewModel.jaw -= OnOptionSixStateChanged;
+		viewModel.jbc -= OnOptionSixValueChanged;
 		viewModel.jas += OnOptionOneStateChanged;
 		viewModel.jay += OnOptionOneValueChanged;
 		viewModel.jat += OnOptionTwoStateChanged;

@@ -20,6 +20,10 @@ public sealed partial class ToggleActionView : UserControl
         {
             viewModel = value;
         }
+        else
+        {
+            return;
+        }
         Dispatcher.InvokeAsync(AttachViewModel);
     }
 
@@ -68,6 +72,8 @@ public sealed partial class ToggleActionView : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.jam -= OnFirstStateChanged;
+        viewModel.jap -= OnSecondStateChanged;
         viewModel.jam += OnFirstStateChanged;
         viewModel.jap += OnSecondStateChanged;
         viewModel.jam?.Invoke(this, new SelectionEventArgs(viewModel.xxt));

@@ -22,6 +22,10 @@ public sealed partial class ToggleView : UserControl
 		{
 			_viewModel = viewModel;
 		}
+		else
+		{
+			return;
+		}
 		// Queued on the dispatcher, so the handlers attach after Loaded has returned.
 		base.Dispatcher.InvokeAsync(SubscribeToViewModel);
 	}
@@ -49,6 +53,8 @@ public sealed partial class ToggleView : UserControl
 
 	private void SubscribeToViewModel()
 	{
+		_viewModel.jel -= OnPinStateChanged;
+		_viewModel.jem -= OnSecondaryChanged;
 		_viewModel.jel += OnPinStateChanged;
 		_viewModel.jem += OnSecondaryChanged;
 		// Raising both events at once pushes the current yaz and yba values into the view, so it
