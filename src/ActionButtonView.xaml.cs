@@ -24,6 +24,10 @@ namespace App.Views
 			{
 				viewModel = model;
 			}
+			else
+			{
+				return;
+			}
 			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
 		}
 
@@ -34,6 +38,11 @@ namespace App.Views
 		/// </summary>
 		private void AttachViewModel()
 		{
+			viewModel.jcb -= OnFirstValueChanged;
+			viewModel.jcc -= OnSecondValueChanged;
+			viewModel.jbz -= OnThirdValueChanged;
+			viewModel.jca -= OnFourthValueChanged;
+			viewModel.jch -= OnFirstValueChanged;
 			viewModel.jcb += OnFirstValueChanged;
 			viewModel.jcc += OnSecondValueChanged;
 			viewModel.jbz += OnThirdValueChanged;

@@ -20,6 +20,10 @@ public sealed partial class ActionPanelView : UserControl
         {
             viewModel = value;
         }
+        else
+        {
+            return;
+        }
         Dispatcher.InvokeAsync(AttachViewModel);
     }
 
@@ -69,6 +73,8 @@ public sealed partial class ActionPanelView : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.jkq -= OnFirstStateChanged;
+        viewModel.jkw -= OnSecondStateChanged;
         viewModel.jkq += OnFirstStateChanged;
         viewModel.jkw += OnSecondStateChanged;
         viewModel.jkq?.Invoke(this, new SelectionEventArgs(viewModel.yhc));

@@ -14,16 +14,21 @@ namespace App.Views
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            // viewModel is assigned only when GetAircraftData returns a ChannelViewModel; otherwise it keeps
-            // whatever value it already had.
+            // viewModel is assigned only when GetAircraftData returns a ChannelViewModel; otherwise the window
+            // subscribes to nothing.
             if (ServiceLocator.GetAircraftData() is ChannelViewModel f)
             {
                 viewModel = f;
+            }
+            else
+            {
+                return;
             }
             await base.Dispatcher.InvokeAsync(delegate
             {
                 // Subscribing before the raise below lets this panel receive the current ygx at
                 // once; the raise reaches every jkl subscriber.
+                viewModel.jkl -= OnSelectionChanged;
                 viewModel.jkl += OnSelectionChanged;
                 viewModel.jkl?.Invoke(this, new SelectionEventArgs(viewModel.ygx));
             });

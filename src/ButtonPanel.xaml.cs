@@ -20,11 +20,17 @@ namespace App.Views
             // _viewModel is set only when the locator returns a PanelViewModel.
             if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                 _viewModel = viewModel;
+            else
+                return;
 
             // All four subscriptions come before the four raises. Each raise sends the current
             // value once, so the panel shows every initial state without waiting for a change.
             this.Dispatcher.InvokeAsync(() =>
             {
+                _viewModel.FirstStateChanged -= OnFirstStateChanged;
+                _viewModel.SecondStateChanged -= OnSecondStateChanged;
+                _viewModel.ThirdStateChanged -= OnThirdStateChanged;
+                _viewModel.FourthStateChanged -= OnFourthStateChanged;
                 _viewModel.FirstStateChanged += OnFirstStateChanged;
                 _viewModel.SecondStateChanged += OnSecondStateChanged;
                 _viewModel.ThirdStateChanged += OnThirdStateChanged;

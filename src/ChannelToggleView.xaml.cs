@@ -26,6 +26,10 @@ namespace App.Views
             {
                 _viewModel = viewModel;
             }
+            else
+            {
+                return;
+            }
             Dispatcher.InvokeAsync(SubscribeToViewModel);
         }
 
@@ -150,6 +154,20 @@ namespace App.Views
         /// </summary>
         private void SubscribeToViewModel()
         {
+            _viewModel.Channel1Changed -= ViewModel_Channel1Changed;
+            _viewModel.Channel4Changed -= ViewModel_Channel4Changed;
+            _viewModel.Channel3Changed -= ViewModel_Channel3Changed;
+            _viewModel.Channel6Changed -= ViewModel_Channel6Changed;
+            _viewModel.Channel2Changed -= ViewModel_Channel2Changed;
+            _viewModel.Channel5Changed -= ViewModel_Channel5Changed;
+            _viewModel.Channel7Changed -= ViewModel_Channel7Changed;
+            _viewModel.Channel10Changed -= ViewModel_Channel10Changed;
+            _viewModel.Channel9Changed -= ViewModel_Channel9Changed;
+            _viewModel.Channel12Changed -= ViewModel_Channel12Changed;
+            _viewModel.Channel8Changed -= ViewModel_Channel8Changed;
+            _viewModel.Channel11Changed -= ViewModel_Channel11Changed;
+            _viewModel.Channel13Changed -= ViewModel_Channel13Changed;
+            _viewModel.Channel14Changed -= ViewModel_Channel14Changed;
             _viewModel.Channel1Changed += ViewModel_Channel1Changed;
             _viewModel.Channel4Changed += ViewModel_Channel4Changed;
             _viewModel.Channel3Changed += ViewModel_Channel3Changed;

@@ -7,8 +7,8 @@ namespace App.Views
 	public sealed partial class ComboFilterView : UserControl
 	{
 		/// <summary>
-		/// Set only on load. It stays null if the locator returns no PanelViewModel, and every
-		/// later call through it then throws.
+		/// Set only on load. Without a PanelViewModel from the locator the view subscribes to
+		/// nothing.
 		/// </summary>
 		private PanelViewModel viewModel;
 
@@ -26,6 +26,10 @@ namespace App.Views
 			if (ServiceLocator.GetAircraftData() is PanelViewModel model)
 			{
 				viewModel = model;
+			}
+			else
+			{
+				return;
 			}
 			// This is queued rather than called directly, so subscribing runs after this handler
 			// returns.
@@ -126,6 +130,10 @@ namespace App.Views
 		/// </summary>
 		private void SubscribeToViewModel()
 		{
+			viewModel.jhv -= OnLimitChanged;
+			viewModel.jhw -= OnOrderChanged;
+			viewModel.jid -= OnSourceChanged;
+			viewModel.jie -= OnRangeChanged;
 			viewModel.jhv += OnLimitChanged;
 			viewModel.jhw += OnOrderChanged;
 			viewModel.jid += OnSourceChanged;
@@ -134,6 +142,10 @@ namespace App.Views
 			viewModel.jid?.Invoke(this, new ValueChangedEventArgs(viewModel.yep));
 			viewModel.jhw?.Invoke(this, new ValueChangedEventArgs(viewModel.yei));
 			viewModel.jie?.Invoke(this, new ValueChangedEventArgs(viewModel.yeq));
+			viewModel.jhx -= OnScopeChanged;
+			viewModel.jhy -= OnFilterChanged;
+			viewModel.jif -= OnGroupChanged;
+			viewModel.jig -= OnSortChanged;
 			viewModel.jhx += OnScopeChanged;
 			viewModel.jhy += OnFilterChanged;
 			viewModel.jif += OnGroupChanged;

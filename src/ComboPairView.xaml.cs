@@ -22,6 +22,10 @@ namespace App.Views
             {
                 _viewModel = viewModel;
             }
+            else
+            {
+                return;
+            }
             Dispatcher.InvokeAsync(SubscribeToViewModel);
         }
 
@@ -58,6 +62,8 @@ namespace App.Views
         /// </summary>
         private void SubscribeToViewModel()
         {
+            _viewModel.PairFirstValueChanged -= ViewModel_PairFirstValueChanged;
+            _viewModel.PairSecondValueChanged -= ViewModel_PairSecondValueChanged;
             _viewModel.PairFirstValueChanged += ViewModel_PairFirstValueChanged;
             _viewModel.PairSecondValueChanged += ViewModel_PairSecondValueChanged;
             _viewModel.PairFirstValueChanged?.Invoke(this, new SelectionEventArgs(_viewModel.PairFirstValue));

@@ -22,6 +22,10 @@ namespace App.Views
             {
                 _viewModel = viewModel;
             }
+            else
+            {
+                return;
+            }
             Dispatcher.InvokeAsync(SubscribeToViewModel);
         }
 
@@ -69,6 +73,9 @@ namespace App.Views
         /// </summary>
         private void SubscribeToViewModel()
         {
+            _viewModel.TripleFirstValueChanged -= ViewModel_TripleFirstValueChanged;
+            _viewModel.TripleSecondValueChanged -= ViewModel_TripleSecondValueChanged;
+            _viewModel.TripleThirdValueChanged -= ViewModel_TripleThirdValueChanged;
             _viewModel.TripleFirstValueChanged += ViewModel_TripleFirstValueChanged;
             _viewModel.TripleSecondValueChanged += ViewModel_TripleSecondValueChanged;
             _viewModel.TripleThirdValueChanged += ViewModel_TripleThirdValueChanged;

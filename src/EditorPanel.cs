@@ -43,6 +43,8 @@ public sealed partial class EditorPanel : UserControl
 		if (ServiceLocator.GetAircraftData() is ChannelViewModel channelViewModel)
 		{
 			viewModel = channelViewModel;
+			viewModel.jgo -= RefreshAsync;
+			viewModel.jbg -= OnFocusChanged;
 			viewModel.jgo += RefreshAsync;
 			viewModel.jbg += OnFocusChanged;
 			// Raise once with the current values so the panel starts in step with the view model.

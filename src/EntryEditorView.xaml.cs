@@ -41,6 +41,13 @@ namespace App.Views
             {
                 viewModel = found;
             }
+            else
+            {
+                return;
+            }
+            viewModel.jil -= OnEntryChanged;
+            viewModel.jin -= OnStatusChanged;
+            viewModel.jiv -= OnValueChanged;
             viewModel.jil += OnEntryChanged;
             viewModel.jin += OnStatusChanged;
             viewModel.jiv += OnValueChanged;

@@ -19,6 +19,9 @@ namespace App.Views {
 			if (model != null) {
 				viewModel = model;
 			}
+			else {
+				return;
+			}
 			Dispatcher.InvokeAsync(Subscribe);
 		}
 
@@ -67,6 +70,9 @@ namespace App.Views {
 		/// state, so this panel receives the starting states.
 		/// </summary>
 		private void Subscribe() {
+			viewModel.FirstChanged -= new EventHandler<ValueChangedEventArgs>(OnFirstChanged);
+			viewModel.SecondChanged -= new EventHandler<ValueChangedEventArgs>(OnSecondChanged);
+			viewModel.ThirdChanged -= new EventHandler<ValueChangedEventArgs>(OnThirdChanged);
 			viewModel.FirstChanged += new EventHandler<ValueChangedEventArgs>(OnFirstChanged);
 			viewModel.SecondChanged += new EventHandler<ValueChangedEventArgs>(OnSecondChanged);
 			viewModel.ThirdChanged += new EventHandler<ValueChangedEventArgs>(OnThirdChanged);

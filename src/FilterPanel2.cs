@@ -18,6 +18,10 @@ namespace App.Views
 			{
 				viewModel = channelViewModel;
 			}
+			else
+			{
+				return;
+			}
 			// This is queued rather than run inline, so subscribing happens after this Loaded
 			// handler has returned.
 			base.Dispatcher.InvokeAsync(SubscribeToViewModel);
@@ -122,6 +126,13 @@ namespace App.Views
 
 		private void SubscribeToViewModel()
 		{
+			viewModel.jde -= OnApplyChanged;
+			viewModel.jdf -= OnGroupChanged;
+			viewModel.jdb -= OnToggleChanged;
+			viewModel.jdc -= OnSortChanged;
+			viewModel.jdd -= OnResetChanged;
+			viewModel.jdg -= OnRefreshChanged;
+			viewModel.jdh -= OnCountChanged;
 			viewModel.jde += OnApplyChanged;
 			viewModel.jdf += OnGroupChanged;
 			viewModel.jdb += OnToggleChanged;

@@ -23,6 +23,10 @@ public sealed partial class FlagsPanel : UserControl
 		{
 			_viewModel = viewModel;
 		}
+		else
+		{
+			return;
+		}
 		// Queued on the dispatcher, so subscribing runs after OnLoaded returns, on the UI thread.
 		base.Dispatcher.InvokeAsync(SubscribeToViewModel);
 	}
@@ -130,6 +134,14 @@ public sealed partial class FlagsPanel : UserControl
 	/// </summary>
 	private void SubscribeToViewModel()
 	{
+		_viewModel.jhr -= OnFirstValueChanged;
+		_viewModel.jhz -= OnSecondValueChanged;
+		_viewModel.jhs -= OnThirdValueChanged;
+		_viewModel.jia -= OnFourthValueChanged;
+		_viewModel.jht -= OnFifthValueChanged;
+		_viewModel.jib -= OnSixthValueChanged;
+		_viewModel.jhu -= OnSeventhValueChanged;
+		_viewModel.jic -= OnEighthValueChanged;
 		_viewModel.jhr += OnFirstValueChanged;
 		_viewModel.jhz += OnSecondValueChanged;
 		_viewModel.jhs += OnThirdValueChanged;

@@ -36,11 +36,14 @@ namespace App.Views
             // Focus goes to the first option button on load, whether or not a view model is found
             // below.
             OptionButton1.Focus();
-            // The pattern match leaves _viewModel unchanged when the active view model is null or
-            // of another type.
+            // When the active view model is null or of another type, nothing is subscribed.
             if (ServiceLocator.GetAircraftData() is ChannelViewModel viewModel)
             {
                 _viewModel = viewModel;
+            }
+            else
+            {
+                return;
             }
 
             // This is queued rather than called, so subscribing and replaying the current state
@@ -280,6 +283,22 @@ namespace App.Views
         {
             // Subscribing comes before the replay below so the replayed events reach this panel's
             // handlers. In the reverse order, none of them would arrive here.
+            _viewModel.ModelChanged -= OnModelChanged;
+            _viewModel.Option1Changed -= OnOption1Changed;
+            _viewModel.Option9Changed -= OnOption9Changed;
+            _viewModel.Option2Changed -= OnOption2Changed;
+            _viewModel.Option10Changed -= OnOption10Changed;
+            _viewModel.Option3Changed -= OnOption3Changed;
+            _viewModel.Option11Changed -= OnOption11Changed;
+            _viewModel.Option4Changed -= OnOption4Changed;
+            _viewModel.Option12Changed -= OnOption12Changed;
+            _viewModel.Option5Changed -= OnOption5Changed;
+            _viewModel.Option13Changed -= OnOption13Changed;
+            _viewModel.Option6Changed -= OnOption6Changed;
+            _viewModel.Option14Changed -= OnOption14Changed;
+            _viewModel.Option7Changed -= OnOption7Changed;
+            _viewModel.Option15Changed -= OnOption15Changed;
+            _viewModel.Option8Changed -= OnOption8Changed;
             _viewModel.ModelChanged += OnModelChanged;
             _viewModel.Option1Changed += OnOption1Changed;
             _viewModel.Option9Changed += OnOption9Changed;

@@ -175,13 +175,16 @@ namespace App.Views
 
 		private async void OnLoaded(object sender, global::System.Windows.RoutedEventArgs e)
 		{
-			// If ServiceLocator.GetAircraftData() returns something other than a ChannelViewModel, viewModel keeps
-			// its previous value. On the first load that value is null, and SubscribeToViewModel
-			// then dereferences it.
+			// If ServiceLocator.GetAircraftData() returns something other than a ChannelViewModel, nothing is
+			// subscribed.
 			ChannelViewModel model = ServiceLocator.GetAircraftData() as ChannelViewModel;
 			if (model != null)
 			{
 				viewModel = model;
+			}
+			else
+			{
+				return;
 			}
 			// Subscription is queued on the dispatcher, so it runs after this Loaded handler
 			// returns rather than inside it.
@@ -214,6 +217,8 @@ namespace App.Views
 
 		private void SubscribeToViewModel()
 		{
+			viewModel.jlu -= new global::System.EventHandler<SelectionEventArgs>(OnFirstValueChanged);
+			viewModel.jlv -= new global::System.EventHandler<SelectionEventArgs>(OnSecondValueChanged);
 			viewModel.jlu += new global::System.EventHandler<SelectionEventArgs>(OnFirstValueChanged);
 			viewModel.jlv += new global::System.EventHandler<SelectionEventArgs>(OnSecondValueChanged);
 			// Raising both events right after subscribing pushes the current values through the
@@ -405,6 +410,13 @@ namespace App.Views
 
 		private void SubscribeToViewModel()
 		{
+			viewModel.jhd -= new global::System.EventHandler<SelectionEventArgs>(OnFirstStateChanged);
+			viewModel.jhe -= new global::System.EventHandler<SelectionEventArgs>(OnSecondStateChanged);
+			viewModel.jhf -= new global::System.EventHandler<SelectionEventArgs>(OnThirdStateChanged);
+			viewModel.jhg -= new global::System.EventHandler<SelectionEventArgs>(OnFourthStateChanged);
+			viewModel.jhh -= new global::System.EventHandler<SelectionEventArgs>(OnFifthStateChanged);
+			viewModel.jhi -= new global::System.EventHandler<SelectionEventArgs>(OnSixthStateChanged);
+			viewModel.jhj -= new global::System.EventHandler<SelectionEventArgs>(OnSeventhStateChanged);
 			viewModel.jhd += new global::System.EventHandler<SelectionEventArgs>(OnFirstStateChanged);
 			viewModel.jhe += new global::System.EventHandler<SelectionEventArgs>(OnSecondStateChanged);
 			viewModel.jhf += new global::System.EventHandler<SelectionEventArgs>(OnThirdStateChanged);

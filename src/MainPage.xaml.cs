@@ -18,6 +18,10 @@ public partial class MainPage : UserControl
         {
             viewModel = panelViewModel;
         }
+        else
+        {
+            return;
+        }
         // Subscribing is queued on the dispatcher, so it runs after Loaded has returned.
         Dispatcher.InvokeAsync(SubscribeToViewModel);
     }
@@ -44,6 +48,7 @@ public partial class MainPage : UserControl
 
     private void SubscribeToViewModel()
     {
+        viewModel.PathChanged -= OnPathChanged;
         viewModel.PathChanged += OnPathChanged;
         // Raising the event right after subscribing sends the current Path through the same
         // handler, so the page starts in step with the view model.

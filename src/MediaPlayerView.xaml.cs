@@ -77,14 +77,25 @@ namespace App.Views
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // A context that is not a PanelViewModel leaves ViewModel unchanged, and the lines
-            // below expect it to be set.
+            // A context that is not a PanelViewModel subscribes nothing.
             var viewModel = ServiceLocator.GetAircraftData() as PanelViewModel;
             if (viewModel != null)
             {
                 this.ViewModel = viewModel;
             }
+            else
+            {
+                return;
+            }
             // Subscribe first, so that the replay below reaches these handlers.
+            this.ViewModel.PlayChanged -= ViewModel_PlayChanged;
+            this.ViewModel.PauseChanged -= ViewModel_PauseChanged;
+            this.ViewModel.StopChanged -= ViewModel_StopChanged;
+            this.ViewModel.NextChanged -= ViewModel_NextChanged;
+            this.ViewModel.PreviousChanged -= ViewModel_PreviousChanged;
+            this.ViewModel.RepeatChanged -= ViewModel_RepeatChanged;
+            this.ViewModel.MuteChanged -= ViewModel_MuteChanged;
+            this.ViewModel.ShuffleChanged -= ViewModel_ShuffleChanged;
             this.ViewModel.PlayChanged += ViewModel_PlayChanged;
             this.ViewModel.PauseChanged += ViewModel_PauseChanged;
             this.ViewModel.StopChanged += ViewModel_StopChanged;

@@ -34,6 +34,12 @@ public sealed partial class Pmdg737PanelFour : UserControl
 		{
 			activationModel = model;
 		}
+		else
+		{
+			return;
+		}
+		activationModel.KeyChanged -= OnKeyChanged;
+		activationModel.StatusChanged -= OnStatusChanged;
 		activationModel.KeyChanged += OnKeyChanged;
 		activationModel.StatusChanged += OnStatusChanged;
 		activationModel.KeyChanged?.Invoke(this, new FlagChangedEventArgs(activationModel.Key));

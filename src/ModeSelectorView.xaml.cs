@@ -25,6 +25,11 @@ public sealed partial class ModeSelectorView : UserControl
     {
       viewModel = model;
     }
+    else
+    {
+      return;
+    }
+    this.viewModel.jki -= OnModeChanged;
     this.viewModel.jki += OnModeChanged;
     this.viewModel.jki?.Invoke(this, new SelectionEventArgs(this.viewModel.ygu));
   }

@@ -18,6 +18,10 @@ public sealed partial class ModeSwitchPanel : UserControl
         {
             viewModel = channelViewModel;
         }
+        else
+        {
+            return;
+        }
         base.Dispatcher.InvokeAsync(AttachViewModel);
     }
 
@@ -81,6 +85,8 @@ public sealed partial class ModeSwitchPanel : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.ModeSettingChanged -= OnModeSettingChanged;
+        viewModel.PanelSettingChanged -= OnPanelSettingChanged;
         viewModel.ModeSettingChanged += OnModeSettingChanged;
         viewModel.PanelSettingChanged += OnPanelSettingChanged;
         viewModel.ModeSettingChanged?.Invoke(this, new SelectionEventArgs(viewModel.ModeSetting));

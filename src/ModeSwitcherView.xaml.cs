@@ -18,6 +18,10 @@ namespace App.Views
             {
                 viewModel = found;
             }
+            else
+            {
+                return;
+            }
             // Subscribing is queued to the dispatcher rather than done inside the Loaded handler,
             // so it runs after this handler has returned.
             Dispatcher.InvokeAsync(SubscribeToViewModel);
@@ -36,6 +40,7 @@ namespace App.Views
 
         private void SubscribeToViewModel()
         {
+            viewModel.jda -= OnModeChanged;
             viewModel.jda += OnModeChanged;
             // Raising jda once with the current yag passes the present mode through OnModeChanged,
             // so the view starts in step without waiting for a change.

@@ -80,7 +80,15 @@ namespace App.Views
             {
                 this.model = model;
             }
+            else
+            {
+                return;
+            }
 
+            this.model.jik -= OnTextValueChanged;
+            this.model.jja -= OnFirstToggleChanged;
+            this.model.jjb -= OnSecondToggleChanged;
+            this.model.jje -= OnThirdToggleChanged;
             this.model.jik += OnTextValueChanged;
             this.model.jja += OnFirstToggleChanged;
             this.model.jjb += OnSecondToggleChanged;

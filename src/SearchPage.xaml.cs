@@ -31,6 +31,10 @@ public partial class SearchPage : UserControl
 		{
 			viewModel = panelViewModel;
 		}
+		else
+		{
+			return;
+		}
 		// SystemIdle priority makes the subscription wait until the loaded page's pending layout
 		// and input work has run.
 		Dispatcher.InvokeAsync(SubscribeToViewModel, DispatcherPriority.SystemIdle);
@@ -126,6 +130,10 @@ public partial class SearchPage : UserControl
 
 	private void SubscribeToViewModel()
 	{
+		viewModel.SearchResultChanged -= OnSearchResult;
+		viewModel.ModeChanged -= OnModeChanged;
+		viewModel.SettingsChanged -= OnSettingsChanged;
+		viewModel.StatusChanged -= OnStatusChanged;
 		viewModel.SearchResultChanged += OnSearchResult;
 		viewModel.ModeChanged += OnModeChanged;
 		viewModel.SettingsChanged += OnSettingsChanged;

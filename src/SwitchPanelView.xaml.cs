@@ -18,7 +18,7 @@ public sealed partial class SwitchPanelView : UserControl
     }
 
     /// <summary>
-    /// A result from ServiceLocator.GetAircraftData() that is not a ChannelViewModel leaves the field unchanged.
+    /// A result from ServiceLocator.GetAircraftData() that is not a ChannelViewModel attaches nothing.
     /// Attachment is queued on the dispatcher rather than run inline, so it runs after this handler
     /// returns.
     /// </summary>
@@ -28,6 +28,10 @@ public sealed partial class SwitchPanelView : UserControl
         if (value != null)
         {
             viewModel = value;
+        }
+        else
+        {
+            return;
         }
         Dispatcher.InvokeAsync(AttachViewModel);
     }
@@ -221,6 +225,22 @@ public sealed partial class SwitchPanelView : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.jfq -= OnChannel1StateChanged;
+        viewModel.jgb -= OnChannel1TextChanged;
+        viewModel.jfr -= OnChannel2StateChanged;
+        viewModel.jgc -= OnChannel2TextChanged;
+        viewModel.jfs -= OnChannel3StateChanged;
+        viewModel.jgd -= OnChannel3TextChanged;
+        viewModel.jft -= OnChannel4StateChanged;
+        viewModel.jge -= OnChannel4TextChanged;
+        viewModel.jfu -= OnChannel5StateChanged;
+        viewModel.jgf -= OnChannel5TextChanged;
+        viewModel.jfv -= OnChannel6StateChanged;
+        viewModel.jgg -= OnChannel6TextChanged;
+        viewModel.jfw -= OnChannel7StateChanged;
+        viewModel.jgh -= OnChannel7TextChanged;
+        viewModel.jfx -= OnChannel8StateChanged;
+        viewModel.jgi -= OnChannel8TextChanged;
         viewModel.jfq += OnChannel1StateChanged;
         viewModel.jgb += OnChannel1TextChanged;
         viewModel.jfr += OnChannel2StateChanged;

@@ -20,6 +20,10 @@ public sealed partial class ToggleActionPanel : UserControl
 		{
 			_viewModel = viewModel;
 		}
+		else
+		{
+			return;
+		}
 		base.Dispatcher.InvokeAsync(SubscribeToViewModel);
 	}
 
@@ -92,6 +96,10 @@ public sealed partial class ToggleActionPanel : UserControl
 	/// </summary>
 	private void SubscribeToViewModel()
 	{
+		_viewModel.jcf -= OnFirstValueChanged;
+		_viewModel.jcg -= OnThirdValueChanged;
+		_viewModel.jcd -= OnSecondValueChanged;
+		_viewModel.jce -= OnFourthValueChanged;
 		_viewModel.jcf += OnFirstValueChanged;
 		_viewModel.jcg += OnThirdValueChanged;
 		_viewModel.jcd += OnSecondValueChanged;

@@ -19,6 +19,10 @@ namespace App.Views
 			{
 				viewModel = loadedViewModel;
 			}
+			else
+			{
+				return;
+			}
 			// Queued, so subscription and the initial raise run after this Loaded handler returns.
 			Dispatcher.InvokeAsync(new Action(AttachViewModel));
 		}
@@ -43,6 +47,7 @@ namespace App.Views
 
 		private void AttachViewModel()
 		{
+			viewModel.jkj -= OnValueChanged;
 			viewModel.jkj += OnValueChanged;
 			// Raised once after subscribing, so OnValueChanged runs for ygv's current value. Every
 			// subscriber of jkj receives it.

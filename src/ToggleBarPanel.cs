@@ -16,13 +16,17 @@ public sealed partial class ToggleBarPanel : UserControl
 
     /// <summary>
     /// Runs when the control enters the visual tree. If the resolved service is not a
-    /// PanelViewModel, viewModel keeps its previous value.
+    /// PanelViewModel, nothing is attached.
     /// </summary>
     private async void OnLoaded(object sender, RoutedEventArgs e)
     {
         if (ServiceLocator.GetAircraftData() is PanelViewModel panelViewModel)
         {
             viewModel = panelViewModel;
+        }
+        else
+        {
+            return;
         }
         base.Dispatcher.InvokeAsync(AttachViewModel);
     }
@@ -61,6 +65,8 @@ public sealed partial class ToggleBarPanel : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.VisibilityChanged -= OnVisibilityChanged;
+        viewModel.ToggleChanged -= OnToggleChanged;
         viewModel.VisibilityChanged += OnVisibilityChanged;
         viewModel.ToggleChanged += OnToggleChanged;
         EventHandler<ValueChangedEventArgs> visibilityHandler = viewModel.VisibilityChanged;

@@ -27,6 +27,10 @@ namespace App.Views
 			{
 				viewModel = model;
 			}
+			else
+			{
+				return;
+			}
 			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
 		}
 
@@ -38,6 +42,16 @@ namespace App.Views
 		/// </summary>
 		private void AttachViewModel()
 		{
+			viewModel.jcq -= OnStateOneChanged;
+			viewModel.jcs -= OnStateTwoChanged;
+			viewModel.jcr -= OnStateThreeChanged;
+			viewModel.jct -= OnStateFourChanged;
+			viewModel.jcu -= OnStateFiveChanged;
+			viewModel.jcw -= OnStateSixChanged;
+			viewModel.jcv -= OnStateSevenChanged;
+			viewModel.jcx -= OnStateEightChanged;
+			viewModel.jcy -= OnStateNineChanged;
+			viewModel.jcz -= OnStateTenChanged;
 			viewModel.jcq += OnStateOneChanged;
 			viewModel.jcs += OnStateTwoChanged;
 			viewModel.jcr += OnStateThreeChanged;

@@ -25,6 +25,10 @@ namespace App.Views
 			{
 				viewModel = data;
 			}
+			else
+			{
+				return;
+			}
 			// AttachViewModel is queued rather than called directly, and it reads viewModel
 			// without a check. So it relies on the current view model having been a
 			// ChannelViewModel here.
@@ -105,6 +109,12 @@ namespace App.Views
 
 		private void AttachViewModel()
 		{
+			viewModel.Updated -= new EventHandler<SelectionEventArgs>(OnUpdated);
+			viewModel.FirstChanged -= new EventHandler<SelectionEventArgs>(OnFirstChanged);
+			viewModel.SecondChanged -= new EventHandler<SelectionEventArgs>(OnSecondChanged);
+			viewModel.ThirdChanged -= new EventHandler<SelectionEventArgs>(OnThirdChanged);
+			viewModel.FourthChanged -= new EventHandler<SelectionEventArgs>(OnFourthChanged);
+			viewModel.FifthChanged -= new EventHandler<SelectionEventArgs>(OnFifthChanged);
 			viewModel.Updated += new EventHandler<SelectionEventArgs>(OnUpdated);
 			viewModel.FirstChanged += new EventHandler<SelectionEventArgs>(OnFirstChanged);
 			viewModel.SecondChanged += new EventHandler<SelectionEventArgs>(OnSecondChanged);
@@ -292,6 +302,8 @@ namespace App.Views
 
 		private void AttachViewModel()
 		{
+			viewModel.ToggleStateChanged -= new EventHandler<SelectionEventArgs>(OnToggleStateChanged);
+			viewModel.StateChanged -= new EventHandler<SelectionEventArgs>(OnStateChanged);
 			viewModel.ToggleStateChanged += new EventHandler<SelectionEventArgs>(OnToggleStateChanged);
 			viewModel.StateChanged += new EventHandler<SelectionEventArgs>(OnStateChanged);
 			// StateChanged is replayed before ToggleStateChanged, which is the reverse of the

@@ -23,6 +23,10 @@ namespace App.Views
 			{
 				viewModel = loadedViewModel;
 			}
+			else
+			{
+				return;
+			}
 			// Queued, not called inline: AttachViewModel runs on a later dispatcher pass, after
 			// this Loaded handler returns.
 			Dispatcher.InvokeAsync(new Action(AttachViewModel));
@@ -201,6 +205,17 @@ namespace App.Views
 		/// </summary>
 		private void AttachViewModel()
 		{
+			viewModel.jdi -= OnToggleOneValueChanged;
+			viewModel.jdj -= OnToggleTwoValueChanged;
+			viewModel.jdk -= OnToggleThreeValueChanged;
+			viewModel.jdp -= OnToggleFourValueChanged;
+			viewModel.jdq -= OnToggleFiveValueChanged;
+			viewModel.jdl -= OnToggleSixValueChanged;
+			viewModel.jdm -= OnToggleSevenValueChanged;
+			viewModel.jdn -= OnToggleEightValueChanged;
+			viewModel.jdo -= OnToggleNineValueChanged;
+			viewModel.jdr -= OnToggleTenValueChanged;
+			viewModel.jds -= OnToggleElevenValueChanged;
 			viewModel.jdi += OnToggleOneValueChanged;
 			viewModel.jdj += OnToggleTwoValueChanged;
 			viewModel.jdk += OnToggleThreeValueChanged;

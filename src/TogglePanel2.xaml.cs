@@ -20,12 +20,15 @@ namespace App.Views
                 // _viewModel is set only when the locator returns a PanelViewModel.
                 if (ServiceLocator.GetAircraftData() is PanelViewModel viewModel)
                     _viewModel = viewModel;
+                else
+                    return;
             }
 
             // Subscribes first and then raises the event once with the current state, so the
             // toggle shows it without waiting for a change.
             this.Dispatcher.InvokeAsync(() =>
             {
+                _viewModel.ToggleStateChanged -= OnToggleStateChanged;
                 _viewModel.ToggleStateChanged += OnToggleStateChanged;
                 _viewModel.ToggleStateChanged?.Invoke(this, new ValueChangedEventArgs(_viewModel.ToggleState));
             });

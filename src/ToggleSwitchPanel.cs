@@ -24,6 +24,10 @@ public sealed partial class ToggleSwitchPanel : UserControl
         {
             viewModel = channelViewModel;
         }
+        else
+        {
+            return;
+        }
         base.Dispatcher.InvokeAsync(AttachViewModel);
     }
 
@@ -113,9 +117,13 @@ public sealed partial class ToggleSwitchPanel : UserControl
     /// </summary>
     private void AttachViewModel()
     {
+        viewModel.PrimarySettingChanged -= OnPanelVisibilityChanged;
+        viewModel.SecondarySettingChanged -= OnSecondaryVisibilityChanged;
         viewModel.PrimarySettingChanged += OnPanelVisibilityChanged;
         viewModel.SecondarySettingChanged += OnSecondaryVisibilityChanged;
         // ThirdSetting controls PrimaryToggle, and SecondarySetting controls SecondaryToggle.
+        viewModel.ThirdSettingChanged -= OnPrimaryVisibilityChanged;
+        viewModel.FourthSettingChanged -= OnTogglesVisibilityChanged;
         viewModel.ThirdSettingChanged += OnPrimaryVisibilityChanged;
         viewModel.FourthSettingChanged += OnTogglesVisibilityChanged;
         viewModel.PrimarySettingChanged?.Invoke(this, new SelectionEventArgs(viewModel.PrimarySetting));

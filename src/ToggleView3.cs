@@ -22,6 +22,12 @@ namespace App.Views
 			{
 				viewModel = model;
 			}
+			else
+			{
+				return;
+			}
+			viewModel.jji -= OnFirstToggleStateChanged;
+			viewModel.jjj -= OnSecondToggleStateChanged;
 			viewModel.jji += OnFirstToggleStateChanged;
 			viewModel.jjj += OnSecondToggleStateChanged;
 			viewModel.jji?.Invoke(this, new ValueChangedEventArgs(viewModel.yfu));

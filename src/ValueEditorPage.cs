@@ -23,6 +23,10 @@ public sealed partial class ValueEditorPage : UserControl
 		{
 			viewModel = panelViewModel;
 		}
+		else
+		{
+			return;
+		}
 		Dispatcher.InvokeAsync(SubscribeToViewModel);
 	}
 
@@ -45,6 +49,8 @@ public sealed partial class ValueEditorPage : UserControl
 
 	private void SubscribeToViewModel()
 	{
+		viewModel.FirstValueChanged -= OnFirstValueChanged;
+		viewModel.SecondValueChanged -= OnSecondValueChanged;
 		viewModel.FirstValueChanged += OnFirstValueChanged;
 		viewModel.SecondValueChanged += OnSecondValueChanged;
 		// Raise both events once after subscribing so the boxes show the current values before any

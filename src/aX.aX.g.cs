@@ -20,6 +20,9 @@ namespace App.Views {
             if ((ServiceLocator.GetAircraftData() as ChannelViewModel) is ChannelViewModel model) {
             viewModel = model;
              }
+            else {
+            return;
+            }
             await this.Dispatcher.InvokeAsync(this.SubscribeToViewModel); 
         }
         
@@ -96,6 +99,14 @@ namespace App.Views {
         }
         
         private void SubscribeToViewModel() {
+            viewModel.jaf -= OnFirstStateChanged;
+            viewModel.jai -= OnFirstTextChanged;
+            viewModel.jag -= OnSecondStateChanged;
+            viewModel.jaj -= OnSecondTextChanged;
+            viewModel.jah -= OnThirdStateChanged;
+            viewModel.jak -= OnThirdTextChanged;
+            viewModel.jar -= OnFourthStateChanged;
+            viewModel.jal -= OnFourthTextChanged;
             viewModel.jaf += OnFirstStateChanged;
             viewModel.jai += OnFirstTextChanged;
             viewModel.jag += OnSecondStateChanged;

@@ -24,6 +24,10 @@ namespace App.Views
             {
                 _view_model_ = viewModel;
             }
+            else
+            {
+                return;
+            }
             Dispatcher.InvokeAsync(AttachViewModel);
         }
 
@@ -57,6 +61,8 @@ namespace App.Views
 
         private void AttachViewModel()
         {
+            _view_model_.jjq -= OnFirstValueChanged;
+            _view_model_.jjr -= OnSecondValueChanged;
             _view_model_.jjq += OnFirstValueChanged;
             _view_model_.jjr += OnSecondValueChanged;
             // Subscribing first, then raising both events with the current ygc and ygd, makes the

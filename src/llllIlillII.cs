@@ -25,6 +25,10 @@ namespace App.Views
             {
                 this.viewModel = model;
             }
+            else
+            {
+                return;
+            }
             // Init uses viewModel, so it depends on the assignment above. It is queued and runs
             // after this Loaded handler returns.
             Dispatcher.InvokeAsync(Init);
@@ -32,6 +36,8 @@ namespace App.Views
 
         private void Init()
         {
+            viewModel.izm -= OnCategoryValueChanged;
+            viewModel.izn -= OnRegionValueChanged;
             viewModel.izm += OnCategoryValueChanged;
             viewModel.izn += OnRegionValueChanged;
             // Raising the events right after subscribing pushes the model's current values into
@@ -160,6 +166,14 @@ namespace App.Views
 
         private void Init()
         {
+            viewModel.jlm -= OnFirstValueChanged;
+            viewModel.jlq -= OnSecondValueChanged;
+            viewModel.jln -= OnThirdValueChanged;
+            viewModel.jlr -= OnFourthValueChanged;
+            viewModel.jlo -= OnFifthValueChanged;
+            viewModel.jls -= OnSixthValueChanged;
+            viewModel.jlp -= OnSeventhValueChanged;
+            viewModel.jlt -= OnEighthValueChanged;
             viewModel.jlm += OnFirstValueChanged;
             viewModel.jlq += OnSecondValueChanged;
             viewModel.jln += OnThirdValueChanged;
@@ -317,6 +331,11 @@ namespace App.Views
 
         private void Init()
         {
+            viewModel.jgs -= OnFirstStatusChanged;
+            viewModel.jgt -= OnSecondStatusChanged;
+            viewModel.jgu -= OnThirdStatusChanged;
+            viewModel.jgv -= OnFourthStatusChanged;
+            viewModel.jgw -= OnFifthStatusChanged;
             viewModel.jgs += OnFirstStatusChanged;
             viewModel.jgt += OnSecondStatusChanged;
             viewModel.jgu += OnThirdStatusChanged;

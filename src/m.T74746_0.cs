@@ -18,6 +18,10 @@ namespace App.Views
 			{
 				viewModel = channelViewModel;
 			}
+			else
+			{
+				return;
+			}
 			// This is queued rather than run inline, so subscribing happens after this Loaded
 			// handler has returned.
 			base.Dispatcher.InvokeAsync(SubscribeToViewModel);
@@ -59,6 +63,9 @@ namespace App.Views
 
 		private void SubscribeToViewModel()
 		{
+			viewModel.izi -= OnFirstValueChanged;
+			viewModel.izj -= OnSecondValueChanged;
+			viewModel.izk -= OnThirdValueChanged;
 			viewModel.izi += OnFirstValueChanged;
 			viewModel.izj += OnSecondValueChanged;
 			viewModel.izk += OnThirdValueChanged;
