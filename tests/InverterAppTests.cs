@@ -81,6 +81,10 @@ namespace OBVANEX.Tests
 			Assert.True(Shows("[600]"));
 			Do("type -5");
 			Assert.True(Shows("[0]"));
+			Do("back");
+			Do("pick Maximum frequency");
+			Do("type 1");
+			Assert.True(Shows("[1]"));
 		}
 
 		[Fact]
@@ -101,8 +105,13 @@ namespace OBVANEX.Tests
 		public void StatusShowsTheInvertersAlarmAndClearClearsIt()
 		{
 			Connect();
-			inverter.Registers[(1000, 1)] = 3;
+			inverter.Registers[(1000, 1)] = 9;
 			Do("tap Status");
+			Assert.True(Shows("(Clear)"));
+			Platform.Elapse(TimeSpan.FromSeconds(3));
+			Platform.Run(TimeSpan.Zero);
+			Platform.Run(TimeSpan.FromSeconds(1));
+			inverter.Registers[(1000, 1)] = 3;
 			Platform.Elapse(TimeSpan.FromSeconds(3));
 			Assert.True(Shows("Overheat" + Environment.NewLine + "Heat sink temperature too high"));
 			Do("tap Clear");
