@@ -76,9 +76,9 @@ namespace App.Views
 		}
 
 		// FlightDataPanel, SettingsTabsPage, WeightDisplayPanel
-		private readonly afe flightData = new afe();
+		private readonly FlightData flightData = new FlightData();
 
-		public afe __n9e1019336ba4e929c0f8178d()
+		public FlightData GetFlightData()
 		{
 			return flightData;
 		}

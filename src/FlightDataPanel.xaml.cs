@@ -108,26 +108,26 @@ namespace App.Views
             this.aircraft = data;
             // Handlers must be attached before the Invoke calls below, or the initial values would
             // reach no handler here.
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfi -= this.OnSpeedUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfh -= this.OnSecondaryRateUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfl -= this.OnCoordinatesUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfg -= this.OnAltitudeMetricUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfc -= this.OnDistanceUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfa -= this.OnAltitudeUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfb -= this.OnSecondaryAltitudeUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfd -= this.OnHeadingUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfe -= this.OnSecondaryHeadingUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bff -= this.OnCounterUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfi += this.OnSpeedUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfh += this.OnSecondaryRateUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfl += this.OnCoordinatesUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfg += this.OnAltitudeMetricUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfc += this.OnDistanceUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfa += this.OnAltitudeUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfb += this.OnSecondaryAltitudeUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfd += this.OnHeadingUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfe += this.OnSecondaryHeadingUpdated;
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bff += this.OnCounterUpdated;
+            this.aircraft.GetFlightData().bfi -= this.OnSpeedUpdated;
+            this.aircraft.GetFlightData().bfh -= this.OnSecondaryRateUpdated;
+            this.aircraft.GetFlightData().bfl -= this.OnCoordinatesUpdated;
+            this.aircraft.GetFlightData().bfg -= this.OnAltitudeMetricUpdated;
+            this.aircraft.GetFlightData().bfc -= this.OnDistanceUpdated;
+            this.aircraft.GetFlightData().bfa -= this.OnAltitudeUpdated;
+            this.aircraft.GetFlightData().bfb -= this.OnSecondaryAltitudeUpdated;
+            this.aircraft.GetFlightData().bfd -= this.OnHeadingUpdated;
+            this.aircraft.GetFlightData().bfe -= this.OnSecondaryHeadingUpdated;
+            this.aircraft.GetFlightData().bff -= this.OnCounterUpdated;
+            this.aircraft.GetFlightData().bfi += this.OnSpeedUpdated;
+            this.aircraft.GetFlightData().bfh += this.OnSecondaryRateUpdated;
+            this.aircraft.GetFlightData().bfl += this.OnCoordinatesUpdated;
+            this.aircraft.GetFlightData().bfg += this.OnAltitudeMetricUpdated;
+            this.aircraft.GetFlightData().bfc += this.OnDistanceUpdated;
+            this.aircraft.GetFlightData().bfa += this.OnAltitudeUpdated;
+            this.aircraft.GetFlightData().bfb += this.OnSecondaryAltitudeUpdated;
+            this.aircraft.GetFlightData().bfd += this.OnHeadingUpdated;
+            this.aircraft.GetFlightData().bfe += this.OnSecondaryHeadingUpdated;
+            this.aircraft.GetFlightData().bff += this.OnCounterUpdated;
             if (this.aircraft is ToolbarViewModel || this.aircraft is ChannelViewModel)
             {
                 this.SpeedChangeBox.Text = StringLookup.elq(1164230253);
@@ -135,26 +135,26 @@ namespace App.Views
             }
             else
             {
-                this.aircraft.__n9e1019336ba4e929c0f8178d().bfj -= this.OnRateUpdated;
-                this.aircraft.__n9e1019336ba4e929c0f8178d().bfk -= this.OnSpeedChangeUpdated;
-                this.aircraft.__n9e1019336ba4e929c0f8178d().bfj += this.OnRateUpdated;
-                this.aircraft.__n9e1019336ba4e929c0f8178d().bfk += this.OnSpeedChangeUpdated;
+                this.aircraft.GetFlightData().bfj -= this.OnRateUpdated;
+                this.aircraft.GetFlightData().bfk -= this.OnSpeedChangeUpdated;
+                this.aircraft.GetFlightData().bfj += this.OnRateUpdated;
+                this.aircraft.GetFlightData().bfk += this.OnSpeedChangeUpdated;
             }
             // Each event is raised once with the current reading so every box is filled at load
             // instead of staying empty until the first change. The ?. skips events with no
             // subscribers.
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfi?.Invoke(this, new SpeedChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgt()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfh?.Invoke(this, new RateChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgs()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfl?.Invoke(this, new CoordinatesChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgv()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfg?.Invoke(this, new AltitudeChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgu()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfc?.Invoke(this, new DistanceArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgp()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfa?.Invoke(this, new AltitudeChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgl()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfb?.Invoke(this, new AltitudeChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgm()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfd?.Invoke(this, new HeadingChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgn()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfe?.Invoke(this, new HeadingChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().GroundSpeed));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bff?.Invoke(this, new CounterChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgo()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfj?.Invoke(this, new RateChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgq()));
-            this.aircraft.__n9e1019336ba4e929c0f8178d().bfk?.Invoke(this, new SpeedChangedArgs(this.aircraft.__n9e1019336ba4e929c0f8178d().bgr()));
+            this.aircraft.GetFlightData().bfi?.Invoke(this, new SpeedChangedArgs(this.aircraft.GetFlightData().bgt()));
+            this.aircraft.GetFlightData().bfh?.Invoke(this, new RateChangedArgs(this.aircraft.GetFlightData().bgs()));
+            this.aircraft.GetFlightData().bfl?.Invoke(this, new CoordinatesChangedArgs(this.aircraft.GetFlightData().bgv()));
+            this.aircraft.GetFlightData().bfg?.Invoke(this, new AltitudeChangedArgs(this.aircraft.GetFlightData().bgu()));
+            this.aircraft.GetFlightData().bfc?.Invoke(this, new DistanceArgs(this.aircraft.GetFlightData().bgp()));
+            this.aircraft.GetFlightData().bfa?.Invoke(this, new AltitudeChangedArgs(this.aircraft.GetFlightData().bgl()));
+            this.aircraft.GetFlightData().bfb?.Invoke(this, new AltitudeChangedArgs(this.aircraft.GetFlightData().bgm()));
+            this.aircraft.GetFlightData().bfd?.Invoke(this, new HeadingChangedArgs(this.aircraft.GetFlightData().bgn()));
+            this.aircraft.GetFlightData().bfe?.Invoke(this, new HeadingChangedArgs(this.aircraft.GetFlightData().GroundSpeed));
+            this.aircraft.GetFlightData().bff?.Invoke(this, new CounterChangedArgs(this.aircraft.GetFlightData().bgo()));
+            this.aircraft.GetFlightData().bfj?.Invoke(this, new RateChangedArgs(this.aircraft.GetFlightData().bgq()));
+            this.aircraft.GetFlightData().bfk?.Invoke(this, new SpeedChangedArgs(this.aircraft.GetFlightData().bgr()));
             // Queued on the dispatcher, so it runs after this Loaded handler has returned.
             this.Dispatcher.InvokeAsync(this.SetTitleAndFocus);
         }

@@ -42,7 +42,7 @@ namespace App.Views
 
 		private readonly ResourceManager resources = Localization.Strings.ResourceManager;
 
-		private readonly afe flightData = new afe();
+		private readonly FlightData flightData = new FlightData();
 
 		public LauncherApp()
 		{

@@ -7,7 +7,7 @@ namespace App.Views;
 
 public sealed partial class SettingsTabsPage : UserControl
 {
-	private afe _settings;
+	private FlightData _settings;
 
 	public SettingsTabsPage()
 	{
@@ -19,7 +19,7 @@ public sealed partial class SettingsTabsPage : UserControl
 		// Without a host, no values are loaded, but the first field is still focused.
 		if (ServiceLocator.GetAircraftData() != null)
 		{
-			_settings = ServiceLocator.GetAircraftData().__n9e1019336ba4e929c0f8178d();
+			_settings = ServiceLocator.GetAircraftData().GetFlightData();
 			_settings.nlx -= OnFirstValueChanged;
 			_settings.nlz -= OnSecondValueChanged;
 			_settings.nly -= OnThirdValueChanged;

@@ -57,17 +57,17 @@ namespace App.Views
       {
         // Truncate drops the fraction, so 152.9 shows as 152. Needs four stations; index 3 fills
         // FourthBox, which sits above ThirdBox.
-        this.FirstBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[0].WeightLbs).ToString();
-        this.SecondBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[1].WeightLbs).ToString();
-        this.ThirdBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[2].WeightLbs).ToString();
-        this.FourthBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[3].WeightLbs).ToString();
+        this.FirstBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[0].WeightLbs).ToString();
+        this.SecondBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[1].WeightLbs).ToString();
+        this.ThirdBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[2].WeightLbs).ToString();
+        this.FourthBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[3].WeightLbs).ToString();
       }
       else
       {
-        this.FirstBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[0].WeightKgs).ToString();
-        this.SecondBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[1].WeightKgs).ToString();
-        this.ThirdBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[2].WeightKgs).ToString();
-        this.FourthBox.Text = Math.Truncate(((AircraftData) this.viewModel).__n9e1019336ba4e929c0f8178d()[3].WeightKgs).ToString();
+        this.FirstBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[0].WeightKgs).ToString();
+        this.SecondBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[1].WeightKgs).ToString();
+        this.ThirdBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[2].WeightKgs).ToString();
+        this.FourthBox.Text = Math.Truncate(((AircraftData) this.viewModel).GetFlightData()[3].WeightKgs).ToString();
       }
     }
   }

@@ -8,7 +8,7 @@ namespace App.Views
 	/// An aircraft's flight data as the simulator reports it, its payload stations, and four text
 	/// settings. Read tells the views of each reading that has changed.
 	/// </summary>
-	public sealed class afe
+	public sealed class FlightData
 	{
 		private const double FeetPerMetre = 1 / 0.3048;
 
