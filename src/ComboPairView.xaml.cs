@@ -108,12 +108,12 @@ namespace App.Views
 
         private void UpdateFirstComboBox(SelectionEventArgs e)
         {
-            FirstComboBox.SelectedIndex = e.llIllIi1III;
+            FirstComboBox.SelectedIndex = e.Key;
         }
 
         private void UpdateSecondComboBox(SelectionEventArgs e)
         {
-            SecondComboBox.SelectedIndex = e.llIllIi1III;
+            SecondComboBox.SelectedIndex = e.Key;
         }
     }
 }

@@ -143,17 +143,17 @@ namespace App.Views
 
         private void UpdateFirstComboBox(SelectionEventArgs e)
         {
-            FirstComboBox.SelectedIndex = e.llIllIi1III;
+            FirstComboBox.SelectedIndex = e.Key;
         }
 
         private void UpdateSecondComboBox(SelectionEventArgs e)
         {
-            SecondComboBox.SelectedIndex = e.llIllIi1III;
+            SecondComboBox.SelectedIndex = e.Key;
         }
 
         private void UpdateThirdComboBox(SelectionEventArgs e)
         {
-            ThirdComboBox.SelectedIndex = e.llIllIi1III;
+            ThirdComboBox.SelectedIndex = e.Key;
         }
     }
 }

@@ -220,7 +220,7 @@ public sealed partial class DualFilterView : UserControl
 
 		public void omw()
 		{
-			Owner.CategoryBox.SelectedIndex = Args.llIllIi1III;
+			Owner.CategoryBox.SelectedIndex = Args.Key;
 		}
 	}
 
@@ -244,7 +244,7 @@ public sealed partial class DualFilterView : UserControl
 
 		public void onf()
 		{
-			Owner.RegionBox.SelectedIndex = Args.llIllIi1III;
+			Owner.RegionBox.SelectedIndex = Args.Key;
 		}
 	}
 
@@ -268,7 +268,7 @@ public sealed partial class DualFilterView : UserControl
 
 		public void onl()
 		{
-			Owner.RegionBox.SelectedIndex = Args.llIllIi1III;
+			Owner.RegionBox.SelectedIndex = Args.Key;
 		}
 	}
 }

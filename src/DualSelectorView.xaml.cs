@@ -138,7 +138,7 @@ namespace App.Views
 
 			public void Apply()
 			{
-				Owner.SourceSelector.SelectedIndex = Args.llIllIi1III;
+				Owner.SourceSelector.SelectedIndex = Args.Key;
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace App.Views
 
 			public void Apply()
 			{
-				Owner.TargetSelector.SelectedIndex = Args.llIllIi1III;
+				Owner.TargetSelector.SelectedIndex = Args.Key;
 			}
 		}
 	}

@@ -108,7 +108,7 @@ public sealed partial class EditorPanel : UserControl
 		{
 			Action = delegate
 			{
-				Owner.inputBox.Text = Args.llIllIi1III.ToString();
+				Owner.inputBox.Text = Args.Key.ToString();
 			};
 			Owner.Dispatcher.InvokeAsync(Action);
 		}

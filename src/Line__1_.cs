@@ -276,12 +276,12 @@ namespace App.Views
 		/// </summary>
 		private void ShowFirstValue(SelectionEventArgs e)
 		{
-			FirstCombo.SelectedIndex = e.llIllIi1III;
+			FirstCombo.SelectedIndex = e.Key;
 		}
 
 		private void ShowSecondValue(SelectionEventArgs e)
 		{
-			SecondCombo.SelectedIndex = e.llIllIi1III;
+			SecondCombo.SelectedIndex = e.Key;
 		}
 	}
 	/// <summary>
@@ -515,7 +515,7 @@ namespace App.Views
 
 		private void ShowSeventhState(SelectionEventArgs e)
 		{
-			ModeCombo.SelectedIndex = e.llIllIi1III;
+			ModeCombo.SelectedIndex = e.Key;
 		}
 	}
 }

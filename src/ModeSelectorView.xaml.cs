@@ -74,7 +74,7 @@ public sealed partial class ModeSelectorView : UserControl
 
     public void Apply()
     {
-      Owner.ModeSelector.SelectedIndex = Args.llIllIi1III;
+      Owner.ModeSelector.SelectedIndex = Args.Key;
     }
   }
 }

@@ -28,7 +28,7 @@ namespace App.Views
 		/// <summary>
 		/// The chosen item.
 		/// </summary>
-		public int llIllIi1III => State.Key;
+		public int Key => State.Key;
 	}
 
 	public sealed class ValueChangedEventArgs : StateEventArgs

@@ -61,9 +61,9 @@ namespace App.Views
                 }
                 // The first match wins and later duplicates are ignored. If nothing matches, the
                 // current selection stays.
-                foreach (mv item in CategoryBox.Items)
+                foreach (ChoiceItem item in CategoryBox.Items)
                 {
-                    if (item.l1I1lil == e.llIllIi1III)
+                    if (item.Key == e.Key)
                     {
                         // Setting a different item raises SelectionChanged, which queues
                         // ApplyCategory. A value pushed from the model therefore calls back into
@@ -83,9 +83,9 @@ namespace App.Views
                         return;
                     }
                 }
-                foreach (mv item in RegionBox.Items)
+                foreach (ChoiceItem item in RegionBox.Items)
                 {
-                    if (item.l1I1lil == e.llIllIi1III)
+                    if (item.Key == e.Key)
                     {
                         RegionBox.SelectedItem = item;
                         return;

@@ -3,8 +3,8 @@ namespace App.Views
 	/// <summary>
 	/// An item of a choice box: the key of the model's choice that it stands for.
 	/// </summary>
-	public sealed class mv
+	public sealed class ChoiceItem
 	{
-		public int l1I1lil { get; set; }
+		public int Key { get; set; }
 	}
 }
