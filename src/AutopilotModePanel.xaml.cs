@@ -37,14 +37,14 @@ namespace App.Views
         private void RefreshModeLabel()
         {
             // First throws InvalidOperationException if no ActiveProfile stands for this value.
-            ActiveProfile profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.l1ll1I1l11 is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
+            ActiveProfile profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.Marker is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
             // WPF controls belong to the UI thread, so the write goes through Dispatcher.Invoke.
             Dispatcher.Invoke(() => { ModeLabel.Content = profile.yit.Value; });
         }
 
         private async void OnLoaded(object sender, RoutedEventArgs e)
         {
-            var profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.l1ll1I1l11 is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
+            var profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.Marker is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
             // Setting SelectedIndex here raises SelectionChanged, which sends the value through
             // fqu.
             ModeComboBox.SelectedIndex = (int)profile.yit.Key;
@@ -59,7 +59,7 @@ namespace App.Views
 
         private void OnModeSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.l1ll1I1l11 is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
+            var profile = SettingsService.yqs().Where((setting) => setting is ActiveProfile entry && entry.Marker is FSUIPC.PMDG_FLAPS.TRAILING_EDGE).First() as ActiveProfile;
             SettingsService.fqu((FSUIPC.PMDG_737_NGX_Control)ModeControlEvent, (int)profile.yit.Key, ModeComboBox.SelectedIndex, true);
         }
     }

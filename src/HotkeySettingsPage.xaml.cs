@@ -12,27 +12,27 @@ public sealed partial class HotkeySettingsPage : UserControl
   //------------------------------------------------------------------------------------------
   // settings shown by the controls, looked up once
   //------------------------------------------------------------------------------------------
-  private ActiveProfile PrimaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingRecord.lll11i1l1I}) as ActiveProfile;
+  private ActiveProfile PrimaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingKeys.PrimaryKey}) as ActiveProfile;
   /// <summary>
   /// Field initializers run in declaration order before the constructor body, once per page. First
   /// throws if nothing matches, so a missing entry stops the page from being created. These two
   /// patterns only match an ActiveProfile with the given Name.
   /// </summary>
-  private ActiveProfile SecondaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingRecord.lll1i1l1Ii}) as ActiveProfile;
+  private ActiveProfile SecondaryKeySetting = SettingsService.yqs().First(le => le is ActiveProfile {Name: SettingKeys.SecondaryKey}) as ActiveProfile;
   /// <summary>
-  /// The other lookups match on the type of l1ll1I1l11. The le?. skips null entries, and as yields
+  /// The other lookups match on the type of Marker. The le?. skips null entries, and as yields
   /// null when the match is not an ActiveProfile. Each field calls yqs() and scans again.
   /// </summary>
-  private ActiveProfile ActionASetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.iillliI1il.l11Iill11iiI) as ActiveProfile;
-  private ActiveProfile ActionBSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.llIIl11iIlI.iiIlI1Il) as ActiveProfile;
-  private ActiveProfile ActionCSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.llli1i1Il1I.iIi1l1IiiI) as ActiveProfile;
-  private ActiveProfile ActionDSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.llli1i1Il1i.Il1iIiIii1) as ActiveProfile;
-  private ActiveProfile ActionESetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.ilIIIIlIIiI.iI1iiIIli) as ActiveProfile;
-  private ActiveProfile ActionFSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.ilIIIIlIIii.iI1iiIliii) as ActiveProfile;
-  private ActiveProfile ResetSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.ilIIIIlIIil.Il1liiI1ili) as ActiveProfile;
-  private ActiveProfile ActionGSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.IiiIi1ii1l.i1Iilii1ll) as ActiveProfile;
-  private ActiveProfile ActionHSetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.IiiIi1ii1l.I1i1i1llll) as ActiveProfile;
-  private ActiveProfile ActionISetting = SettingsService.yqs().First(le => le?.l1ll1I1l11 is il.IiiIi1ii1l.iIIIlllili) as ActiveProfile;
+  private ActiveProfile ActionASetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionA) as ActiveProfile;
+  private ActiveProfile ActionBSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionB) as ActiveProfile;
+  private ActiveProfile ActionCSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionC) as ActiveProfile;
+  private ActiveProfile ActionDSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionD) as ActiveProfile;
+  private ActiveProfile ActionESetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionE) as ActiveProfile;
+  private ActiveProfile ActionFSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionF) as ActiveProfile;
+  private ActiveProfile ResetSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.Reset) as ActiveProfile;
+  private ActiveProfile ActionGSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionG) as ActiveProfile;
+  private ActiveProfile ActionHSetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionH) as ActiveProfile;
+  private ActiveProfile ActionISetting = SettingsService.yqs().First(le => le?.Marker is HotkeyMarkers.ActionI) as ActiveProfile;
   #endregion // Settings
 
   #region Constructor

@@ -12,19 +12,12 @@ namespace App.Views
 		/// <summary>
 		/// The object that the record stands for, where a page picks a record by its type.
 		/// </summary>
-		public object l1ll1I1l11;
+		public object Marker;
 
 		/// <summary>
 		/// False while the record is not offered.
 		/// </summary>
 		public bool yda = true;
-
-		/// <summary>
-		/// The names of the records of the hotkey page's primary and secondary key.
-		/// </summary>
-		public const string lll11i1l1I = SettingKeys.PrimaryKey;
-
-		public const string lll1i1l1Ii = SettingKeys.SecondaryKey;
 
 		public SettingRecord(string name, long id = 0)
 		{
