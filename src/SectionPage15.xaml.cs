@@ -14,7 +14,7 @@ using System.Windows.Threading;
 namespace App.Views;
 
 ///<summary>
-///Interaction logic for Tfi.xaml
+///Interaction logic for SectionPage15.xaml
 ///</summary>
 public sealed partial class SectionPage15 : UserControl
 {
