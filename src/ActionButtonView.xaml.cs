@@ -28,7 +28,7 @@ namespace App.Views
 			{
 				return;
 			}
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
+			Dispatcher.InvokeAsync(AttachViewModel);
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace App.Views
 
 		private void QueueModeRefresh()
 		{
-			base.Dispatcher.InvokeAsync((Action)RefreshMode);
+			base.Dispatcher.InvokeAsync(RefreshMode);
 		}
 
 		/// <summary>

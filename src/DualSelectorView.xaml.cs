@@ -47,7 +47,7 @@ namespace App.Views
 			{
 				return;
 			}
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
+			Dispatcher.InvokeAsync(AttachViewModel);
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace App.Views
 			SourceChangeState state = new SourceChangeState();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnTargetChanged(object sender, SelectionEventArgs e)
@@ -82,12 +82,12 @@ namespace App.Views
 			TargetChangeState state = new TargetChangeState();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnSourceSelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplySource);
+			Dispatcher.InvokeAsync(ApplySource);
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace App.Views
 
 		private void OnTargetSelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyTarget);
+			Dispatcher.InvokeAsync(ApplyTarget);
 		}
 
 		private void ApplyTarget()

@@ -24,8 +24,8 @@ namespace App.Views
 
     private async void Window_Loaded(object n, RoutedEventArgs p)
     {
-      ActiveProfile firstItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.StartupFirstFilter ?? (PromptWindow.PredicateCache.StartupFirstFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupFirst))).ToArray()[0] as ActiveProfile;
-      ActiveProfile secondItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.StartupSecondFilter ?? (PromptWindow.PredicateCache.StartupSecondFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupSecond))).ToArray()[0] as ActiveProfile;
+      ActiveProfile firstItem = SettingsService.yqs().Where(PromptWindow.PredicateCache.StartupFirstFilter ?? (PromptWindow.PredicateCache.StartupFirstFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupFirst))).ToArray()[0] as ActiveProfile;
+      ActiveProfile secondItem = SettingsService.yqs().Where(PromptWindow.PredicateCache.StartupSecondFilter ?? (PromptWindow.PredicateCache.StartupSecondFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesStartupSecond))).ToArray()[0] as ActiveProfile;
       this.InputBox.Text = SimVariables.DisplayResources.MCP_Heading.Value.ToString();
       LauncherApp.GetInstance().BindSetting(this.PrimaryToggle, firstItem, StringLookup.elq(1164330413), false);
       LauncherApp.GetInstance().BindSetting(this.SecondaryToggle, secondItem, StringLookup.elq(1164330357), false);
@@ -99,8 +99,8 @@ namespace App.Views
     {
       PromptWindow.ItemsClosure closure = new PromptWindow.ItemsClosure();
       closure.Owner = this;
-      closure.FirstItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.ResolveFirstFilter ?? (PromptWindow.PredicateCache.ResolveFirstFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesResolveFirst))).ToArray()[0] as ActiveProfile;
-      closure.SecondItem = (object) ((IEnumerable<SettingRecord>) SettingsService.yqs()).Where(PromptWindow.PredicateCache.ResolveSecondFilter ?? (PromptWindow.PredicateCache.ResolveSecondFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesResolveSecond))).ToArray()[0] as ActiveProfile;
+      closure.FirstItem = SettingsService.yqs().Where(PromptWindow.PredicateCache.ResolveFirstFilter ?? (PromptWindow.PredicateCache.ResolveFirstFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesResolveFirst))).ToArray()[0] as ActiveProfile;
+      closure.SecondItem = SettingsService.yqs().Where(PromptWindow.PredicateCache.ResolveSecondFilter ?? (PromptWindow.PredicateCache.ResolveSecondFilter = new Func<SettingRecord, bool>(PromptWindow.PredicateCache.Instance.MatchesResolveSecond))).ToArray()[0] as ActiveProfile;
       this.Dispatcher.Invoke(new Action(closure.Apply));
     }
 

@@ -50,9 +50,7 @@ public sealed partial class SectionPage15 : UserControl
 	{
 		if (timer == null)
 		{
-			DispatcherTimer dispatcherTimer = new DispatcherTimer();
-			dispatcherTimer.Interval = TimeSpan.FromMilliseconds(300.0);
-			timer = dispatcherTimer;
+			timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300.0) };
 			timer.Tick += OnRefreshTick;
 		}
 		timer.Start();

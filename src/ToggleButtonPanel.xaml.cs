@@ -31,7 +31,7 @@ namespace App.Views
 			{
 				return;
 			}
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)AttachViewModel);
+			Dispatcher.InvokeAsync(AttachViewModel);
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace App.Views
 			StateScopeEight state = new StateScopeEight();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateTwoChanged(object sender, SelectionEventArgs e)
@@ -92,7 +92,7 @@ namespace App.Views
 			StateScopeSeven state = new StateScopeSeven();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateThreeChanged(object sender, SelectionEventArgs e)
@@ -100,7 +100,7 @@ namespace App.Views
 			StateScopeOne state = new StateScopeOne();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateFourChanged(object sender, SelectionEventArgs e)
@@ -108,7 +108,7 @@ namespace App.Views
 			StateScopeFour state = new StateScopeFour();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateFiveChanged(object sender, SelectionEventArgs e)
@@ -116,7 +116,7 @@ namespace App.Views
 			StateScopeThree state = new StateScopeThree();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateSixChanged(object sender, SelectionEventArgs e)
@@ -124,7 +124,7 @@ namespace App.Views
 			StateScopeTen state = new StateScopeTen();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateSevenChanged(object sender, SelectionEventArgs e)
@@ -132,7 +132,7 @@ namespace App.Views
 			StateScopeSix state = new StateScopeSix();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateEightChanged(object sender, SelectionEventArgs e)
@@ -140,7 +140,7 @@ namespace App.Views
 			StateScopeTwo state = new StateScopeTwo();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateNineChanged(object sender, SelectionEventArgs e)
@@ -148,7 +148,7 @@ namespace App.Views
 			StateScopeNine state = new StateScopeNine();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		private void OnStateTenChanged(object sender, SelectionEventArgs e)
@@ -156,7 +156,7 @@ namespace App.Views
 			StateScopeFive state = new StateScopeFive();
 			state.Owner = this;
 			state.Args = e;
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)state.Apply);
+			Dispatcher.InvokeAsync(state.Apply);
 		}
 
 		/// <summary>
@@ -165,7 +165,7 @@ namespace App.Views
 		/// </summary>
 		private void OnToggleOneClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleOne);
+			Dispatcher.InvokeAsync(ApplyToggleOne);
 		}
 
 		/// <summary>
@@ -179,7 +179,7 @@ namespace App.Views
 
 		private void OnToggleTwoClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleTwo);
+			Dispatcher.InvokeAsync(ApplyToggleTwo);
 		}
 
 		private void ApplyToggleTwo()
@@ -189,7 +189,7 @@ namespace App.Views
 
 		private void OnToggleThreeClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleThree);
+			Dispatcher.InvokeAsync(ApplyToggleThree);
 		}
 
 		private void ApplyToggleThree()
@@ -199,7 +199,7 @@ namespace App.Views
 
 		private void OnToggleFourClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleFour);
+			Dispatcher.InvokeAsync(ApplyToggleFour);
 		}
 
 		private void ApplyToggleFour()
@@ -209,7 +209,7 @@ namespace App.Views
 
 		private void OnToggleFiveClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleFive);
+			Dispatcher.InvokeAsync(ApplyToggleFive);
 		}
 
 		private void ApplyToggleFive()
@@ -219,7 +219,7 @@ namespace App.Views
 
 		private void OnToggleSixClick(object sender, RoutedEventArgs e)
 		{
-			((DispatcherObject)this).Dispatcher.InvokeAsync((Action)ApplyToggleSix);
+			Dispatcher.InvokeAsync(ApplyToggleSix);
 		}
 
 		private void ApplyToggleSix()
