@@ -7,6 +7,6 @@ namespace App.Views
 	/// </summary>
 	public static class ErrorReporter
 	{
-		public static readonly SpeechSynthesizer xsz = new SpeechSynthesizer();
+		public static readonly SpeechSynthesizer Voice = new SpeechSynthesizer();
 	}
 }

@@ -202,7 +202,7 @@ public sealed partial class LauncherApp : Application
 			{
 				// In server mode this is read only for the Speech reader mode. Any other mode
 				// returns without output.
-				if (SettingsService.yqu() != ReaderMode.Speech)
+				if (SettingsService.GetReaderMode() != ReaderMode.Speech)
 				{
 					return;
 				}
@@ -247,7 +247,7 @@ public sealed partial class LauncherApp : Application
 				if (((Control)ClientState.ykb()[StringLookup.elq(1164349175)]).Visible)
 				{
 					this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164349094), true, false, false);
-					ErrorReporter.xsz.SpeakAsync(StringLookup.elq(1164349094));
+					ErrorReporter.Voice.SpeakAsync(StringLookup.elq(1164349094));
 					return;
 				}
 				ClientState.ykd();
@@ -264,7 +264,7 @@ public sealed partial class LauncherApp : Application
 			{
 				// Only the Braille reader mode fills value here. In server mode the command returns
 				// after this block, so with another reader mode nothing is announced.
-				if (SettingsService.yqu() == ReaderMode.Braille)
+				if (SettingsService.GetReaderMode() == ReaderMode.Braille)
 				{
 					value = SettingsService.yrd();
 					this.rbg(string.Empty, string.Empty, false, value, true, false, false);

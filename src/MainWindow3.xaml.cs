@@ -27,10 +27,10 @@ namespace App.Views
         private async void win_Loaded(object sender, RoutedEventArgs e)
         {
             // First throws when nothing matches, so each of the three OSD names needs an element
-            // with yda set. The message box lookup ignores yda.
-            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.yda).First() as ActiveProfile;
-            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.yda).First() as ActiveProfile;
-            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.yda).First() as ActiveProfile;
+            // with Offered set. The message box lookup ignores Offered.
+            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.Offered).First() as ActiveProfile;
+            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.Offered).First() as ActiveProfile;
+            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.Offered).First() as ActiveProfile;
             ActiveProfile messageBox = SettingsService.yqs().Where(element => element.Name == "CWYK_MESSAGE_BOX").First() as ActiveProfile;
             // LoadRecords repeats these calls on each tick, so the names and buttons must stay in
             // step with it.
@@ -146,9 +146,9 @@ namespace App.Views
 
 		private void LoadRecords()
 		{
-            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.yda).First() as ActiveProfile;
-            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.yda).First() as ActiveProfile;
-            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.yda).First() as ActiveProfile;
+            ActiveProfile northEast = SettingsService.yqs().Where(element => element.Name == "OSD_NORTHEAST" && element.Offered).First() as ActiveProfile;
+            ActiveProfile southEast = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHEAST" && element.Offered).First() as ActiveProfile;
+            ActiveProfile southWest = SettingsService.yqs().Where(element => element.Name == "OSD_SOUTHWEST" && element.Offered).First() as ActiveProfile;
             ActiveProfile messageBox = SettingsService.yqs().Where(element => element.Name == "CWYK_MESSAGE_BOX").First() as ActiveProfile;
 			// Controls may only be touched on the UI thread. Invoke waits for these updates before
 			// LoadRecords returns.

@@ -1,7 +1,7 @@
 namespace App.Views
 {
 	/// <summary>
-	/// The mode that SettingsService.yqu gives; LauncherApp and SpeechWindow read it.
+	/// The mode that SettingsService.GetReaderMode gives; LauncherApp and SpeechWindow read it.
 	/// </summary>
 	public enum ReaderMode
 	{

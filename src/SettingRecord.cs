@@ -17,7 +17,7 @@ namespace App.Views
 		/// <summary>
 		/// False while the record is not offered.
 		/// </summary>
-		public bool yda = true;
+		public bool Offered = true;
 
 		public SettingRecord(string name, long id = 0)
 		{

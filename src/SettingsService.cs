@@ -553,14 +553,14 @@ namespace App.Views
 			Select(SettingKeys.SpeedMode, mode);
 		}
 
-		public static ReaderMode yqu()
+		public static ReaderMode GetReaderMode()
 		{
 			return (ReaderMode)Find(SettingKeys.ReadingMode).yit.Key;
 		}
 
 		public static void fuy()
 		{
-			Select(SettingKeys.ReadingMode, (int)(yqu() == ReaderMode.Throttle1 ? ReaderMode.Speech : ReaderMode.Throttle1));
+			Select(SettingKeys.ReadingMode, (int)(GetReaderMode() == ReaderMode.Throttle1 ? ReaderMode.Speech : ReaderMode.Throttle1));
 		}
 
 		public static double frc()

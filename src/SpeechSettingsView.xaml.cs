@@ -14,7 +14,7 @@ namespace App.Views {
         
         public SpeechSettingsView() {
             this.InitializeComponent();
-            foreach (var voice in ErrorReporter.xsz.GetInstalledVoices()) {
+            foreach (var voice in ErrorReporter.Voice.GetInstalledVoices()) {
                 VoiceComboBox.Items.Add(voice.VoiceInfo.Name); 
             }
             if (string.IsNullOrEmpty(obvanex.Properties.Settings.Default.SapiVoice)) {
@@ -24,12 +24,12 @@ namespace App.Views {
         
         private void OnRateChanged(object sender, global::System.Windows.RoutedPropertyChangedEventArgs<double> e) {
             if (isReady) {
-                ErrorReporter.xsz.SpeakAsyncCancelAll(); 
-                ErrorReporter.xsz.Rate = (int)e.NewValue; 
+                ErrorReporter.Voice.SpeakAsyncCancelAll(); 
+                ErrorReporter.Voice.Rate = (int)e.NewValue; 
                 if (e.NewValue > e.OldValue) { 
-                    ErrorReporter.xsz.SpeakAsync(global::App.Views.StringLookup.elq(1164213753)); 
+                    ErrorReporter.Voice.SpeakAsync(global::App.Views.StringLookup.elq(1164213753)); 
                 } else { 
-                    ErrorReporter.xsz.SpeakAsync(global::App.Views.StringLookup.elq(1164213636)); 
+                    ErrorReporter.Voice.SpeakAsync(global::App.Views.StringLookup.elq(1164213636)); 
                 } 
             }
         }
@@ -40,7 +40,7 @@ namespace App.Views {
         
         private void OnVoiceChanged(object sender, global::System.Windows.Controls.SelectionChangedEventArgs e) {
             if (isReady) {
-                ErrorReporter.xsz.SelectVoice(VoiceComboBox.SelectedItem.ToString()); 
+                ErrorReporter.Voice.SelectVoice(VoiceComboBox.SelectedItem.ToString()); 
                 Dialogs.ShowNotice($"{(global::App.Views.StringLookup.elq(1164213651))}{VoiceComboBox.SelectedItem}", true, false); 
             }
         }
