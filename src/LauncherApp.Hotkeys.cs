@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Input;
 
 using FSUIPC;
@@ -267,7 +268,7 @@ namespace App.Views
                         return;
                     }
                     ConnectionWindow connectionWindow = new ConnectionWindow();
-                    if (connectionWindow.Visible)
+                    if (System.Windows.Forms.Application.OpenForms.OfType<ConnectionWindow>().Any())
                     {
                         this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360639), true, false, false);
                         return;

@@ -358,6 +358,11 @@ namespace App.Views
 						})
 					};
 				}
+				// The menu built for the previous aircraft makes way for this one's.
+				if (mainMenu.Items.Contains(aircraftMenu))
+				{
+					mainMenu.Items.Remove(aircraftMenu);
+				}
 				aircraftMenu = DataGridHelper.BuildMenu(commonItems, aircraftItems);
 				if (!mainMenu.Items.Contains(aircraftMenu))
 				{
@@ -367,7 +372,11 @@ namespace App.Views
 				if (!simulatorMenu.Items.Contains(connectionMenu))
 				{
 					simulatorMenu.Items.Insert(1, connectionMenu);
-					connectionMenu.Items.Add(connectedItem);
+					// A menu removed with the last aircraft still holds its item.
+					if (!connectionMenu.Items.Contains(connectedItem))
+					{
+						connectionMenu.Items.Add(connectedItem);
+					}
 				}
 				e.GetAircraft().ConnectionStateChanged += OnConnectionStateChanged;
 				e.GetAircraft().ErrorOccurred += OnError;

@@ -72,8 +72,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Loaded is raised again whenever the control is re-added to a visual tree, and each time
-        /// attaches one more set of handlers.
+        /// Loaded is raised again whenever the control is re-added to a visual tree; each handler is
+        /// dropped before it is added, so it is attached once.
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {

@@ -347,12 +347,15 @@ LauncherApp.GetInstance().BindSetting(FourthToggle,fourthSetting,StringLookup.el
 LauncherApp.GetInstance().BindSetting(SecondToggle,secondSetting,null,false);
 LauncherApp.GetInstance().BindSetting(ThirdToggle,thirdSetting,StringLookup.elq(1164344521),false);
 LauncherApp.GetInstance().BindSetting(FirstToggle,modeSetting,null,true);
-// The input box is editable only in this one mode, and then shows MCP_IASMach; any other mode
-// clears and disables it.
+// The input box is editable only in this one mode, and then shows MCP_IASMach unless the user is
+// typing in it; any other mode clears and disables it.
 if(modeSetting.yit.Value==StringLookup.elq(1164365845))
 {
 InputBox.IsEnabled=true;
+if(!InputBox.IsKeyboardFocused)
+{
 InputBox.Text=SimVariables.DisplayResources.MCP_IASMach.Value.ToString();
+}
 }else
 {
 InputBox.Text=string.Empty;

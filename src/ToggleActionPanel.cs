@@ -29,53 +29,40 @@ public sealed partial class ToggleActionPanel : UserControl
 
 	private void OnFirstValueChanged(object sender, SelectionEventArgs e)
 	{
-		// The pool hop only lets the handler return at once. The assignment itself still runs on
-		// the UI thread through the dispatcher.
-		Task.Run(delegate
+		// Queued straight on the dispatcher, so the updates apply in the order the events came.
+		base.Dispatcher.InvokeAsync(delegate
 		{
-			base.Dispatcher.InvokeAsync(delegate
-			{
-				FlagOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
-			});
+			FlagOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
 		});
 	}
 
 	private void OnThirdValueChanged(object sender, SelectionEventArgs e)
 	{
-		Task.Run(delegate
+		base.Dispatcher.InvokeAsync(delegate
 		{
-			base.Dispatcher.InvokeAsync(delegate
-			{
-				FlagTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
-			});
+			FlagTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
 		});
 	}
 
 	private void OnSecondValueChanged(object sender, SelectionEventArgs e)
 	{
-		Task.Run(delegate
+		base.Dispatcher.InvokeAsync(delegate
 		{
-			base.Dispatcher.InvokeAsync(delegate
-			{
-				FlagOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
-			});
+			FlagOneToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
 		});
 	}
 
 	private void OnFourthValueChanged(object sender, SelectionEventArgs e)
 	{
-		Task.Run(delegate
+		base.Dispatcher.InvokeAsync(delegate
 		{
-			base.Dispatcher.InvokeAsync(delegate
-			{
-				FlagTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
-			});
+			FlagTwoToggle.IsChecked = e.Value == StringLookup.elq(1164365845);
 		});
 	}
 
 	private void FlagOneToggle_Click(object sender, RoutedEventArgs e)
 	{
-		// Same two-step hop as the value handlers: pool thread first, then the dispatcher, where
+		// A two-step hop: pool thread first, then the dispatcher, where
 		// ToggleFlagOne runs on the UI thread.
 		Task.Run(DispatchToggleFlagOne);
 	}

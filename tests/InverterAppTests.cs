@@ -114,6 +114,12 @@ namespace OBVANEX.Tests
 			inverter.Registers[(1000, 1)] = 3;
 			Platform.Elapse(TimeSpan.FromSeconds(3));
 			Assert.True(Shows("Overheat" + Environment.NewLine + "Heat sink temperature too high"));
+			inverter.Registers.Remove((1000, 1));
+			Platform.Elapse(TimeSpan.FromSeconds(3));
+			Platform.Run(TimeSpan.Zero);
+			Platform.Run(TimeSpan.FromSeconds(1));
+			Assert.True(Shows("Overheat"));
+			inverter.Registers[(1000, 1)] = 3;
 			Do("tap Clear");
 			Assert.True(Until(() => inverter.Registers[(1000, 1)] == 0));
 			Platform.Elapse(TimeSpan.FromSeconds(3));

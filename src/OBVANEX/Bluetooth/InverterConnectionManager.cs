@@ -77,8 +77,12 @@ namespace OBVANEX.Bluetooth
 				response = await DependencyService.Get<IBluetoothManager>().TransferData(data.ToArray());
 			});
 
-			// The status byte is not checked, so a failed read still returns bytes 1 to 4 as the
-			// alarm code.
+			// A status other than 0 is a failed read: it throws, as a short reply does, and the
+			// caller keeps the alarm it shows.
+			if (response[0] != 0)
+			{
+				throw new InvalidOperationException();
+			}
 			return BitConverter.ToInt32 (response, 1);
 		}
 
