@@ -267,12 +267,12 @@ namespace App.Views
                         this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360583), true, false, false);
                         return;
                     }
-                    ConnectionWindow connectionWindow = new ConnectionWindow();
                     if (System.Windows.Forms.Application.OpenForms.OfType<ConnectionWindow>().Any())
                     {
                         this.rbg(string.Empty, string.Empty, false, StringLookup.elq(1164360639), true, false, false);
                         return;
                     }
+                    ConnectionWindow connectionWindow = new ConnectionWindow();
                     // ShowDialog is modal, so this handler doesn't return until
                     // the window closes.
                     connectionWindow.ShowDialog();
